@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using MRG.Controls.UI;
 using Ionic.Zip;
 using BravaZo.Extensions;
 

@@ -1,5 +1,4 @@
 using BravaZo.Entitati;
-using MRG.Controls.UI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

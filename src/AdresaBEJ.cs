@@ -18,7 +18,7 @@ namespace BravaZo
         private TextBox tbDosare;
         private TextBox tbExecutor;
 
-        private int nrAni = Globals.DosarPracticianCurent.LegeAplicata == LegeaAplicata.LEA_85_2014 ? -3 : -2;
+        private int nrAni = Globals.DosarPracticianCurent.LegeAplicata == Entitati.DosarPractician.EnumLege.L852014 ? -3 : -2;
         private IContainer components = null;
 
         public AdresaBEJ()

@@ -13,11 +13,11 @@ namespace BravaZo
     public class AdresaPrimarie : Form
     {
         /// <summary>
-        /// Years to look back from the opening date, stored negative for AddYears. L840 gives 3
+        /// Years to look back from the opening date, stored negative for AddYears. L852014 gives 3
         /// years, any other law 2. It is read from the current case file when the form is built, so
         /// that file must already be set.
         /// </summary>
-        private readonly int nrAni = Globals.DosarPracticianCurent.LegeAplicata == Entitati.DosarPractician.EnumLege.L840 ? -3 : -2;
+        private readonly int nrAni = Globals.DosarPracticianCurent.LegeAplicata == Entitati.DosarPractician.EnumLege.L852014 ? -3 : -2;
 
         public AdresaPrimarie()
         {

@@ -26,9 +26,9 @@ namespace BravaZo
         private CheckedListBox clbAdministratori;
         /// <summary>
         /// Read once when the form is built, so a law change on the current case only shows after
-        /// reopening. L851993 gives "59"; every other law gives "97".
+        /// reopening. L852006 gives "59"; every other law gives "97".
         /// </summary>
-        private string nrRaport = Globals.DosarPracticianCurent.LegeAplicata == Entitati.DosarPractician.EnumLege.L851993 ? "59" : "97";
+        private string nrRaport = Globals.DosarPracticianCurent.LegeAplicata == Entitati.DosarPractician.EnumLege.L852006 ? "59" : "97";
 
         private IContainer components = (IContainer)null;
 
@@ -97,7 +97,7 @@ namespace BravaZo
                 {
                     int num2 = (int)MessageBox.Show("Au fost selectați administratori sociali pentru care nu a fost completat CNP/CIF așa încât în documentul generat este posibil să existe dezacorduri în frazele referitoare la aceștia.", "Atenție!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                // Only L852006 uses the L85 generator; every other law, L851993 included, uses the
+                // Only L852006 uses the L85 generator; every other law uses the
                 // other one.
                 if (Globals.DosarPracticianCurent.LegeAplicata == Entitati.DosarPractician.EnumLege.L852006)
                 {

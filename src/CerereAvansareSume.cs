@@ -34,7 +34,7 @@ namespace BravaZo
             // Only creditors in the main or supplementary table qualify, and only through a
             // sub-claim with a positive accepted amount.
             foreach (CerereDeCreanta creanta in Globals.DosarPracticianCurent.CereriDeCreante)
-                if (creanta.Tabel == CerereDeCreanta.EnumTabel.Principal || creanta.Tabel == CerereDeCreanta.EnumTabel.Suplimentar)
+                if (creanta.Tabel == CerereDeCreanta.EnumTabel.Preliminar || creanta.Tabel == CerereDeCreanta.EnumTabel.Suplimentar)
                 {
                     foreach (CreantaAcceptata creantaAcceptata in creanta.CreanteAcceptate)
                     {

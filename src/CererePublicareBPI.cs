@@ -4,7 +4,6 @@ using BravaZo.Entitati;
 using System.Windows.Forms;
 using System.ComponentModel;
 using BravaZo.CustomControls;
-using BravaZo.Document;
 using System.Linq;
 
 namespace BravaZo
@@ -49,12 +48,12 @@ namespace BravaZo
 
         private void CererePublicareBPI_Load(object sender, EventArgs e)
         {
-            if (String.IsNullOrEmpty(Preferinte.CerereBPIJudet)) this.cbORC.Text = "ALBA";
-            else this.cbORC.Text = Preferinte.CerereBPIJudet;
+            if (String.IsNullOrEmpty(Entitati.Preferinte.CerereBPIJudet)) this.cbORC.Text = "ALBA";
+            else this.cbORC.Text = Entitati.Preferinte.CerereBPIJudet;
 
             // These strings must match the ones saved on accept. An empty or unknown preference
             // falls back to post, as in the designer.
-            switch (Preferinte.CerereBPITransmitereDovezi)
+            switch (Entitati.Preferinte.CerereBPITransmitereDovezi)
             {
                 case "poștă": this.rbPosta.Checked = true; break;
                 case "fax": this.rbFax.Checked = true; break;
@@ -146,8 +145,8 @@ namespace BravaZo
 
                 // The registry office is saved on every accept; the proof method below only when
                 // it changed.
-                Preferinte.CerereBPIJudet = cbORC.Text;
-                Preferinte.Update();
+                Entitati.Preferinte.CerereBPIJudet = cbORC.Text;
+                Entitati.Preferinte.Update();
                 #endregion
 
                 string reprezentant = this.cbReprezentant.Text;
@@ -166,10 +165,10 @@ namespace BravaZo
                 if (rbEmail.Checked) transmitereDovezi = "e-mail";
                 if (rbSediu.Checked) transmitereDovezi = "sediu";
 
-                if (Preferinte.CerereBPITransmitereDovezi != transmitereDovezi)
+                if (Entitati.Preferinte.CerereBPITransmitereDovezi != transmitereDovezi)
                 {
-                    Preferinte.CerereBPITransmitereDovezi = transmitereDovezi;
-                    Preferinte.Update();
+                    Entitati.Preferinte.CerereBPITransmitereDovezi = transmitereDovezi;
+                    Entitati.Preferinte.Update();
                 }
 
                 CererePublicareBPIDoc cer = new CererePublicareBPIDoc(dp, reprezentant, tipDocument, denumire,

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Globalization;
-using MRG.Controls.UI;
 using BravaZo.Entitati;
-using BravaZo.Operatii;
 using BravaZo.Extensions;
 
 namespace BravaZo

@@ -52,7 +52,7 @@ namespace BravaZo
                 Globals.DosarPracticianCurent.Procedura == BravaZo.Entitati.StadiuDosar.EnumTipProcedura.GeneralaDeFaliment) radioButtonL1.Text = "sediu lichidator";
             // An item disabled here cannot be ticked, so it never reaches the list.
             if (Globals.DosarPracticianCurent.Procedura != BravaZo.Entitati.StadiuDosar.EnumTipProcedura.Reorganizare) checkBox3.Enabled = false;
-            if (Globals.DosarPracticianCurent.Procedura != BravaZo.Entitati.StadiuDosar.EnumTipProcedura.FalimentulSimplificat) checkBox6.Enabled = false;
+            if (Globals.DosarPracticianCurent.Procedura != BravaZo.Entitati.StadiuDosar.EnumTipProcedura.SimplificataDeFaliment) checkBox6.Enabled = false;
         }
 
         private void buttonAccepta_Click(object sender, EventArgs e)

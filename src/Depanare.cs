@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using System.Reflection;
 using BravaZo.Properties;
 using Microsoft.Win32;
-using MRG.Controls.UI;
 using BravaZo.Entitati;
 using System.Data.SQLite;
 using System.Resources;

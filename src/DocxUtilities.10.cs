@@ -11,12 +11,11 @@ using DocumentFormat.OpenXml.Office.CustomUI;
 
 using System.IO.Compression;
 using Ionic.Zip;
-using MRG.Controls.UI;
 using BravaZo.Extensions;
 
 namespace BravaZo
 {
-    public static class DocxUtilities
+    public static partial class DocxUtilities
     {
         /// <summary>
         /// Fills b with the report's opening block: case number, court, judge, legal basis,

@@ -7,7 +7,6 @@ using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Validation;
 using W = DocumentFormat.OpenXml.Wordprocessing;
-using BravaZo.FrameGenerareDosareMM;
 using BravaZo.Extensions;
 
 namespace BravaZo

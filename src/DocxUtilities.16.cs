@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using BravaZo.Extensions;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Wordprocessing;
-using BravaZo.Models;
 using System.Windows.Forms;
 using DocumentFormat.OpenXml.Packaging;
 

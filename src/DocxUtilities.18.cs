@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using BravaZo.Entitati;
 using BravaZo.Extensions;
 using System.Data;
-using BravaZo.Banci;
 
 namespace BravaZo
 {
@@ -14,7 +13,7 @@ namespace BravaZo
     /// Helpers that build Word table content with the OpenXml SDK, using data loaded from the case
     /// database.
     /// </summary>
-    public static class DocxUtilities
+    public static partial class DocxUtilities
     {
         /// <summary>
         /// Appends one row per accepted preliminary claim part to t, with later parts of the same
@@ -193,7 +192,7 @@ namespace BravaZo
                     // the id. If several items match, the last one found wins.
                     CerereDeCreanta cerere = new CerereDeCreanta(null, null);
                     foreach (CerereDeCreanta item in Globals.DosarPracticianCurent.CereriDeCreante)
-                        if (item.Id == (int) l_dt.Rows[i]["cerere_id"])
+                        if (Equals(item.Id, (int) l_dt.Rows[i]["cerere_id"]))
                             cerere = item;
                             
 

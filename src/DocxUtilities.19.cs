@@ -315,7 +315,7 @@ namespace BravaZo
                             // No break, so if ids repeat the last match wins.
                             foreach (var cerere in Globals.DosarPracticianCurent.CereriDeCreante)
                             {
-                                if (cerere.Id == (int)table.Rows[i]["cerere_id"])
+                                if (Equals(cerere.Id, (int)table.Rows[i]["cerere_id"]))
                                 {
                                     cer = cerere;
                                 }

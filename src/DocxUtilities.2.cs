@@ -1,13 +1,12 @@
 using System;
 using System.Linq;
-using MRG.Controls.UI;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Wordprocessing;
 using DocumentFormat.OpenXml.Packaging;
 
 namespace BravaZo
 {
-    public static class DocxUtilities
+    public static partial class DocxUtilities
     {
         /// <summary>
         /// Writes points 1 to 5 of the document's opening section to the end of the given body,

@@ -218,7 +218,7 @@ namespace BravaZo
                                 foreach (
                                     Entitati.CerereDeCreanta r in
                                         Globals.DosarPracticianCurent.CereriDeCreante.Where(
-                                            r => r.Id == (int) tbl.Rows[i]["cerere_id"]))
+                                            r => Equals(r.Id, (int) tbl.Rows[i]["cerere_id"])))
                                     rStore = r;
                                 // Widths are in dxa (twentieths of a point). The nine columns sum
                                 // to 15242 dxa, about 10.6 inches. Continuation rows repeat the

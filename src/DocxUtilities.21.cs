@@ -329,7 +329,7 @@ namespace BravaZo
                             // The whole list is scanned without breaking, so if ids repeat, the
                             // last matching request wins.
                             foreach (CerereDeCreanta cerere in Globals.DosarPracticianCurent.CereriDeCreante)
-                                if (cerere.Id == (int)ds.Rows[i]["cerere_id"])
+                                if (Equals(cerere.Id, (int)ds.Rows[i]["cerere_id"]))
                                     cerereDeCreanta = cerere;
 
                             string temei = ds.Rows[i]["temei"].ToString();

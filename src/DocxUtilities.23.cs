@@ -4,12 +4,11 @@ using System.Linq;
 using System.Windows.Forms;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
-using MRG.Controls.UI;
 using DocumentFormat.OpenXml;
 
 namespace BravaZo
 {
-    public static class DocxUtilities
+    public static partial class DocxUtilities
     {
         /// <summary>
         /// Appends one four-cell row per participant, in list order, after any rows already in t.

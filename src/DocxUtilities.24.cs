@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-
+using BravaZo.Extensions;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
@@ -13,6 +13,19 @@ namespace BravaZo
     /// </summary>
     public static partial class DocxUtilities
     {
+        /// <summary>
+        /// One creditor row of the creditors' table in the creditors' meeting minutes: its name, its
+        /// share of its category, of the table and of the meeting, and its claim characteristic.
+        /// </summary>
+        public class TabelCreditoriPVAC
+        {
+            public string Denumire { get; set; }
+            public string ProcentCategorie { get; set; }
+            public string ProcentTabel { get; set; }
+            public string ProcentAC { get; set; }
+            public string Caracteristica { get; set; }
+        }
+
         /// <summary>
         /// Appends to t one heading row per claim category, the first time that category appears,
         /// and one seven-cell row per creditor. Rows are added in list order and nothing is sorted

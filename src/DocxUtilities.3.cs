@@ -3,17 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using BravaZo.Entitati;
-using Solutii;
-using Solutii.Exceptions;
 using DocumentFormat.OpenXml.Packaging;
 using M = DocumentFormat.OpenXml.Math;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Wordprocessing;
-using DocumentFormat.OpenXml.Drawing;
 using PIC = DocumentFormat.OpenXml.Drawing.Pictures;
 using DocumentFormat.OpenXml.Validation;
 using System.Globalization;
-using BravaZo.Tools;
 using BravaZo.Extensions;
 
 namespace BravaZo

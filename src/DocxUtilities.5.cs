@@ -13,12 +13,9 @@ using M = DocumentFormat.OpenXml.Math;
 using A = DocumentFormat.OpenXml.Drawing;
 using DW = DocumentFormat.OpenXml.Drawing.Wordprocessing;
 using DC = DocumentFormat.OpenXml.Drawing.Charts;
-using LC = DocumentFormat.OpenXml.Office2010.DrawingChart;
 using BravaZo.Entitati;
-using MRG.IO;
 using System.Data.SQLite;
 using System.Globalization;
-using MRG.Controls.UI;
 
 #pragma warning disable 612, 618
 
@@ -71,7 +68,7 @@ namespace BravaZo
                     // Space = "preserve" is needed on every Text whose content begins or ends with
                     // a space. Without it, Word drops the leading or trailing whitespace and the
                     // pieces run together.
-                    Text sectionTextPart = new Text() { Space = "preserve" };
+                    Text sectionTextPart = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     // This item is numbered as subpoint 1 of the previous section
                     // (sectiune_initiala - 1), not of the section being opened here. The caller
                     // must already have written that section, with no subpoint .1 of its own, so
@@ -91,14 +88,14 @@ namespace BravaZo
                 {
                     Paragraph section = new Paragraph();
                     Run sectionRun = new Run();
-                    Text sectionTextPart = new Text() { Space = "preserve" };
+                    Text sectionTextPart = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     sectionTextPart.Text = (adunare_initiala_sectiune_curenta).ToString() + ". Creditorii debitorului ";
                     // The debtor name is a separate Text with no space preservation. The
                     // surrounding parts carry the spaces, so the name itself should not start or
                     // end with one.
                     Text endSectionTextPart = new Text();
                     endSectionTextPart.Text = BPI ? titleCasing.ToTitleCase(Globals.DosarPracticianCurent.Debitor.Denumire.ToLower()) : Globals.DosarPracticianCurent.Debitor.Denumire;
-                    Text closeSectionText = new Text() { Space = "preserve" };
+                    Text closeSectionText = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     closeSectionText.Text = " pot depune cerere de admitere a creanței în condițiile următoare:";
                     sectionRun.Append(sectionTextPart);
                     sectionRun.Append(endSectionTextPart);
@@ -110,7 +107,7 @@ namespace BravaZo
                     {
                         Paragraph subsection = new Paragraph();
                         Run subsectionRun = new Run();
-                        Text subsectionTextPart1 = new Text() { Space = "preserve" };
+                        Text subsectionTextPart1 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         subsectionTextPart1.Text = (adunare_initiala_sectiune_curenta).ToString() + "." + contor_subpunctee_notificare_cdpgi + ". Termenul limită pentru înregistrarea cererii de admitere a creanței este ";
                         Text subsectionTextPart2 = new Text();
                         // The term is turned into display text through the explicit string
@@ -130,11 +127,11 @@ namespace BravaZo
                     {
                         Paragraph subsection = new Paragraph();
                         Run subsectionRun = new Run();
-                        Text subsectionTextPart1 = new Text() { Space = "preserve" };
+                        Text subsectionTextPart1 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         subsectionTextPart1.Text = (adunare_initiala_sectiune_curenta).ToString() + "." + contor_subpunctee_notificare_cdpgi + ". Termenul limită pentru verificarea creanțelor, întocmirea, înregistrarea la tribunal și publicarea în BPI a tabelului preliminar al creanțelor este ";
                         Text subsectionTextPart2 = new Text();
                         subsectionTextPart2.Text = (string)(Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.TabelPreliminar, true));
-                        Text subsectionTextPart3 = new Text() { Space = "preserve" };
+                        Text subsectionTextPart3 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         // The contest period is fixed text chosen by the applicable law: 5 days
                         // under L852006 and 7 days otherwise. It is not read from a stored term.
                         subsectionTextPart3.Text = ". Termenul de depunere a contestațiilor la creanțe este de " + (Globals.DosarPracticianCurent.LegeAplicata == DosarPractician.EnumLege.L852006 ? "5" : "7") + " zile de la publicarea tabelului preliminar în BPI.";
@@ -149,7 +146,7 @@ namespace BravaZo
                     {
                         Paragraph subsection = new Paragraph();
                         Run subsectionRun = new Run();
-                        Text subsectionTextPart1 = new Text() { Space = "preserve" };
+                        Text subsectionTextPart1 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         subsectionTextPart1.Text = (adunare_initiala_sectiune_curenta).ToString() + "." + contor_subpunctee_notificare_cdpgi + ". Termenul pentru soluționarea eventualelor contestații împotriva tabelului preliminar al creanțelor este ";
                         Text subsectionTextPart2 = new Text();
                         subsectionTextPart2.Text = (string)(Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.SolutionareContestatii, true));
@@ -166,7 +163,7 @@ namespace BravaZo
                     {
                         Paragraph subsection = new Paragraph();
                         Run subsectionRun = new Run();
-                        Text subsectionTextPart1 = new Text() { Space = "preserve" };
+                        Text subsectionTextPart1 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         subsectionTextPart1.Text = (adunare_initiala_sectiune_curenta).ToString() + "." + contor_subpunctee_notificare_cdpgi + ". Termenul limită pentru întocmirea, înregistrarea la tribunal și publicarea în BPI a tabelului definitiv al creanțelor este ";
                         Text subsectionTextPart2 = new Text();
                         subsectionTextPart2.Text = (string)(Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.TabelDefinitiv, true));
@@ -189,7 +186,7 @@ namespace BravaZo
                 {
                     Paragraph section = new Paragraph();
                     Run sectionRun = new Run();
-                    Text sectionTextPart1 = new Text() { Space = "preserve" };
+                    Text sectionTextPart1 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     sectionTextPart1.Text = (adunare_initiala_sectiune_curenta).ToString() + ". Adunarea creditorilor va avea loc la data de ";
                     Text sectionTextPart2 = new Text();
                     // The date and time come from the same DataOraMinut value. In the custom
@@ -197,15 +194,15 @@ namespace BravaZo
                     // at 9:05 in the morning prints its time as "09:05" because HH zero-pads to
                     // 24-hour form.
                     sectionTextPart2.Text = Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.AdunareInitialaCreditori, true).DataOraMinut.ToString("dd.MM.yyyy");
-                    Text sectionTextPart3 = new Text() { Space = "preserve" };
+                    Text sectionTextPart3 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     sectionTextPart3.Text = " ora ";
                     Text sectionTextPart4 = new Text();
                     sectionTextPart4.Text = Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.AdunareInitialaCreditori, true).DataOraMinut.ToString("HH:mm");
-                    Text sectionTextPart5 = new Text() { Space = "preserve" };
+                    Text sectionTextPart5 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     // This is the precomputed location text. It begins with " la ", which is why
                     // this Text preserves spaces.
                     sectionTextPart5.Text = informatii_AIC;
-                    Text sectionTextPart6 = new Text() { Space = "preserve" };
+                    Text sectionTextPart6 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     // The agenda names the judicial administrator here. The bankruptcy-type
                     // notices below name the judicial liquidator instead.
                     sectionTextPart6.Text = " având pe ordinea de zi: desemnarea comitetului creditorilor, confirmarea numirii și stabilirea onorariului administratorului judiciar.";
@@ -232,7 +229,7 @@ namespace BravaZo
                 {
                     Paragraph section = new Paragraph();
                     Run sectionRun = new Run();
-                    Text sectionTextPart = new Text() { Space = "preserve" };
+                    Text sectionTextPart = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     // As above, this item attaches to the previous section as its subpoint 1 and
                     // does not advance the section number.
                     sectionTextPart.Text = (adunare_initiala_sectiune_curenta - 1).ToString() + ".1. Creditorii au posibilitatea de a formula opoziție la încheierea de deschidere a procedurii în termen de 10 zile de la primirea notificării. ";
@@ -247,11 +244,11 @@ namespace BravaZo
                 {
                     Paragraph section = new Paragraph();
                     Run sectionRun = new Run();
-                    Text sectionTextPart = new Text() { Space = "preserve" };
+                    Text sectionTextPart = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     sectionTextPart.Text = (adunare_initiala_sectiune_curenta).ToString() + ". Creditorii debitorului ";
                     Text endSectionTextPart = new Text();
                     endSectionTextPart.Text = BPI ? titleCasing.ToTitleCase(Globals.DosarPracticianCurent.Debitor.Denumire.ToLower()) : Globals.DosarPracticianCurent.Debitor.Denumire;
-                    Text closeSectionText = new Text() { Space = "preserve" };
+                    Text closeSectionText = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     closeSectionText.Text = " pot depune cerere de admitere a creanței în condițiile următoare:";
                     sectionRun.Append(sectionTextPart);
                     sectionRun.Append(endSectionTextPart);
@@ -263,7 +260,7 @@ namespace BravaZo
                     {
                         Paragraph subsection = new Paragraph();
                         Run subsectionRun = new Run();
-                        Text subsectionTextPart1 = new Text() { Space = "preserve" };
+                        Text subsectionTextPart1 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         subsectionTextPart1.Text = (adunare_initiala_sectiune_curenta).ToString() + "." + contor_subpunctee_notificare_cdpsf + ". Termenul limită pentru înregistrarea cererii de admitere a creanței este ";
                         Text subsectionTextPart2 = new Text();
                         subsectionTextPart2.Text = (string)(Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.DepunereCreante, true));
@@ -280,11 +277,11 @@ namespace BravaZo
                     {
                         Paragraph subsection = new Paragraph();
                         Run subsectionRun = new Run();
-                        Text subsectionTextPart1 = new Text() { Space = "preserve" };
+                        Text subsectionTextPart1 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         subsectionTextPart1.Text = (adunare_initiala_sectiune_curenta).ToString() + "." + contor_subpunctee_notificare_cdpsf + ". Termenul limită pentru verificarea creanțelor, întocmirea, înregistrarea la tribunal și publicarea în BPI a tabelului preliminar al creanțelor este ";
                         Text subsectionTextPart2 = new Text();
                         subsectionTextPart2.Text = (string)(Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.TabelPreliminar, true));
-                        Text subsectionTextPart3 = new Text() { Space = "preserve" };
+                        Text subsectionTextPart3 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         subsectionTextPart3.Text = ". Termenul de depunere a contestațiilor la creanțe este de " + (Globals.DosarPracticianCurent.LegeAplicata == DosarPractician.EnumLege.L852006 ? "5" : "7") + " zile de la publicarea tabelului preliminar în BPI.";
                         subsectionRun.Append(subsectionTextPart1);
                         subsectionRun.Append(subsectionTextPart2);
@@ -297,7 +294,7 @@ namespace BravaZo
                     {
                         Paragraph subsection = new Paragraph();
                         Run subsectionRun = new Run();
-                        Text subsectionTextPart1 = new Text() { Space = "preserve" };
+                        Text subsectionTextPart1 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         subsectionTextPart1.Text = (adunare_initiala_sectiune_curenta).ToString() + "." + contor_subpunctee_notificare_cdpsf + ". Termenul pentru soluționarea eventualelor contestații împotriva tabelului preliminar al creanțelor este ";
                         Text subsectionTextPart2 = new Text();
                         subsectionTextPart2.Text = (string)(Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.SolutionareContestatii, true));
@@ -314,7 +311,7 @@ namespace BravaZo
                     {
                         Paragraph subsection = new Paragraph();
                         Run subsectionRun = new Run();
-                        Text subsectionTextPart1 = new Text() { Space = "preserve" };
+                        Text subsectionTextPart1 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         subsectionTextPart1.Text = (adunare_initiala_sectiune_curenta).ToString() + "." + contor_subpunctee_notificare_cdpsf + ". Termenul limită pentru întocmirea, înregistrarea la tribunal și publicarea în BPI a tabelului definitiv al creanțelor este ";
                         Text subsectionTextPart2 = new Text();
                         subsectionTextPart2.Text = (string)(Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.TabelDefinitiv, true));
@@ -333,17 +330,17 @@ namespace BravaZo
                 {
                     Paragraph section = new Paragraph();
                     Run sectionRun = new Run();
-                    Text sectionTextPart1 = new Text() { Space = "preserve" };
+                    Text sectionTextPart1 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     sectionTextPart1.Text = (adunare_initiala_sectiune_curenta).ToString() + ". Adunarea creditorilor va avea loc la data de ";
                     Text sectionTextPart2 = new Text();
                     sectionTextPart2.Text = Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.AdunareInitialaCreditori, true).DataOraMinut.ToString("dd.MM.yyyy");
-                    Text sectionTextPart3 = new Text() { Space = "preserve" };
+                    Text sectionTextPart3 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     sectionTextPart3.Text = " ora ";
                     Text sectionTextPart4 = new Text();
                     sectionTextPart4.Text = Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.AdunareInitialaCreditori, true).DataOraMinut.ToString("HH:mm");
-                    Text sectionTextPart5 = new Text() { Space = "preserve" };
+                    Text sectionTextPart5 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     sectionTextPart5.Text = informatii_AIC;
-                    Text sectionTextPart6 = new Text() { Space = "preserve" };
+                    Text sectionTextPart6 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     // The agenda refers to the liquidator for this type.
                     sectionTextPart6.Text = " având pe ordinea de zi: desemnarea comitetului creditorilor, confirmarea numirii și stabilirea onorariului lichidatorului judiciar.";
                     sectionRun.Append(sectionTextPart1);
@@ -369,11 +366,11 @@ namespace BravaZo
                 {
                     Paragraph section = new Paragraph();
                     Run sectionRun = new Run();
-                    Text sectionTextPart = new Text() { Space = "preserve" };
+                    Text sectionTextPart = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     sectionTextPart.Text = (adunare_initiala_sectiune_curenta).ToString() + ". Creditorii debitorului ";
                     Text endSectionTextPart = new Text();
                     endSectionTextPart.Text = BPI ? titleCasing.ToTitleCase(Globals.DosarPracticianCurent.Debitor.Denumire.ToLower()) : Globals.DosarPracticianCurent.Debitor.Denumire;
-                    Text closeSectionText = new Text() { Space = "preserve" };
+                    Text closeSectionText = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     // This longer wording also addresses creditors whose claims arose during the
                     // observation or reorganisation period. It asks them to register their claims.
                     closeSectionText.Text = ", inclusiv cei care au înregistrat creanțe împotriva debitorului în perioada de observație sau ulterior, în perioada de reorganizare și până la deschiderea procedurii falimentului, trebuie să procedeze la înscrierea la masa credală a acestuia, prin depunerea cererii de admitere a creanței în condițiile următoare:";
@@ -387,7 +384,7 @@ namespace BravaZo
                     {
                         Paragraph subsection = new Paragraph();
                         Run subsectionRun = new Run();
-                        Text subsectionTextPart1 = new Text() { Space = "preserve" };
+                        Text subsectionTextPart1 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         subsectionTextPart1.Text = (adunare_initiala_sectiune_curenta).ToString() + "." + contor_subpunctee_notificare_cdpgf + ". Termenul limită pentru înregistrarea cererii de admitere a creanței născute după data deschiderii procedurii în tabelul suplimentar al creanțelor este ";
                         Text subsectionTextPart2 = new Text();
                         subsectionTextPart2.Text = (string)(Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.DepunereCreante, true));
@@ -411,7 +408,7 @@ namespace BravaZo
                     {
                         Paragraph subsection = new Paragraph();
                         Run subsectionRun = new Run();
-                        Text subsectionTextPart1 = new Text() { Space = "preserve" };
+                        Text subsectionTextPart1 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         subsectionTextPart1.Text = (adunare_initiala_sectiune_curenta).ToString() + "." + contor_subpunctee_notificare_cdpgf + ". Termenul limită pentru verificarea creanțelor, întocmirea și publicarea în BPI a tabelului suplimentar al creanțelor este ";
                         Text subsectionTextPart2 = new Text();
                         subsectionTextPart2.Text = (string)(Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.TabelSuplimentar, true));
@@ -442,7 +439,7 @@ namespace BravaZo
                     {
                         Paragraph subsection = new Paragraph();
                         Run subsectionRun = new Run();
-                        Text subsectionTextPart1 = new Text() { Space = "preserve" };
+                        Text subsectionTextPart1 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         subsectionTextPart1.Text = (adunare_initiala_sectiune_curenta).ToString() + "." + contor_subpunctee_notificare_cdpgf + ". Termenul limită pentru soluționarea eventualelor contestații formulate împotriva tabelului suplimentar al creanțelor este ";
                         Text subsectionTextPart2 = new Text();
                         subsectionTextPart2.Text = (string)(Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.SolutionareContestatii, true));
@@ -459,7 +456,7 @@ namespace BravaZo
                     {
                         Paragraph subsection = new Paragraph();
                         Run subsectionRun = new Run();
-                        Text subsectionTextPart1 = new Text() { Space = "preserve" };
+                        Text subsectionTextPart1 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         // The consolidated definitive table is described as drawn up and posted.
                         // The wording does not mention filing at the court.
                         subsectionTextPart1.Text = (adunare_initiala_sectiune_curenta).ToString() + "." + contor_subpunctee_notificare_cdpgf + ". Termenul limită pentru întocmirea și afișarea tabelului definitiv consolidat al creanțelor este ";
@@ -481,17 +478,17 @@ namespace BravaZo
                 {
                     Paragraph section = new Paragraph();
                     Run sectionRun = new Run();
-                    Text sectionTextPart1 = new Text() { Space = "preserve" };
+                    Text sectionTextPart1 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     sectionTextPart1.Text = (adunare_initiala_sectiune_curenta).ToString() + ". Adunarea creditorilor va avea loc la data de ";
                     Text sectionTextPart2 = new Text();
                     sectionTextPart2.Text = Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.AdunareInitialaCreditori, true).DataOraMinut.ToString("dd.MM.yyyy");
-                    Text sectionTextPart3 = new Text() { Space = "preserve" };
+                    Text sectionTextPart3 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     sectionTextPart3.Text = " ora ";
                     Text sectionTextPart4 = new Text();
                     sectionTextPart4.Text = Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.AdunareInitialaCreditori, true).DataOraMinut.ToString("HH:mm");
-                    Text sectionTextPart5 = new Text() { Space = "preserve" };
+                    Text sectionTextPart5 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     sectionTextPart5.Text = informatii_AIC;
-                    Text sectionTextPart6 = new Text() { Space = "preserve" };
+                    Text sectionTextPart6 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     // The agenda refers to the liquidator for this type.
                     sectionTextPart6.Text = " având pe ordinea de zi: desemnarea comitetului creditorilor, confirmarea numirii și stabilirea onorariului lichidatorului judiciar.";
                     sectionRun.Append(sectionTextPart1);
@@ -514,7 +511,7 @@ namespace BravaZo
                 {
                     Paragraph section = new Paragraph();
                     Run sectionRun = new Run();
-                    Text sectionTextPart = new Text() { Space = "preserve" };
+                    Text sectionTextPart = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     // The debtor name is not included in this header, so the BPI title-casing does
                     // not apply to this type.
                     sectionTextPart.Text = (adunare_initiala_sectiune_curenta).ToString() + ". Creditorii debitorului pot depune cerere de admitere a creanței în condițiile următoare: ";
@@ -522,29 +519,29 @@ namespace BravaZo
 
                     if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.DepunereCreante, true).IsNotNull())
                     {
-                        Text sectionTextPart3 = new Text() { Space = "preserve" };
+                        Text sectionTextPart3 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         sectionTextPart3.Text = "Termenul limită pentru înregistrarea cererii de admitere a creanței este " + (string)Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.DepunereCreante, true) + ". ";
                         sectionRun.Append(sectionTextPart3);
                     }
                     if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.TabelPreliminar, true).IsNotNull())
                     {
-                        Text sectionTextPart3 = new Text() { Space = "preserve" };
+                        Text sectionTextPart3 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         sectionTextPart3.Text = "Termenul limită pentru verificarea creanțelor, întocmirea, înregistrarea la tribunal și publicarea în BPI a tabelului preliminar al creanțelor este " + (string)Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.TabelPreliminar, true) + ". ";
                         sectionRun.Append(sectionTextPart3);
                     }
                     // The contest-period sentence is appended whenever the header is written. It
                     // is appended even if the preliminary-table term is absent. The number of days
                     // follows the law, as in the other types.
-                    sectionRun.Append(new Text("Termenul de depunere a contestațiilor la creanțe este de " + (Globals.DosarPracticianCurent.LegeAplicata == DosarPractician.EnumLege.L852006 ? "5" : "7") + " zile de la publicarea tabelului preliminar în BPI. ") { Space = "preserve" });
+                    sectionRun.Append(new Text("Termenul de depunere a contestațiilor la creanțe este de " + (Globals.DosarPracticianCurent.LegeAplicata == DosarPractician.EnumLege.L852006 ? "5" : "7") + " zile de la publicarea tabelului preliminar în BPI. ") { Space = SpaceProcessingModeValues.Preserve });
                     if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.SolutionareContestatii, true).IsNotNull())
                     {
-                        Text sectionTextPart6 = new Text() { Space = "preserve" };
+                        Text sectionTextPart6 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         sectionTextPart6.Text = "Termenul pentru soluționarea eventualelor contestații împotriva tabelului preliminar al creanțelor este " + (string)Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.SolutionareContestatii, true) + ". ";
                         sectionRun.Append(sectionTextPart6);
                     }
                     if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.TabelDefinitiv, true).IsNotNull())
                     {
-                        Text sectionTextPart7 = new Text() { Space = "preserve" };
+                        Text sectionTextPart7 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         sectionTextPart7.Text = "Termenul limită pentru întocmirea, înregistrarea la tribunal și publicarea în BPI a tabelului definitiv al creanțelor este " + (string)Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.TabelDefinitiv, true) + ". ";
                         sectionRun.Append(sectionTextPart7);
                     }
@@ -560,17 +557,17 @@ namespace BravaZo
                 {
                     Paragraph section = new Paragraph();
                     Run sectionRun = new Run();
-                    Text sectionTextPart1 = new Text() { Space = "preserve" };
+                    Text sectionTextPart1 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     sectionTextPart1.Text = (adunare_initiala_sectiune_curenta).ToString() + ". Adunarea creditorilor va avea loc la data de ";
                     Text sectionTextPart2 = new Text();
                     sectionTextPart2.Text = Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.AdunareInitialaCreditori, true).DataOraMinut.ToString("dd.MM.yyyy");
-                    Text sectionTextPart3 = new Text() { Space = "preserve" };
+                    Text sectionTextPart3 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     sectionTextPart3.Text = " ora ";
                     Text sectionTextPart4 = new Text();
                     sectionTextPart4.Text = Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.AdunareInitialaCreditori, true).DataOraMinut.ToString("HH:mm");
-                    Text sectionTextPart5 = new Text() { Space = "preserve" };
+                    Text sectionTextPart5 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     sectionTextPart5.Text = informatii_AIC;
-                    Text sectionTextPart6 = new Text() { Space = "preserve" };
+                    Text sectionTextPart6 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     // The agenda names the administrator, matching the first notice type.
                     sectionTextPart6.Text = " având pe ordinea de zi: desemnarea comitetului creditorilor, confirmarea numirii și stabilirea onorariului administratorului judiciar.";
                     sectionRun.Append(sectionTextPart1);
@@ -596,11 +593,11 @@ namespace BravaZo
                 {
                     Paragraph section = new Paragraph();
                     Run sectionRun = new Run();
-                    Text sectionTextPart = new Text() { Space = "preserve" };
+                    Text sectionTextPart = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     sectionTextPart.Text = (adunare_initiala_sectiune_curenta).ToString() + ". Creditorii debitorului ";
                     Text endSectionTextPart = new Text();
                     endSectionTextPart.Text = BPI ? titleCasing.ToTitleCase(Globals.DosarPracticianCurent.Debitor.Denumire.ToLower()) : Globals.DosarPracticianCurent.Debitor.Denumire;
-                    Text closeSectionText = new Text() { Space = "preserve" };
+                    Text closeSectionText = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     closeSectionText.Text = " pot depune cerere de admitere a creanței în condițiile următoare:";
                     sectionRun.Append(sectionTextPart);
                     sectionRun.Append(endSectionTextPart);
@@ -612,7 +609,7 @@ namespace BravaZo
                     {
                         Paragraph subsection = new Paragraph();
                         Run sectionRun2 = new Run();
-                        Text subsectionTextPart1 = new Text() { Space = "preserve" };
+                        Text subsectionTextPart1 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         subsectionTextPart1.Text = (adunare_initiala_sectiune_curenta).ToString() + "." + contor_subpunctee_notificare_ddpsf + ". Termenul limită pentru înregistrarea cererii de admitere a creanței este ";
                         Text subsectionTextPart2 = new Text();
                         subsectionTextPart2.Text = (string)(Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.DepunereCreante, true));
@@ -629,11 +626,11 @@ namespace BravaZo
                     {
                         Paragraph subsection = new Paragraph();
                         Run sectionRun2 = new Run();
-                        Text subsectionTextPart1 = new Text() { Space = "preserve" };
+                        Text subsectionTextPart1 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         subsectionTextPart1.Text = (adunare_initiala_sectiune_curenta).ToString() + "." + contor_subpunctee_notificare_ddpsf + ". Termenul limită pentru verificarea creanțelor, întocmirea, înregistrarea la tribunal și publicarea în BPI a tabelului preliminar al creanțelor este ";
                         Text subsectionTextPart2 = new Text();
                         subsectionTextPart2.Text = (string)(Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.TabelPreliminar, true));
-                        Text subsectionTextPart3 = new Text() { Space = "preserve" };
+                        Text subsectionTextPart3 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         // The contest period is fixed text by law: 5 days under L852006 and 7 days
                         // otherwise.
                         subsectionTextPart3.Text = ". Termenul de depunere a contestațiilor la creanțe este de " + (Globals.DosarPracticianCurent.LegeAplicata == DosarPractician.EnumLege.L852006 ? "5" : "7") + " zile de la publicarea tabelului preliminar în BPI.";
@@ -648,7 +645,7 @@ namespace BravaZo
                     {
                         Paragraph subsection = new Paragraph();
                         Run sectionRun2 = new Run();
-                        Text subsectionTextPart1 = new Text() { Space = "preserve" };
+                        Text subsectionTextPart1 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         subsectionTextPart1.Text = (adunare_initiala_sectiune_curenta).ToString() + "." + contor_subpunctee_notificare_ddpsf + ". Termenul pentru soluționarea eventualelor contestații împotriva tabelului preliminar al creanțelor este ";
                         Text subsectionTextPart2 = new Text();
                         subsectionTextPart2.Text = (string)(Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.SolutionareContestatii, true));
@@ -665,11 +662,11 @@ namespace BravaZo
                     {
                         Paragraph subsection = new Paragraph();
                         Run sectionRun2 = new Run();
-                        Text subsectionTextPart1 = new Text() { Space = "preserve" };
+                        Text subsectionTextPart1 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         subsectionTextPart1.Text = (adunare_initiala_sectiune_curenta).ToString() + "." + contor_subpunctee_notificare_ddpsf + ". Termenul limită pentru întocmirea, înregistrarea la tribunal și publicarea în BPI a tabelului definitiv al creanțelor este ";
                         Text subsectionTextPart2 = new Text();
                         subsectionTextPart2.Text = (string)(Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.TabelDefinitiv, true));
-                        Text subsectionTextPart3 = new Text() { Space = "preserve" };
+                        Text subsectionTextPart3 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         subsectionTextPart3.Text = ".";
                         sectionRun2.Append(subsectionTextPart1);
                         sectionRun2.Append(subsectionTextPart2);
@@ -685,17 +682,17 @@ namespace BravaZo
                 {
                     Paragraph section = new Paragraph();
                     Run sectionRun = new Run();
-                    Text sectionTextPart1 = new Text() { Space = "preserve" };
+                    Text sectionTextPart1 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     sectionTextPart1.Text = (adunare_initiala_sectiune_curenta).ToString() + ". Adunarea creditorilor va avea loc la data de ";
                     Text sectionTextPart2 = new Text();
                     sectionTextPart2.Text = Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.AdunareInitialaCreditori, true).DataOraMinut.ToString("dd.MM.yyyy");
-                    Text sectionTextPart3 = new Text() { Space = "preserve" };
+                    Text sectionTextPart3 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     sectionTextPart3.Text = " ora ";
                     Text sectionTextPart4 = new Text();
                     sectionTextPart4.Text = Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.AdunareInitialaCreditori, true).DataOraMinut.ToString("HH:mm");
-                    Text sectionTextPart5 = new Text() { Space = "preserve" };
+                    Text sectionTextPart5 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     sectionTextPart5.Text = informatii_AIC;
-                    Text sectionTextPart6 = new Text() { Space = "preserve" };
+                    Text sectionTextPart6 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     // The agenda refers to the liquidator for this type.
                     sectionTextPart6.Text = " având pe ordinea de zi: desemnarea comitetului creditorilor, confirmarea numirii și stabilirea onorariului lichidatorului judiciar.";
                     sectionRun.Append(sectionTextPart1);
@@ -721,11 +718,11 @@ namespace BravaZo
                 {
                     Paragraph section = new Paragraph();
                     Run sectionRun = new Run();
-                    Text sectionTextPart = new Text() { Space = "preserve" };
+                    Text sectionTextPart = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     sectionTextPart.Text = (adunare_initiala_sectiune_curenta).ToString() + ". Creditorii debitorului ";
                     Text endSectionTextPart = new Text();
                     endSectionTextPart.Text = BPI ? titleCasing.ToTitleCase(Globals.DosarPracticianCurent.Debitor.Denumire.ToLower()) : Globals.DosarPracticianCurent.Debitor.Denumire;
-                    Text closeSectionText = new Text() { Space = "preserve" };
+                    Text closeSectionText = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     closeSectionText.Text = " pot depune cerere de admitere a creanței în condițiile următoare:";
                     sectionRun.Append(sectionTextPart);
                     sectionRun.Append(endSectionTextPart);
@@ -737,7 +734,7 @@ namespace BravaZo
                     {
                         Paragraph subsection = new Paragraph();
                         Run sectionRun2 = new Run();
-                        Text subsectionTextPart1 = new Text() { Space = "preserve" };
+                        Text subsectionTextPart1 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         subsectionTextPart1.Text = (adunare_initiala_sectiune_curenta).ToString() + "." + contor_subpunctee_notificare_ddpgf + ". Termenul limită pentru înregistrarea cererii de admitere a creanței născute după data deschiderii procedurii în tabelul suplimentar al creanțelor este ";
                         Text subsectionTextPart2 = new Text();
                         subsectionTextPart2.Text = (string)(Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.DepunereCreante, true));
@@ -754,7 +751,7 @@ namespace BravaZo
                     {
                         Paragraph subsection = new Paragraph();
                         Run sectionRun2 = new Run();
-                        Text subsectionTextPart1 = new Text() { Space = "preserve" };
+                        Text subsectionTextPart1 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         subsectionTextPart1.Text = (adunare_initiala_sectiune_curenta).ToString() + "." + contor_subpunctee_notificare_ddpgf + ". Termenul limită pentru verificarea creanțelor, întocmirea și publicarea în BPI a tabelului suplimentar al creanțelor este ";
                         Text subsectionTextPart2 = new Text();
                         subsectionTextPart2.Text = (string)(Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.TabelSuplimentar, true));
@@ -784,7 +781,7 @@ namespace BravaZo
                     {
                         Paragraph subsection = new Paragraph();
                         Run sectionRun2 = new Run();
-                        Text subsectionTextPart1 = new Text() { Space = "preserve" };
+                        Text subsectionTextPart1 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         subsectionTextPart1.Text = (adunare_initiala_sectiune_curenta).ToString() + "." + contor_subpunctee_notificare_ddpgf + ". Termenul limită pentru depunerea eventualelor contestații la creanțele trecute în tabelul suplimentar este ";
                         Text subsectionTextPart2 = new Text();
                         subsectionTextPart2.Text = (string)(Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.DepunereContestatii, true));
@@ -801,7 +798,7 @@ namespace BravaZo
                     {
                         Paragraph subsection = new Paragraph();
                         Run sectionRun2 = new Run();
-                        Text subsectionTextPart1 = new Text() { Space = "preserve" };
+                        Text subsectionTextPart1 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         subsectionTextPart1.Text = (adunare_initiala_sectiune_curenta).ToString() + "." + contor_subpunctee_notificare_ddpgf + ". Termenul limită pentru soluționarea eventualelor contestații formulate împotriva tabelului suplimentar al creanțelor este ";
                         Text subsectionTextPart2 = new Text();
                         subsectionTextPart2.Text = (string)(Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.SolutionareContestatii, true));
@@ -818,7 +815,7 @@ namespace BravaZo
                     {
                         Paragraph subsection = new Paragraph();
                         Run sectionRun2 = new Run();
-                        Text subsectionTextPart1 = new Text() { Space = "preserve" };
+                        Text subsectionTextPart1 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                         subsectionTextPart1.Text = (adunare_initiala_sectiune_curenta).ToString() + "." + contor_subpunctee_notificare_ddpgf + ". Termenul limită pentru întocmirea și afișarea tabelului definitiv consolidat al creanțelor este ";
                         Text subsectionTextPart2 = new Text();
                         subsectionTextPart2.Text = (string)(Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.TabelDefinitivConsolidat, true));
@@ -838,17 +835,17 @@ namespace BravaZo
                 {
                     Paragraph section = new Paragraph();
                     Run sectionRun = new Run();
-                    Text sectionTextPart1 = new Text() { Space = "preserve" };
+                    Text sectionTextPart1 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     sectionTextPart1.Text = (adunare_initiala_sectiune_curenta).ToString() + ". Adunarea creditorilor va avea loc la data de ";
                     Text sectionTextPart2 = new Text();
                     sectionTextPart2.Text = Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.AdunareInitialaCreditori, true).DataOraMinut.ToString("dd.MM.yyyy");
-                    Text sectionTextPart3 = new Text() { Space = "preserve" };
+                    Text sectionTextPart3 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     sectionTextPart3.Text = " ora ";
                     Text sectionTextPart4 = new Text();
                     sectionTextPart4.Text = Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.AdunareInitialaCreditori, true).DataOraMinut.ToString("HH:mm");
-                    Text sectionTextPart5 = new Text() { Space = "preserve" };
+                    Text sectionTextPart5 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     sectionTextPart5.Text = informatii_AIC;
-                    Text sectionTextPart6 = new Text() { Space = "preserve" };
+                    Text sectionTextPart6 = new Text() { Space = SpaceProcessingModeValues.Preserve };
                     // The agenda refers to the liquidator for this type.
                     sectionTextPart6.Text = " având pe ordinea de zi: desemnarea comitetului creditorilor, confirmarea numirii și stabilirea onorariului lichidatorului judiciar.";
                     sectionRun.Append(sectionTextPart1);

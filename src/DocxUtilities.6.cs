@@ -5,7 +5,6 @@ using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
 using System.Windows.Forms;
 using System.Web.Services.Protocols;
-using MRG.Controls.UI;
 using BravaZo.Entitati;
 
 namespace BravaZo

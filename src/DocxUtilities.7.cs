@@ -3,11 +3,10 @@ using System.Collections.Generic;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Wordprocessing;
 using DocumentFormat.OpenXml.Packaging;
-using MRG.Controls.UI;
 
 namespace BravaZo
 {
-    public static class DocxUtilities
+    public static partial class DocxUtilities
     {        
         /// <summary>
         /// Appends one paragraph per item of lista to the end of b, in list order; an empty list

@@ -2,7 +2,6 @@ using System.IO.Compression;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
 using System.Windows.Forms;
-using MRG.Controls.UI;
 using DocumentFormat.OpenXml;
 using Ionic.Zip;
 using System.Web.Services.Description;

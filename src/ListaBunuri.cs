@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using BravaZo.Entitati;
 using BravaZo.Extensions;
-using MRG.Controls.UI;
 
 namespace BravaZo
 {

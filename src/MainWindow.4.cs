@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using BravaZo.Entitati;
 using BravaZo.Extensions;
 using BravaZo.Properties;
-using MRG.Controls.UI;
 
 #endregion
 

@@ -5,30 +5,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Security.Cryptography;
-using BravaZo.Preferinte;
 using System.Drawing.Printing;
-using BravaZo.Types;
 using System.Net.Sockets;
 using System.Runtime.Serialization.Json;
 using System.Xml.XPath;
 
-using BravaZo.Operatii;
-using BravaZo.Database;
-using BravaZo.Notificari;
-using BravaZo.FormReorganizare;
-using BravaZo.Convocari;
-using BravaZo.FormInventar;
-using BravaZo.ProceseVerbale;
-using BravaZo.FormPublicatieVanzare;
-using BravaZo.FormLicitatieBunuri;
-using BravaZo.FormTabele;
-using BravaZo.FormRapoarte;
-using BravaZo.FormAdrese;
-using BravaZo.FormCereri;
-using BravaZo.FormComandaFerma;
-using BravaZo.Utilitare;
-using LibMRG;
-using BravaZo.Forms;
 
 namespace BravaZo
 {

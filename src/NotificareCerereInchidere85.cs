@@ -2,7 +2,6 @@
 using System;
 using System.Data.SQLite;
 using System.Windows.Forms;
-using BravaZo.Classes;
 
 #endregion
 namespace BravaZo

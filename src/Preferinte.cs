@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using System.Web.Services.Protocols;
-using MRG.Controls.UI;
 
 using BravaZo.Entitati;
 

@@ -1,4 +1,4 @@
-using DocxUtilities;
+using static BravaZo.DocxUtilities;
 using BravaZo.Entitati;
 using EnumCaracteristica = BravaZo.Entitati.CreantaAcceptata.EnumCaracteristica;
 using BravaZo.Extensions;

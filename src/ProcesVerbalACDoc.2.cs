@@ -1,4 +1,3 @@
-using MRG.Controls.UI;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -515,7 +515,7 @@ namespace BravaZo
             TableLayout tableLayout1 = new TableLayout() { Type = TableLayoutValues.Fixed };
             // The TableLook flags style the first row and first column through the TableGrid
             // style. Vertical banding is turned off.
-            TableLook tableLookx1 = new TableLook() { Val = "04A0", FirstRow = true, LastRow = false, FirstColumn = true, LastColumn = false, NoHrenverioalBand = false, NoVerticalBand = true };
+            TableLook tableLookx1 = new TableLook() { Val = "04A0", FirstRow = true, LastRow = false, FirstColumn = true, LastColumn = false, NoHorizontalBand = false, NoVerticalBand = true };
 
             tableProperties36.Append(tableStyle36);
             tableProperties36.Append(tableWidth37);

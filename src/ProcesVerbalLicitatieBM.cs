@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using BravaZo.Entitati;
 using BravaZo.Extensions;
-using BravaZo.Entitati.StadiuDosar;
+using static BravaZo.Entitati.StadiuDosar;
 using BravaZo.Properties;
 
 namespace BravaZo

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using BravaZo.Entitati;
 using BravaZo.Extensions;
-using BravaZo.Exceptions;
 
 namespace BravaZo
 {

@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BravaZo.HelperClasses;
 using BravaZo.Entitati;
-using ControaleRO.UpdateCenter;
 using System.Diagnostics;
 
 namespace BravaZo

@@ -15,7 +15,7 @@ namespace BravaZo
     /// tables are read into memory first, and only then is the target file written, so the file is
     /// never touched while the server is being read.
     /// </summary>
-    class SqlUtilities
+    partial class SqlUtilities
     {
         /// <summary>
         /// The file at path is replaced, not merged. The method returns nothing; failures in either

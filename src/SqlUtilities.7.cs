@@ -5,7 +5,7 @@ using BravaZo.Extensions;
 
 namespace BravaZo
 {
-    internal class SqlUtilities
+    internal partial class SqlUtilities
     {
         /// <summary>
         /// Upgrades the SQL Server schema from 5.6.x to 5.7.0 inside one transaction. It creates

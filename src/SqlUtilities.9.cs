@@ -9,10 +9,8 @@ using System.Linq;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
-using BravaZo.Classes;
 using BravaZo.Entitati;
 using BravaZo.Extensions;
-using MRG.Controls.UI;
 
 namespace BravaZo
 {

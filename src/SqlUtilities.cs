@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-
+using BravaZo.Extensions;
 using System.ComponentModel;
 using System.Data.Common;
 using System.Data.SqlClient;

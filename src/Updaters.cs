@@ -15,7 +15,6 @@ using System.Xml;
 using BravaZo.Entitati;
 using BravaZo.Extensions;
 using BravaZo.PortalJust;
-using MRG.Controls.UI;
 using DosarInstanta = BravaZo.Entitati.DosarInstanta;
 using Termen = BravaZo.Entitati.Termen;
 

@@ -49,7 +49,7 @@ namespace BravaZo
             // the listed deadlines for the procedure type is missing.
             bool necomplete = false;
 
-            if ((Globals.DosarPracticianCurent.Procedura == StadiuDosar.EnumTipProcedura.ProcedurilorSimplificate_Se_Aplica_ProcedurilorSimplificate) || (Globals.DosarPracticianCurent.Procedura == StadiuDosar.EnumTipProcedura.SimplificataDeFaliment))
+            if (Globals.DosarPracticianCurent.Procedura == StadiuDosar.EnumTipProcedura.SimplificataDeFaliment)
                 if (!(!Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.DepunereCreante, true).IsNull() &&
                      !Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.TabelPreliminar, true).IsNull() &&
                      !Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.SolutionareContestatii, true).IsNull() &&

@@ -4,10 +4,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using VectorGrafic;
 using BravaZo.Entitati;
 using BravaZo.Properties;
-using MRG.Utils;
 
 namespace BravaZo.CustomControls
 {

@@ -6,7 +6,6 @@ using System.Data.SqlTypes;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using BravaZo.Extensions;
-using MRG.Controls.UI;
 
 namespace BravaZo.Entitati {
     /// <summary>

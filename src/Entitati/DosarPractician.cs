@@ -119,9 +119,6 @@ namespace BravaZo.Entitati
                         return "Administrator";
 
                     case StadiuDosar.EnumTipProcedura.GeneralaDeFaliment:
-                    case StadiuDosar.EnumTipProcedura.LichidareJudiciara:
-                    case StadiuDosar.EnumTipProcedura.LichidareDirecta:
-                    case StadiuDosar.EnumTipProcedura.InchidereProceduraII:
                     case StadiuDosar.EnumTipProcedura.SimplificataDeFaliment:
                     default:
                         return "Lichidator";

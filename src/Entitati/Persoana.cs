@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using MRG.Controls.UI;
 using BravaZo.Extensions;
 
 namespace BravaZo.Entitati

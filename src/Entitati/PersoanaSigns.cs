@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data.SqlClient;
-using MRG.Controls.UI;
 using System.Windows.Forms;
 using BravaZo.Extensions;
 

@@ -61,10 +61,16 @@ namespace BravaZo.Extensions
         /// Opens the connection on a background thread and waits about two seconds for it. Unless
         /// onlyOpen is set, it also refuses databases whose version is newer than this assembly.
         /// When throwException is false, a failure or a timeout returns quietly and the connection
-        /// may stay closed.
+        /// may stay closed. mars, pool and enlist set those options of the connection string;
+        /// readUncommited lets the connection read uncommitted changes; runSqlConfigureOnly opens
+        /// without the version check, as onlyOpen does; tryIndefinitly waits without the time limit.
         /// </summary>
-        public static void QuickOpen(this SqlConnection conn, bool throwException=true, bool onlyOpen = false)
+        public static void QuickOpen(this SqlConnection connection, bool throwException=true, bool onlyOpen = false, bool mars = false, bool transaction = false, bool insertTime = false, bool pool = true, bool readUncommited = false, bool enlist = true, bool tryIndefinitly = false, bool runSqlConfigureOnly = false)
         {
+            SqlConnection conn = connection;
+            if (mars || !pool || !enlist)
+                conn.ConnectionString = new SqlConnectionStringBuilder(conn.ConnectionString) { MultipleActiveResultSets = mars, Pooling = pool, Enlist = enlist }.ConnectionString;
+            onlyOpen = onlyOpen || runSqlConfigureOnly;
             // The stopwatch is started inside the worker thread, so the wait loop below measures
             // from when the open attempt begins.
             Stopwatch sw = new Stopwatch();
@@ -79,6 +85,12 @@ namespace BravaZo.Extensions
                                         {
                                             sw.Start();
                                             conn.Open();
+                                            if (readUncommited)
+                                                using (SqlCommand cmd = conn.CreateCommand())
+                                                {
+                                                    cmd.CommandText = "SET TRANSACTION ISOLATION LEVEL READ UNCOMMITTED";
+                                                    cmd.ExecuteNonQuery();
+                                                }
                                             if (!onlyOpen)
                                             {
                                                 using (SqlCommand cmd = conn.CreateCommand())
@@ -153,7 +165,7 @@ namespace BravaZo.Extensions
             conThread.Start();
             // Polls in 1 ms joins so the loop ends as soon as the worker finishes, and at most
             // after the timeout.
-            while (timeOut > sw.ElapsedMilliseconds) //await for 2 seconds here.
+            while (tryIndefinitly || timeOut > sw.ElapsedMilliseconds) //await for 2 seconds here.
                 if (conThread.Join(1)) //also returns if conThread completes
                     break;
             //if connection was unsuccessfull throw the cause

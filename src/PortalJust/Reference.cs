@@ -717,3 +717,921 @@ namespace BravaZo.PortalJust {
         }
     }
 }
+namespace BravaZo.PortalJust {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.2053.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="portalquery.just.ro")]
+    public enum Institutie {
+        
+        /// <remarks/>
+        CurteaMilitaradeApelBUCURESTI,
+        
+        /// <remarks/>
+        CurteadeApelALBAIULIA,
+        
+        /// <remarks/>
+        CurteadeApelBACAU,
+        
+        /// <remarks/>
+        CurteadeApelBRASOV,
+        
+        /// <remarks/>
+        CurteadeApelBUCURESTI,
+        
+        /// <remarks/>
+        CurteadeApelCLUJ,
+        
+        /// <remarks/>
+        CurteadeApelCONSTANTA,
+        
+        /// <remarks/>
+        CurteadeApelCRAIOVA,
+        
+        /// <remarks/>
+        CurteadeApelGALATI,
+        
+        /// <remarks/>
+        CurteadeApelIASI,
+        
+        /// <remarks/>
+        CurteadeApelORADEA,
+        
+        /// <remarks/>
+        CurteadeApelPITESTI,
+        
+        /// <remarks/>
+        CurteadeApelPLOIESTI,
+        
+        /// <remarks/>
+        CurteadeApelSUCEAVA,
+        
+        /// <remarks/>
+        CurteadeApelTARGUMURES,
+        
+        /// <remarks/>
+        CurteadeApelTIMISOARA,
+        
+        /// <remarks/>
+        JudecatoriaADJUD,
+        
+        /// <remarks/>
+        JudecatoriaAGNITA,
+        
+        /// <remarks/>
+        JudecatoriaAIUD,
+        
+        /// <remarks/>
+        JudecatoriaALBAIULIA,
+        
+        /// <remarks/>
+        JudecatoriaALESD,
+        
+        /// <remarks/>
+        JudecatoriaALEXANDRIA,
+        
+        /// <remarks/>
+        JudecatoriaARAD,
+        
+        /// <remarks/>
+        JudecatoriaAVRIG,
+        
+        /// <remarks/>
+        JudecatoriaBABADAG,
+        
+        /// <remarks/>
+        JudecatoriaBACAU,
+        
+        /// <remarks/>
+        JudecatoriaBAIADEARAMA,
+        
+        /// <remarks/>
+        JudecatoriaBAIAMARE,
+        
+        /// <remarks/>
+        JudecatoriaBAILESTI,
+        
+        /// <remarks/>
+        JudecatoriaBALCESTI,
+        
+        /// <remarks/>
+        JudecatoriaBALS,
+        
+        /// <remarks/>
+        JudecatoriaBARLAD,
+        
+        /// <remarks/>
+        JudecatoriaBECLEAN,
+        
+        /// <remarks/>
+        JudecatoriaBEIUS,
+        
+        /// <remarks/>
+        JudecatoriaBICAZ,
+        
+        /// <remarks/>
+        JudecatoriaBISTRITA,
+        
+        /// <remarks/>
+        JudecatoriaBLAJ,
+        
+        /// <remarks/>
+        JudecatoriaBOLINTINVALE,
+        
+        /// <remarks/>
+        JudecatoriaBOTOSANI,
+        
+        /// <remarks/>
+        JudecatoriaBRAD,
+        
+        /// <remarks/>
+        JudecatoriaBRAILA,
+        
+        /// <remarks/>
+        JudecatoriaBRASOV,
+        
+        /// <remarks/>
+        JudecatoriaBREZOI,
+        
+        /// <remarks/>
+        JudecatoriaBUFTEA,
+        
+        /// <remarks/>
+        JudecatoriaBUHUSI,
+        
+        /// <remarks/>
+        JudecatoriaBUZAU,
+        
+        /// <remarks/>
+        JudecatoriaCALAFAT,
+        
+        /// <remarks/>
+        JudecatoriaCALARASI,
+        
+        /// <remarks/>
+        JudecatoriaCAMPENI,
+        
+        /// <remarks/>
+        JudecatoriaCAMPINA,
+        
+        /// <remarks/>
+        JudecatoriaCAMPULUNG,
+        
+        /// <remarks/>
+        JudecatoriaCAMPULUNGMOLDOVENESC,
+        
+        /// <remarks/>
+        JudecatoriaCARACAL,
+        
+        /// <remarks/>
+        JudecatoriaCARANSEBES,
+        
+        /// <remarks/>
+        JudecatoriaCAREI,
+        
+        /// <remarks/>
+        JudecatoriaCHISINEUCRIS,
+        
+        /// <remarks/>
+        JudecatoriaCLUJNAPOCA,
+        
+        /// <remarks/>
+        JudecatoriaCONSTANTA,
+        
+        /// <remarks/>
+        JudecatoriaCORABIA,
+        
+        /// <remarks/>
+        JudecatoriaCORNETU,
+        
+        /// <remarks/>
+        JudecatoriaCOSTESTI,
+        
+        /// <remarks/>
+        JudecatoriaCRAIOVA,
+        
+        /// <remarks/>
+        JudecatoriaCURTEADEARGES,
+        
+        /// <remarks/>
+        JudecatoriaDEJ,
+        
+        /// <remarks/>
+        JudecatoriaDETA,
+        
+        /// <remarks/>
+        JudecatoriaDEVA,
+        
+        /// <remarks/>
+        JudecatoriaDOROHOI,
+        
+        /// <remarks/>
+        JudecatoriaDRAGASANI,
+        
+        /// <remarks/>
+        JudecatoriaDRAGOMIRESTI,
+        
+        /// <remarks/>
+        JudecatoriaDROBETATURNUSEVERIN,
+        
+        /// <remarks/>
+        JudecatoriaDarabani,
+        
+        /// <remarks/>
+        JudecatoriaFAGARAS,
+        
+        /// <remarks/>
+        JudecatoriaFAGET,
+        
+        /// <remarks/>
+        JudecatoriaFALTICENI,
+        
+        /// <remarks/>
+        JudecatoriaFAUREI,
+        
+        /// <remarks/>
+        JudecatoriaFETESTI,
+        
+        /// <remarks/>
+        JudecatoriaFILIASI,
+        
+        /// <remarks/>
+        JudecatoriaFOCSANI,
+        
+        /// <remarks/>
+        JudecatoriaGAESTI,
+        
+        /// <remarks/>
+        JudecatoriaGALATI,
+        
+        /// <remarks/>
+        JudecatoriaGHEORGHENI,
+        
+        /// <remarks/>
+        JudecatoriaGHERLA,
+        
+        /// <remarks/>
+        JudecatoriaGIURGIU,
+        
+        /// <remarks/>
+        JudecatoriaGURAHONT,
+        
+        /// <remarks/>
+        JudecatoriaGURAHUMORULUI,
+        
+        /// <remarks/>
+        JudecatoriaHARLAU,
+        
+        /// <remarks/>
+        JudecatoriaHARSOVA,
+        
+        /// <remarks/>
+        JudecatoriaHATEG,
+        
+        /// <remarks/>
+        JudecatoriaHOREZU,
+        
+        /// <remarks/>
+        JudecatoriaHUEDIN,
+        
+        /// <remarks/>
+        JudecatoriaHUNEDOARA,
+        
+        /// <remarks/>
+        JudecatoriaHUSI,
+        
+        /// <remarks/>
+        JudecatoriaIASI,
+        
+        /// <remarks/>
+        JudecatoriaINEU,
+        
+        /// <remarks/>
+        JudecatoriaINSURATEI,
+        
+        /// <remarks/>
+        JudecatoriaINTORSURABUZAULUI,
+        
+        /// <remarks/>
+        JudecatoriaJIBOU,
+        
+        /// <remarks/>
+        JudecatoriaLEHLIUGARA,
+        
+        /// <remarks/>
+        JudecatoriaLIESTI,
+        
+        /// <remarks/>
+        JudecatoriaLIPOVA,
+        
+        /// <remarks/>
+        JudecatoriaLUDUS,
+        
+        /// <remarks/>
+        JudecatoriaLUGOJ,
+        
+        /// <remarks/>
+        JudecatoriaMACIN,
+        
+        /// <remarks/>
+        JudecatoriaMANGALIA,
+        
+        /// <remarks/>
+        JudecatoriaMARGHITA,
+        
+        /// <remarks/>
+        JudecatoriaMEDGIDIA,
+        
+        /// <remarks/>
+        JudecatoriaMEDIAS,
+        
+        /// <remarks/>
+        JudecatoriaMIERCUREACIUC,
+        
+        /// <remarks/>
+        JudecatoriaMIZIL,
+        
+        /// <remarks/>
+        JudecatoriaMOINESTI,
+        
+        /// <remarks/>
+        JudecatoriaMOLDOVANOUA,
+        
+        /// <remarks/>
+        JudecatoriaMORENI,
+        
+        /// <remarks/>
+        JudecatoriaMOTRU,
+        
+        /// <remarks/>
+        JudecatoriaNASAUD,
+        
+        /// <remarks/>
+        JudecatoriaNEGRESTIOAS,
+        
+        /// <remarks/>
+        JudecatoriaNOVACI,
+        
+        /// <remarks/>
+        JudecatoriaODORHEIULSECUIESC,
+        
+        /// <remarks/>
+        JudecatoriaOLTENITA,
+        
+        /// <remarks/>
+        JudecatoriaONESTI,
+        
+        /// <remarks/>
+        JudecatoriaORADEA,
+        
+        /// <remarks/>
+        JudecatoriaORASTIE,
+        
+        /// <remarks/>
+        JudecatoriaORAVITA,
+        
+        /// <remarks/>
+        JudecatoriaORSOVA,
+        
+        /// <remarks/>
+        JudecatoriaPANCIU,
+        
+        /// <remarks/>
+        JudecatoriaPASCANI,
+        
+        /// <remarks/>
+        JudecatoriaPATARLAGELE,
+        
+        /// <remarks/>
+        JudecatoriaPETROSANI,
+        
+        /// <remarks/>
+        JudecatoriaPIATRANEAMT,
+        
+        /// <remarks/>
+        JudecatoriaPITESTI,
+        
+        /// <remarks/>
+        JudecatoriaPLOIESTI,
+        
+        /// <remarks/>
+        JudecatoriaPODUTURCULUI,
+        
+        /// <remarks/>
+        JudecatoriaPOGOANELE,
+        
+        /// <remarks/>
+        JudecatoriaPUCIOASA,
+        
+        /// <remarks/>
+        JudecatoriaRACARI,
+        
+        /// <remarks/>
+        JudecatoriaRADAUTI,
+        
+        /// <remarks/>
+        JudecatoriaRADUCANENI,
+        
+        /// <remarks/>
+        JudecatoriaRAMNICUSARAT,
+        
+        /// <remarks/>
+        JudecatoriaRAMNICUVALCEA,
+        
+        /// <remarks/>
+        JudecatoriaREGHIN,
+        
+        /// <remarks/>
+        JudecatoriaRESITA,
+        
+        /// <remarks/>
+        JudecatoriaROMAN,
+        
+        /// <remarks/>
+        JudecatoriaROSIORIDEVEDE,
+        
+        /// <remarks/>
+        JudecatoriaRUPEA,
+        
+        /// <remarks/>
+        JudecatoriaSALISTE,
+        
+        /// <remarks/>
+        JudecatoriaSALONTA,
+        
+        /// <remarks/>
+        JudecatoriaSANNICOLAULMARE,
+        
+        /// <remarks/>
+        JudecatoriaSATUMARE,
+        
+        /// <remarks/>
+        JudecatoriaSAVENI,
+        
+        /// <remarks/>
+        JudecatoriaSEBES,
+        
+        /// <remarks/>
+        JudecatoriaSECTORUL1BUCURESTI,
+        
+        /// <remarks/>
+        JudecatoriaSECTORUL2BUCURESTI,
+        
+        /// <remarks/>
+        JudecatoriaSECTORUL3BUCURESTI,
+        
+        /// <remarks/>
+        JudecatoriaSECTORUL4BUCURESTI,
+        
+        /// <remarks/>
+        JudecatoriaSECTORUL5BUCURESTI,
+        
+        /// <remarks/>
+        JudecatoriaSECTORUL6BUCURESTI,
+        
+        /// <remarks/>
+        JudecatoriaSEGARCEA,
+        
+        /// <remarks/>
+        JudecatoriaSFANTUGHEORGHE,
+        
+        /// <remarks/>
+        JudecatoriaSIBIU,
+        
+        /// <remarks/>
+        JudecatoriaSIGHETUMARMATIEI,
+        
+        /// <remarks/>
+        JudecatoriaSIGHISOARA,
+        
+        /// <remarks/>
+        JudecatoriaSIMLEULSILVANIEI,
+        
+        /// <remarks/>
+        JudecatoriaSINAIA,
+        
+        /// <remarks/>
+        JudecatoriaSLATINA,
+        
+        /// <remarks/>
+        JudecatoriaSLOBOZIA,
+        
+        /// <remarks/>
+        JudecatoriaSTREHAIA,
+        
+        /// <remarks/>
+        JudecatoriaSUCEAVA,
+        
+        /// <remarks/>
+        JudecatoriaTARGOVISTE,
+        
+        /// <remarks/>
+        JudecatoriaTARGUBUJOR,
+        
+        /// <remarks/>
+        JudecatoriaTARGUCARBUNESTI,
+        
+        /// <remarks/>
+        JudecatoriaTARGUJIU,
+        
+        /// <remarks/>
+        JudecatoriaTARGULAPUS,
+        
+        /// <remarks/>
+        JudecatoriaTARGUMURES,
+        
+        /// <remarks/>
+        JudecatoriaTARGUNEAMT,
+        
+        /// <remarks/>
+        JudecatoriaTARGUSECUIESC,
+        
+        /// <remarks/>
+        JudecatoriaTARNAVENI,
+        
+        /// <remarks/>
+        JudecatoriaTECUCI,
+        
+        /// <remarks/>
+        JudecatoriaTIMISOARA,
+        
+        /// <remarks/>
+        JudecatoriaTOPLITA,
+        
+        /// <remarks/>
+        JudecatoriaTOPOLOVENI,
+        
+        /// <remarks/>
+        JudecatoriaTULCEA,
+        
+        /// <remarks/>
+        JudecatoriaTURDA,
+        
+        /// <remarks/>
+        JudecatoriaTURNUMAGURELE,
+        
+        /// <remarks/>
+        JudecatoriaURZICENI,
+        
+        /// <remarks/>
+        JudecatoriaVALENIIDEMUNTE,
+        
+        /// <remarks/>
+        JudecatoriaVANJUMARE,
+        
+        /// <remarks/>
+        JudecatoriaVASLUI,
+        
+        /// <remarks/>
+        JudecatoriaVATRADORNEI,
+        
+        /// <remarks/>
+        JudecatoriaVIDELE,
+        
+        /// <remarks/>
+        JudecatoriaVISEUDESUS,
+        
+        /// <remarks/>
+        JudecatoriaZALAU,
+        
+        /// <remarks/>
+        JudecatoriaZARNESTI,
+        
+        /// <remarks/>
+        JudecatoriaZIMNICEA,
+        
+        /// <remarks/>
+        TribunalulALBA,
+        
+        /// <remarks/>
+        TribunalulARAD,
+        
+        /// <remarks/>
+        TribunalulARGES,
+        
+        /// <remarks/>
+        TribunalulBACAU,
+        
+        /// <remarks/>
+        TribunalulBIHOR,
+        
+        /// <remarks/>
+        TribunalulBISTRITANASAUD,
+        
+        /// <remarks/>
+        TribunalulBOTOSANI,
+        
+        /// <remarks/>
+        TribunalulBRAILA,
+        
+        /// <remarks/>
+        TribunalulBRASOV,
+        
+        /// <remarks/>
+        TribunalulBUCURESTI,
+        
+        /// <remarks/>
+        TribunalulBUZAU,
+        
+        /// <remarks/>
+        TribunalulCALARASI,
+        
+        /// <remarks/>
+        TribunalulCARASSEVERIN,
+        
+        /// <remarks/>
+        TribunalulCLUJ,
+        
+        /// <remarks/>
+        TribunalulCONSTANTA,
+        
+        /// <remarks/>
+        TribunalulCOVASNA,
+        
+        /// <remarks/>
+        TribunalulComercialARGES,
+        
+        /// <remarks/>
+        TribunalulComercialCLUJ,
+        
+        /// <remarks/>
+        TribunalulComercialMURES,
+        
+        /// <remarks/>
+        TribunalulDAMBOVITA,
+        
+        /// <remarks/>
+        TribunalulDOLJ,
+        
+        /// <remarks/>
+        TribunalulGALATI,
+        
+        /// <remarks/>
+        TribunalulGIURGIU,
+        
+        /// <remarks/>
+        TribunalulGORJ,
+        
+        /// <remarks/>
+        TribunalulHARGHITA,
+        
+        /// <remarks/>
+        TribunalulHUNEDOARA,
+        
+        /// <remarks/>
+        TribunalulIALOMITA,
+        
+        /// <remarks/>
+        TribunalulIASI,
+        
+        /// <remarks/>
+        TribunalulILFOV,
+        
+        /// <remarks/>
+        TribunalulMARAMURES,
+        
+        /// <remarks/>
+        TribunalulMEHEDINTI,
+        
+        /// <remarks/>
+        TribunalulMURES,
+        
+        /// <remarks/>
+        TribunalulMilitarBUCURESTI,
+        
+        /// <remarks/>
+        TribunalulMilitarCLUJNAPOCA,
+        
+        /// <remarks/>
+        TribunalulMilitarIASI,
+        
+        /// <remarks/>
+        TribunalulMilitarTIMISOARA,
+        
+        /// <remarks/>
+        TribunalulMilitarTeritorialBUCURESTI,
+        
+        /// <remarks/>
+        TribunalulNEAMT,
+        
+        /// <remarks/>
+        TribunalulOLT,
+        
+        /// <remarks/>
+        TribunalulPRAHOVA,
+        
+        /// <remarks/>
+        TribunalulSALAJ,
+        
+        /// <remarks/>
+        TribunalulSATUMARE,
+        
+        /// <remarks/>
+        TribunalulSIBIU,
+        
+        /// <remarks/>
+        TribunalulSUCEAVA,
+        
+        /// <remarks/>
+        TribunalulTELEORMAN,
+        
+        /// <remarks/>
+        TribunalulTIMIS,
+        
+        /// <remarks/>
+        TribunalulTULCEA,
+        
+        /// <remarks/>
+        TribunalulVALCEA,
+        
+        /// <remarks/>
+        TribunalulVASLUI,
+        
+        /// <remarks/>
+        TribunalulVRANCEA,
+        
+        /// <remarks/>
+        TribunalulpentruminoriSifamilieBRASOV,
+        
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.2053.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="portalquery.just.ro")]
+    public enum CategorieCaz {
+        
+        /// <remarks/>
+        Civil,
+        
+        /// <remarks/>
+        Penal,
+        
+        /// <remarks/>
+        Contencios_administrativ_si_fiscal,
+        
+        /// <remarks/>
+        Faliment,
+        
+        /// <remarks/>
+        Litigii_cu_profesionistii,
+        
+        /// <remarks/>
+        Litigii_de_munca,
+        
+        /// <remarks/>
+        Minori_si_familie,
+        
+        /// <remarks/>
+        Asigurari_sociale,
+        
+        /// <remarks/>
+        Comercial,
+        
+        /// <remarks/>
+        Necunoscuta,
+        
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.2053.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="portalquery.just.ro")]
+    public enum StadiuProcesual {
+        
+        /// <remarks/>
+        Fond,
+        
+        /// <remarks/>
+        Apel,
+        
+        /// <remarks/>
+        Recurs,
+        
+        /// <remarks/>
+        Revizuire,
+        
+        /// <remarks/>
+        Contestatie_in_anulare,
+        
+        /// <remarks/>
+        Necunoscut,
+        
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.2053.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="portalquery.just.ro")]
+    public enum DocumentSedinta {
+        
+        /// <remarks/>
+        Hotarare,
+        
+        /// <remarks/>
+        Incheiere,
+        
+        /// <remarks/>
+        Sentinta,
+        
+        /// <remarks/>
+        Decizie,
+        
+        /// <remarks/>
+        Incheiere_finala,
+        
+        /// <remarks/>
+        Necunoscut,
+        
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.2053.0")]
+    public delegate void HelloWorldCompletedEventHandler(object sender, HelloWorldCompletedEventArgs e);
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.2053.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class HelloWorldCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal HelloWorldCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.2053.0")]
+    public delegate void CautareDosareCompletedEventHandler(object sender, CautareDosareCompletedEventArgs e);
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.2053.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class CautareDosareCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal CautareDosareCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public Dosar[] Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((Dosar[])(this.results[0]));
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.2053.0")]
+    public delegate void CautareDosare2CompletedEventHandler(object sender, CautareDosare2CompletedEventArgs e);
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.2053.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class CautareDosare2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal CautareDosare2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public Dosar[] Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((Dosar[])(this.results[0]));
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.2053.0")]
+    public delegate void CautareSedinteCompletedEventHandler(object sender, CautareSedinteCompletedEventArgs e);
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.2053.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class CautareSedinteCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal CautareSedinteCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public Sedinta[] Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((Sedinta[])(this.results[0]));
+            }
+        }
+    }
+}
