@@ -726,7 +726,7 @@ namespace BravaZo
 					WebClient client = new WebClient { Proxy = null };
 					// Spaces are stripped before the identifier goes into the query string. Proxy
 					// = null makes WebClient skip the system proxy settings.
-					string s = client.DownloadString("https://cif-lookup.example/infocodfiscal.php?&cif=" + tbIdentificator.Text.Replace(" ", String.Empty));
+					string s = client.DownloadString(Properties.Settings.Default.BravaZo_infocodfiscal_Dosar + "?&cif=" + tbIdentificator.Text.Replace(" ", String.Empty));
 
 					reader = new XmlTextReader(new StringReader(s));
 					// With no resolver, no DTD or external entity in the response is fetched.

@@ -164,7 +164,7 @@ namespace BravaZo
                     WebClient client = new WebClient() { Encoding = System.Text.Encoding.UTF8, Proxy = null };
 
                     // Spaces are removed before sending, e.g. "12 34" is sent as "1234".
-                    string xmlString = client.DownloadString("https://company-lookup.example/infocodfiscal.php?&cif=" + tbIdentificator.Text.Replace(" ", ""));
+                    string xmlString = client.DownloadString(Properties.Settings.Default.BravaZo_infocodfiscal_Persoana + "?&cif=" + tbIdentificator.Text.Replace(" ", ""));
                     reader = new XmlTextReader(new System.IO.StringReader(xmlString));
                     // With no resolver, the reader does not fetch external DTDs or entities.
                     reader.XmlResolver = null;

@@ -57,7 +57,7 @@ namespace BravaZo
                                          wc.Headers.Add("user-agent",
                                                         "Licenta:" + Licenta.Valoare + " CodActivare:" + Licenta.CodActivare + " v" + ver);
 
-                                         String xml = wc.DownloadString("https://updates.example/version.xml");
+                                         String xml = wc.DownloadString(Properties.Settings.Default.BravaZo_actualizari_Versiune);
                                          reader = new XmlTextReader(new StringReader(xml));
                                          reader.MoveToContent();
                                          String elementName = "";

@@ -25,5 +25,35 @@ namespace BravaZo.Properties {
                 return ((string)(this["BravaZo_ro_just_portalquery_Query"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://updates.example/version.xml")]
+        public string BravaZo_actualizari_Versiune {
+            get {
+                return ((string)(this["BravaZo_actualizari_Versiune"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://company-lookup.example/infocodfiscal.php")]
+        public string BravaZo_infocodfiscal_Persoana {
+            get {
+                return ((string)(this["BravaZo_infocodfiscal_Persoana"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://cif-lookup.example/infocodfiscal.php")]
+        public string BravaZo_infocodfiscal_Dosar {
+            get {
+                return ((string)(this["BravaZo_infocodfiscal_Dosar"]));
+            }
+        }
     }
 }

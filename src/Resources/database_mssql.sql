@@ -350,14 +350,11 @@ CREATE TABLE persoane_sjan(
 	email     NVARCHAR(MAX) NOT NULL CONSTRAINT persoane_sjan_email_df DEFAULT ''
 );
 
--- Sediile procesuale
+-- Sediile procesuale (id este citit de importul din copia de siguranță: INSERT ... OUTPUT INSERTED.id)
 CREATE TABLE sedii_procesuale(
+	id         INTEGER NOT NULL CONSTRAINT sedii_procesuale_id_pk PRIMARY KEY IDENTITY(1,1),
 	adresa_id  INTEGER CONSTRAINT sedii_procesuale_adresa_id_df DEFAULT NULL CONSTRAINT sedii_procesuale_adresa_id_fk FOREIGN KEY REFERENCES adrese(id)
 );
-GO
--- Rolul prin care utilizatorii pot apela funcțiile fn_adresa_completa și fn_adrese_persoana (UpdateFromSuperuser)
-CREATE ROLE db_executor
-GRANT EXECUTE TO db_executor
 GO
 -- Trigger pentru eliminarea corectă a unui task
 CREATE TRIGGER DELETE_taskuri
@@ -570,4 +567,8 @@ WHERE  persoana_id = @persoana_id
 
 RETURN @adresa
 END
+GO
+-- Rolul prin care utilizatorii pot apela funcțiile fn_adresa_completa și fn_adrese_persoana (UpdateFromSuperuser)
+CREATE ROLE db_executor
+GRANT EXECUTE TO db_executor
 GO
