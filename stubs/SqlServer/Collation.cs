@@ -166,8 +166,6 @@ public static class Fn
         _ => SqlT.NVarMax
     };
 
-    public static string Len(string s) => null;
-
     static int Days(DateTime a) => (int)(a.Date - new DateTime(1900, 1, 1)).TotalDays;
     public static object DateAdd(string part, long n, object d)
     {
@@ -312,10 +310,8 @@ public static class Fn
             void Add(string s) { adresa = adresa == null || s == null ? null : adresa + s; }
             if (romania is false || (romania is true && L(Cat(judet, loc, com, artera, numar, bloc, scara, etaj, ap)) == 0))
                 adresa = extra;
-            else if (romania is true || romania == null)
+            else
             {
-                if (romania == null) { }
-                else
                 {
                     bool buc = Eq(judet, "Municipiul București");
                     if (buc)

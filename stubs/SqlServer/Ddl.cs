@@ -269,10 +269,12 @@ public static class Ddl
     static void DropElements(Session s, AlterTableDropTableElementStatement d)
     {
         var table = d.SchemaObjectName.BaseIdentifier.Value; Need(s, table);
+        var kind = TableElementType.Constraint;
         foreach (var e in d.AlterTableDropTableElements)
         {
             var n = e.Name.Value;
-            if (e.TableElementType == TableElementType.Column)
+            if (e.TableElementType != TableElementType.NotSpecified) kind = e.TableElementType;
+            if (kind == TableElementType.Column)
             {
                 if (s.TableColsFull(table).All(c => !c.Col.Name.Equals(n, StringComparison.OrdinalIgnoreCase)))
                     throw new TdsException(4924, $"ALTER TABLE DROP COLUMN failed because column '{n}' does not exist in table '{table}'.");

@@ -519,15 +519,17 @@ public class Session
             return new TdsException(547, "The statement conflicted with the FOREIGN KEY constraint. The statement has been terminated.");
         if (m.Contains("NOT NULL constraint failed"))
         {
-            var tc = m[(m.IndexOf("failed: ", StringComparison.Ordinal) + 8)..].Trim().TrimEnd('.').Split('.');
+            var tc = m[(m.IndexOf("failed: ", StringComparison.Ordinal) + 8)..].Trim().TrimEnd('.', '\'').Split('.');
             return new TdsException(515, $"Cannot insert the value NULL into column '{tc.Last()}', table '{Database}.dbo.{tc[0]}'; column does not allow nulls. INSERT fails.");
         }
         if (m.Contains("no such table")) return new TdsException(208, $"Invalid object name '{m[(m.IndexOf("no such table: ", StringComparison.Ordinal) + 15)..].Trim()}'.");
         if (m.Contains("no such column")) return new TdsException(207, $"Invalid column name '{m[(m.IndexOf("no such column: ", StringComparison.Ordinal) + 16)..].Trim()}'.");
+        if (m.Contains("duplicate column name")) return new TdsException(2705, $"Column names in each table must be unique. Column name '{m[(m.IndexOf("duplicate column name: ", StringComparison.Ordinal) + 23)..].Trim().TrimEnd('.', '\'')}' is specified more than once.");
+        if (m.Contains(" already exists")) { var nm = m.Split('"'); return new TdsException(2714, $"There is already an object named '{(nm.Length > 1 ? nm[1] : "")}' in the database."); }
         if (m.Contains("database is locked")) return new TdsException(1222, "Lock request time out period exceeded.");
         return new TdsException(50000, msg.Trim());
     }
-    static string TableIn(string m) { var i = m.IndexOf("failed: ", StringComparison.Ordinal); return i < 0 ? "" : "dbo." + m[(i + 8)..].Split('.')[0]; }
+    static string TableIn(string m) { var i = m.IndexOf("failed: ", StringComparison.Ordinal); return i < 0 ? "" : "dbo." + m[(i + 8)..].Split('.')[0].TrimEnd('\''); }
 
     // ---------------- catalog ----------------
     public List<(Col Col, bool Identity, bool Nullable, string Default)> TableColsFull(string table)

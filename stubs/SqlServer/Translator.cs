@@ -410,7 +410,7 @@ public class Tr
                 }
             case RealLiteral r: return new E(r.Value, SqlT.Float);
             case MoneyLiteral m: return new E(m.Value.TrimStart('$'), SqlT.Dec(19, 4));
-            case StringLiteral s: return new E(Lit(s.Value), SqlT.NVarN(Math.Max(1, s.Value.Length)));
+            case StringLiteral s: return new E(Lit(s.Value) + " COLLATE CI_AI", SqlT.NVarN(Math.Max(1, s.Value.Length)));
             case NullLiteral: return new E("NULL", SqlT.Null);
             case BinaryLiteral b: return new E("X'" + b.Value.Substring(2) + "'", new SqlT(K.VarBinary, Math.Max(1, (b.Value.Length - 2) / 2)));
             case DefaultLiteral: return new E("NULL", SqlT.Null);
@@ -519,7 +519,8 @@ public class Tr
     {
         ColumnReferenceExpression c => Lit(c.MultiPartIdentifier.Identifiers.Last().Value),
         StringLiteral s => Lit(s.Value),
-        _ => throw Err(155, "Invalid date part.")
+        IdentifierLiteral il => Lit(il.Value),
+        _ => throw Err(155, "Invalid date part " + p.GetType().Name + ".")
     };
 
     E Func(FunctionCall f, Scope sc)

@@ -1,0 +1,18 @@
+using BravaZo.Entitati;
+
+namespace BravaZo
+{
+    /// <summary>
+    /// Notificarea creditorilor privind deschiderea procedurii simplificate a falimentului, Legea nr. 85/2006.
+    /// Only constructed by its menu handler; the constructor writes the whole document.
+    /// </summary>
+    public class NotificareCreditoriDPSFL85
+    {
+        public bool DocumentGenerat { get; set; } = true;
+
+        public NotificareCreditoriDPSFL85()
+        {
+            DocumentGenerat = DocxUtilities.NotificareDeschidere(DocxUtilities.DestinatarNotificare.Creditori, StadiuDosar.EnumTipProcedura.SimplificataDeFaliment, DosarPractician.EnumLege.L852006);
+        }
+    }
+}

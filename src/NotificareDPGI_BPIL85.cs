@@ -1,0 +1,18 @@
+using BravaZo.Entitati;
+
+namespace BravaZo
+{
+    /// <summary>
+    /// Notificarea pentru BPI privind deschiderea procedurii generale de insolvență, Legea nr. 85/2006.
+    /// Only constructed by its menu handler; the constructor writes the whole document.
+    /// </summary>
+    public class NotificareDPGI_BPIL85
+    {
+        public bool DocumentGenerat { get; set; } = true;
+
+        public NotificareDPGI_BPIL85()
+        {
+            DocumentGenerat = DocxUtilities.NotificareDeschidere(DocxUtilities.DestinatarNotificare.BPI, StadiuDosar.EnumTipProcedura.GeneralaDeInsolventa, DosarPractician.EnumLege.L852006);
+        }
+    }
+}
