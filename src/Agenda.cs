@@ -26,10 +26,11 @@ namespace BravaZo
         public Agenda()
         {
             ListViewItemSorter = new AgendaComparer();
-            Columns.Add("Ora", 60);
-            Columns.Add("Tip", 190);
-            Columns.Add("Debitor", 270);
-            Columns.Add("Dosar", 190);
+            // The first column holds the day on header rows and the hour on term rows.
+            Columns.Add("Ora", 150);
+            Columns.Add("Tip", 180);
+            Columns.Add("Debitor", 230);
+            Columns.Add("Dosar", 170);
         }
 
         /// <summary>

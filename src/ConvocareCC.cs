@@ -152,7 +152,7 @@ namespace BravaZo
             cb.ForeColor = SystemColors.ControlText;
             cb.Location = new Point(81, y);
             cb.Name = nume;
-            cb.Size = new Size(375, text.Length > 80 ? 30 : 17);
+            cb.Size = new Size(375, text.Length > 65 ? 30 : 17);
             cb.TabIndex = tabIndex;
             cb.Text = text;
             cb.UseVisualStyleBackColor = true;
@@ -187,14 +187,14 @@ namespace BravaZo
             this.label1 = Eticheta("label1", "Data și ora", 6, 25, 69, 13);
             this.label4 = Eticheta("label4", "Locație", 6, 47, 69, 13);
             this.label3 = Eticheta("label3", "Ordinea de zi", 6, 92, 69, 13);
-            this.label2 = Eticheta("label2", "Informații suplimentare", 6, 225, 69, 38);
+            this.label2 = Eticheta("label2", "Informații suplimentare", 6, 232, 69, 38);
             this.label5 = Eticheta("label5", "Documente generate", 6, 325, 69, 32);
             this.labelHelp = Eticheta("labelHelp", "", 6, 16, 164, 300);
-            this.checkBox1 = CheckBoxPunct("checkBox1", "numirea și stabilirea remunerațiilor persoanelor de specialitate", 91, 4);
-            this.checkBox2 = CheckBoxPunct("checkBox2", "autorizarea actelor/operațiunilor/plăților solicitate de administratorul special", 114, 5);
-            this.checkBox3 = CheckBoxPunct("checkBox3", "aprobarea raportului trimestrial asupra situației financiare a averii debitorului", 137, 6);
-            this.checkBox4 = CheckBoxPunct("checkBox4", "numirea evaluatorului și stabilirea onorariului acestuia", 160, 7);
-            this.checkBox5 = CheckBoxPunct("checkBox5", "prezentarea raportului asupra fondurilor obținute din lichidare și din încasare de creanțe și planul de distribuire între creditori", 183, 8);
+            this.checkBox1 = CheckBoxPunct("checkBox1", "numirea și stabilirea remunerațiilor persoanelor de specialitate", 89, 4);
+            this.checkBox2 = CheckBoxPunct("checkBox2", "autorizarea actelor/operațiunilor/plăților solicitate de administratorul special", 108, 5);
+            this.checkBox3 = CheckBoxPunct("checkBox3", "aprobarea raportului trimestrial asupra situației financiare a averii debitorului", 140, 6);
+            this.checkBox4 = CheckBoxPunct("checkBox4", "numirea evaluatorului și stabilirea onorariului acestuia", 172, 7);
+            this.checkBox5 = CheckBoxPunct("checkBox5", "prezentarea raportului asupra fondurilor obținute din lichidare și din încasare de creanțe și planul de distribuire între creditori", 191, 8);
             this.groupBox1.SuspendLayout();
             ((ISupportInitialize)(this.errorProvider1)).BeginInit();
             this.groupBox2.SuspendLayout();
@@ -255,10 +255,10 @@ namespace BravaZo
             // 
             // textBoxInformatii
             // 
-            this.textBoxInformatii.Location = new Point(81, 225);
+            this.textBoxInformatii.Location = new Point(81, 232);
             this.textBoxInformatii.Multiline = true;
             this.textBoxInformatii.Name = "textBoxInformatii";
-            this.textBoxInformatii.Size = new Size(375, 90);
+            this.textBoxInformatii.Size = new Size(375, 85);
             this.textBoxInformatii.TabIndex = 22;
             this.textBoxInformatii.KeyDown += new KeyEventHandler(this.textBoxInformatii_KeyDown);
             // 

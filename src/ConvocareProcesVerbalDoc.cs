@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
@@ -25,7 +26,10 @@ namespace BravaZo
         protected bool L85 = Globals.DosarPracticianCurent.LegeAplicata == DosarPractician.EnumLege.L852006;
 
         protected static DosarPractician Dosar { get { return Globals.DosarPracticianCurent; } }
-        protected string Lege { get { return L85 ? "Legea nr. 85/2006 privind procedura insolvenței" : "Legea nr. 85/2014 privind procedurile de prevenire a insolvenței și de insolvență"; } }
+        /// <summary>
+        /// Legea aplicată, la genitiv: "Legii nr. 85/2014 privind ...".
+        /// </summary>
+        protected string Lege { get { return L85 ? "Legii nr. 85/2006 privind procedura insolvenței" : "Legii nr. 85/2014 privind procedurile de prevenire a insolvenței și de insolvență"; } }
         /// <summary>
         /// Articolul dat pentru fiecare lege, urmat de lege: Art("13", "47") dă "art. 47 din Legea nr. 85/2014".
         /// </summary>
@@ -57,7 +61,55 @@ namespace BravaZo
             Body body = new Body();
             Continut(body);
             body.Append(SectiuneA4());
+            OrdineSchema(body);
             mainDocumentPart1.Document = new Document(body);
+        }
+
+        private static readonly Type[] ordineTcPr = { typeof(TableCellWidth), typeof(GridSpan), typeof(VerticalMerge), typeof(TableCellBorders), typeof(Shading),
+            typeof(NoWrap), typeof(TableCellMargin), typeof(TextDirection), typeof(TableCellFitText), typeof(TableCellVerticalAlignment), typeof(HideMark) };
+        private static readonly Type[] ordineTblPr = { typeof(TableStyle), typeof(TablePositionProperties), typeof(TableOverlap), typeof(BiDiVisual),
+            typeof(TableStyleRowBandSize), typeof(TableStyleColumnBandSize), typeof(TableWidth), typeof(TableJustification), typeof(TableCellSpacing),
+            typeof(TableIndentation), typeof(TableBorders), typeof(Shading), typeof(TableLayout), typeof(TableCellMarginDefault), typeof(TableLook) };
+        private static readonly Type[] ordineSectPr = { typeof(HeaderReference), typeof(FooterReference) };
+
+        /// <summary>
+        /// Pune în ordinea cerută de schemă (altfel Word semnalează conținut ilizibil) ce scriu
+        /// ajutoarele de tabel și corpurile vechi ale proceselor-verbale: proprietățile celulei
+        /// primele în celulă și în ordinea lor, proprietățile tabelului, antetele secțiunii înaintea
+        /// paginii, iar secțiunea corpului la sfârșitul lui.
+        /// </summary>
+        public static void OrdineSchema(Body b)
+        {
+            foreach (TableCell celula in b.Descendants<TableCell>())
+                if (celula.TableCellProperties != null)
+                {
+                    TableCellProperties proprietati = celula.TableCellProperties;
+                    Sorteaza(proprietati, ordineTcPr);
+                    proprietati.Remove();
+                    celula.PrependChild(proprietati);
+                }
+            foreach (TableProperties proprietati in b.Descendants<TableProperties>())
+                Sorteaza(proprietati, ordineTblPr);
+            foreach (SectionProperties sectiune in b.Descendants<SectionProperties>())
+                Sorteaza(sectiune, ordineSectPr);
+            SectionProperties ultima = b.Elements<SectionProperties>().FirstOrDefault();
+            if (ultima != null && ultima != b.LastChild)
+            {
+                ultima.Remove();
+                b.Append(ultima);
+            }
+        }
+
+        /// <summary>
+        /// Copiii din ordine vin primii, în ordinea dată; ceilalți rămân după ei, în ordinea lor.
+        /// </summary>
+        private static void Sorteaza(OpenXmlElement element, Type[] ordine)
+        {
+            List<OpenXmlElement> copii = element.ChildElements.ToList();
+            foreach (OpenXmlElement copil in copii)
+                copil.Remove();
+            foreach (OpenXmlElement copil in copii.OrderBy(c => Array.IndexOf(ordine, c.GetType()) < 0 ? ordine.Length : Array.IndexOf(ordine, c.GetType())))
+                element.Append(copil);
         }
 
         /// <summary>
@@ -262,9 +314,9 @@ namespace BravaZo
             if (locatie.Contains("debitor"))
                 adresa = Dosar.Debitor.AdresaPrincipala;
             else if (locatie.Contains("tribunal"))
-                adresa = Dosar.DosarInstanta.Instanta.Adresa;
+                adresa = Dosar.DosarInstanta.Instanta.Adresa?.ToString();
             else
-                adresa = Dosar.SediuProcesual.Length > 0 ? (string)Dosar.SediuProcesual : (string)Societate.Sediu;
+                adresa = Dosar.SediuProcesual != null && Dosar.SediuProcesual.Length > 0 ? Dosar.SediuProcesual.ToString() : Societate.Sediu?.ToString();
             return adresa ?? "";
         }
     }

@@ -84,7 +84,7 @@ namespace BravaZo
             Paragraph p = new Paragraph(new ParagraphProperties(new FrameProperties()
             {
                 Width = Twips(latime).ToString(), Height = (uint)Twips(inaltime), HeightType = HeightRuleValues.AtLeast,
-                X = Twips(x), Y = Twips(y), HorizontalPosition = HorizontalAnchorValues.Page, VerticalPosition = VerticalAnchorValues.Page,
+                X = Twips(x).ToString(), Y = Twips(y).ToString(), HorizontalPosition = HorizontalAnchorValues.Page, VerticalPosition = VerticalAnchorValues.Page,
                 Wrap = TextWrappingValues.Around
             }));
             p.Append(continut);

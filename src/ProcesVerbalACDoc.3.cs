@@ -17,7 +17,12 @@ namespace BravaZo
 
         private void CreatePackage(string filePath)
         {
-            DocxUtilities.CreeazaPachet(filePath, m => { ConvocareProcesVerbalDoc.StiluriSiNumerotare(m); GenerateMainDocumentPart1Content(m); });
+            DocxUtilities.CreeazaPachet(filePath, m =>
+            {
+                ConvocareProcesVerbalDoc.StiluriSiNumerotare(m);
+                GenerateMainDocumentPart1Content(m);
+                ConvocareProcesVerbalDoc.OrdineSchema(m.Document.Body);
+            });
         }
     }
 }

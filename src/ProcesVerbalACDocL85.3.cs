@@ -27,6 +27,7 @@ namespace BravaZo
                 m.AddNewPart<FooterPart>("rId9").Footer = new Footer(new Paragraph());
                 ConvocareProcesVerbalDoc.StiluriSiNumerotare(m);
                 GenerateMainDocumentPart1Content(m);
+                ConvocareProcesVerbalDoc.OrdineSchema(m.Document.Body);
             });
         }
     }

@@ -45,10 +45,10 @@ namespace BravaZo
                 Aliniat(R("Încheiat astăzi, " + data + ", la " + locatie + (string.IsNullOrEmpty(adresa) ? "" : ", " + adresa) + ", de comisia de licitație formată din:")));
             DocxUtilities.ProcesVerbalLicitatieComisie(b, comisie, true);
             b.Append(Aliniat(R("întrunită în vederea vânzării prin licitație publică a " + (imobil ? "bunului imobil" : "bunurilor mobile") + " aparținând debitorului " +
-                    Dosar.Debitor.Denumire + ", aflat în procedura " + Dosar.ProceduraString + " în dosarul nr. " + Dosar.DosarInstanta.NrDosar + " al " +
-                    Dosar.DosarInstanta.Instanta.DenumireSiSectie + ", potrivit " + Art("116 și urm.", "154 și urm.") +
+                    Dosar.Debitor.Denumire + ", aflat în procedura " + Dosar.ProceduraString + " în dosarul nr. " + Dosar.DosarInstanta.NrDosar + " (" +
+                    Dosar.DosarInstanta.Instanta.DenumireSiSectie + "), potrivit " + Art("116 și urm.", "154 și urm.") +
                     " și modalității de vânzare aprobate de adunarea creditorilor din data de " + dataAC + ".")),
-                Aliniat(R("Obiectul licitației îl constituie " + (imobil ? "bunul imobil " + (bunuri.Count > 0 ? bunuri[0].TrimEnd(';') + "." : "") : "următoarele bunuri mobile:"))));
+                Aliniat(R("Obiectul licitației îl constituie " + (imobil ? "bunul imobil " + (bunuri.Count > 0 ? bunuri[0].TrimEnd(';', '.') + "." : "") : "următoarele bunuri mobile:"))));
             if (!imobil)
                 foreach (string bun in bunuri)
                     b.Append(new Paragraph(new ParagraphProperties(new NumberingProperties(new NumberingLevelReference() { Val = 3 }, new NumberingId() { Val = 1 })), R(bun + ";")));

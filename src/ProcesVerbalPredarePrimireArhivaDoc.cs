@@ -26,7 +26,7 @@ namespace BravaZo
                     "____________________, în calitate de "), R("primitor", true), R(",")));
             b.Append(Aliniat(R("s-a procedat la predarea-primirea arhivei debitorului " + Dosar.Debitor.Denumire + ", CIF " + Dosar.Debitor.Identificator +
                     ", nr. de ordine în Registrul Comerțului " + Dosar.Debitor.NumarInregistrareRegistru + ", în vederea păstrării ei potrivit Legii Arhivelor Naționale nr. 16/1996, " +
-                    "în procedura prevăzută de " + Lege + ". S-au predat următoarele documente:")),
+                    "conform prevederilor " + Lege + ". S-au predat următoarele documente:")),
                 new Paragraph());
 
             int[] latimi = { 700, 3700, 1700, 1500, 2100 };
