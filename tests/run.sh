@@ -9,9 +9,12 @@ dotnet build tests/BravaZo.Tests -c Release -v q -nologo
 # Mono puts CommonApplicationData in /usr/share; the program keeps its settings there.
 mkdir -p /usr/share/BravaZo
 export MONO_IOMAP=all
-runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
+# The runner is copied beside the tests, so that the program's Application.StartupPath (where it
+# looks for adrese.zip) is the tests' folder.
+bin=tests/BravaZo.Tests/bin/Release
+cp -n "$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')"/xunit.runner.console/2.9.3/tools/net472/* "$bin"/
 set +e
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/BravaZo.Tests/bin/Release/BravaZo.Tests.dll -parallel none -noshadow "$@" | tee /tmp/bravazo-tests.log
+xvfb-run -a -s "-screen 0 1280x1024x24" mono "$bin/xunit.console.exe" "$bin/BravaZo.Tests.dll" -parallel none -noshadow "$@" | tee /tmp/bravazo-tests.log
 rc=${PIPESTATUS[0]}
 set -e
 total=$(grep -oE 'Total: [0-9]+' /tmp/bravazo-tests.log | tail -1 | grep -oE '[0-9]+' || echo 0)

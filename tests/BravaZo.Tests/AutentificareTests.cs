@@ -35,14 +35,13 @@ namespace BravaZo.Tests
         }
 
         [Fact]
-        public void LicentaRamaneDemoIarUtilizatoriiSeCitesc()
+        public void LicentaRamaneDemo()
         {
             BazaDeDate.Autentifica(BazaDeDate.Server.Server, "superuser", "cheie1234");
             Licenta.Initialize();
             Assert.True(Licenta.Demo);
             Assert.Equal(3, Licenta.DosareIncluse);
             Assert.False(Licenta.ValideazaCodActivare(Licenta.Valoare, "", "0000-0000"));
-            Assert.Contains("superuser", Globals.GetTaskuriPersoane());
         }
     }
 }

@@ -67,7 +67,7 @@ namespace BravaZo.Tests
                 string tip = f.GetType().FullName;
                 if (tip.Contains("MessageBoxForm"))
                 {
-                    Mesaje.Add(f.Controls.OfType<Control>().Where(c => !(c is Button)).Select(c => c.Text).FirstOrDefault() ?? f.Text);
+                    Mesaje.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f));
                     string buton = raspunsuri.Count > 0 ? raspunsuri.Dequeue() : "OK";
                     var butoane = Toate<Button>(f).ToList();
                     (butoane.FirstOrDefault(b => b.Text.Replace("&", "") == buton) ?? butoane.First()).PerformClick();
