@@ -136,6 +136,7 @@ namespace BravaZo
             tbIdentificator.ReadOnly = true;
             tbIdentificator.Size = new Size(120, 20);
             tbIdentificator.TabIndex = 0;
+            tbIdentificator.TabStop = false;
 
             gbStare.Controls.AddRange(new Control[] { label1, label2, label3, label4, label5, labelStare, labelLicenta, labelExpirare, labelDosare, tbIdentificator });
             gbStare.ForeColor = SystemColors.HotTrack;

@@ -27,9 +27,9 @@ namespace BravaZo
         {
             ListViewItemSorter = new AgendaComparer();
             // The first column holds the day on header rows and the hour on term rows.
-            Columns.Add("Ora", 150);
-            Columns.Add("Tip", 180);
-            Columns.Add("Debitor", 230);
+            Columns.Add("Ora", 170);
+            Columns.Add("Tip", 175);
+            Columns.Add("Debitor", 215);
             Columns.Add("Dosar", 170);
         }
 

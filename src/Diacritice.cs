@@ -58,7 +58,7 @@ namespace BravaZo
 
             labelInformatii.Location = new Point(12, 9);
             labelInformatii.Name = "labelInformatii";
-            labelInformatii.Size = new Size(560, 56);
+            labelInformatii.Size = new Size(610, 56);
             labelInformatii.TabIndex = 0;
             labelInformatii.Text = "Documentele generate se scriu cu diacriticele limbii române: ă, â, î, ș, ț. " +
                 "Pentru a le tasta, adăugați în Windows limba română cu tastatura „Română (standard)” sau „Română (programatori)” " +
@@ -67,10 +67,10 @@ namespace BravaZo
 
             lvLitere.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             lvLitere.Columns.Add("Literă", 50);
-            lvLitere.Columns.Add("Română (standard)", 120);
-            lvLitere.Columns.Add("Română (programatori)", 135);
-            lvLitere.Columns.Add("Word: cod + Alt+X", 115);
-            lvLitere.Columns.Add("Alt + cod", 120);
+            lvLitere.Columns.Add("Română (standard)", 150);
+            lvLitere.Columns.Add("Română (programatori)", 165);
+            lvLitere.Columns.Add("Word: cod + Alt+X", 135);
+            lvLitere.Columns.Add("Alt + cod", 90);
             lvLitere.Font = new Font("Microsoft Sans Serif", 9.75F);
             lvLitere.FullRowSelect = true;
             lvLitere.GridLines = true;
@@ -78,15 +78,15 @@ namespace BravaZo
             lvLitere.Location = new Point(12, 68);
             lvLitere.MultiSelect = false;
             lvLitere.Name = "lvLitere";
-            lvLitere.Size = new Size(560, 200);
+            lvLitere.Size = new Size(610, 225);
             lvLitere.TabIndex = 1;
             lvLitere.UseCompatibleStateImageBehavior = false;
             lvLitere.View = View.Details;
 
             labelObservatii.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            labelObservatii.Location = new Point(12, 274);
+            labelObservatii.Location = new Point(12, 299);
             labelObservatii.Name = "labelObservatii";
-            labelObservatii.Size = new Size(560, 56);
+            labelObservatii.Size = new Size(610, 56);
             labelObservatii.TabIndex = 2;
             labelObservatii.Text = "Folosiți ș și ț cu virgulă dedesubt (nu ş și ţ cu sedilă). " +
                 "În Word, scrieți codul și apăsați imediat Alt+X; codurile Alt se tastează ținând apăsată tasta Alt " +
@@ -97,7 +97,7 @@ namespace BravaZo
             btnInchide.DialogResult = DialogResult.Cancel;
             btnInchide.Image = BravaZo.Properties.Resources.accepta;
             btnInchide.ImageAlign = ContentAlignment.MiddleLeft;
-            btnInchide.Location = new Point(487, 333);
+            btnInchide.Location = new Point(537, 358);
             btnInchide.Name = "btnInchide";
             btnInchide.Size = new Size(85, 30);
             btnInchide.TabIndex = 0;
@@ -108,12 +108,12 @@ namespace BravaZo
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             CancelButton = btnInchide;
-            ClientSize = new Size(584, 375);
+            ClientSize = new Size(634, 400);
             Controls.Add(labelInformatii);
             Controls.Add(lvLitere);
             Controls.Add(labelObservatii);
             Controls.Add(btnInchide);
-            MinimumSize = new Size(600, 413);
+            MinimumSize = new Size(650, 438);
             Name = "Diacritice";
             ShowIcon = false;
             ShowInTaskbar = false;

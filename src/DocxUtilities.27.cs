@@ -61,9 +61,14 @@ namespace BravaZo
                 mainDocumentPart1.AddNewPart<HeaderPart>("rId7").Header = new Header(new Paragraph());
                 HeaderPart headerPart2 = mainDocumentPart1.AddNewPart<HeaderPart>("rId8");
                 ImagePart imagePart1 = headerPart2.AddNewPart<ImagePart>("image/png", "rId1");
-                using (MemoryStream data = new MemoryStream(Convert.FromBase64String(Societate.AntetString)))
+                byte[] antet = Convert.FromBase64String(Societate.AntetString);
+                using (MemoryStream data = new MemoryStream(antet))
+                using (System.Drawing.Image imagine = System.Drawing.Image.FromStream(data))
+                {
+                    data.Position = 0;
                     imagePart1.FeedData(data);
-                headerPart2.Header = new Header(new Paragraph(new Run(ImagineInLinie("rId1", Societate.AntetX, Societate.AntetY))));
+                    headerPart2.Header = new Header(new Paragraph(new Run(ImagineInLinie("rId1", imagine.Width, imagine.Height))));
+                }
                 continut(mainDocumentPart1);
             }
         }

@@ -95,8 +95,9 @@ namespace BravaZo
         }
 
         /// <summary>
-        /// "prin sentința nr. ... pronunțată de ... în dosarul nr. ... s-a dispus deschiderea
-        /// procedurii ... împotriva debitorului ...", from the current stage of the case.
+        /// "prin sentința nr. ... s-a dispus deschiderea procedurii ... împotriva debitorului ...",
+        /// from the current stage of the case (the court and the case are named in the letter's
+        /// introduction).
         /// </summary>
         public static string DeschidereAdresa()
         {
@@ -111,8 +112,7 @@ namespace BravaZo
                 case EnumTipProcedura.Reorganizare: dispus = "confirmarea planului de reorganizare a debitorului " + debitor; break;
                 default: dispus = "deschiderea procedurii insolvenței împotriva debitorului " + debitor; break;
             }
-            return "prin " + d.ProceduraCurenta.Hotarare + " pronunțată de " + d.DosarInstanta.Instanta.DenumireSiSectie + " în dosarul nr. " +
-                   d.DosarInstanta.NrDosar + " s-a dispus " + dispus;
+            return "prin " + d.ProceduraCurenta.Hotarare + " s-a dispus " + dispus;
         }
 
         /// <summary>

@@ -41,7 +41,7 @@ namespace BravaZo
         internal static string NumeFisier(string titlu, List<Dictionary<string, string>> bunuri)
         {
             List<string> debitori = bunuri.Select(b => b["societate"]).Distinct().ToList();
-            return titlu + (debitori.Count == 1 ? " " + Utilities.DenumireSimplificata(debitori[0]) : "") + ".docx";
+            return titlu + (debitori.Count == 1 && debitori[0].Length > 0 ? " " + Utilities.DenumireSimplificata(debitori[0]) : "") + ".docx";
         }
 
         /// <summary>

@@ -440,7 +440,7 @@ namespace BravaZo
             if (checkBoxTermeneJudete.Checked && textBoxFiltruDenumire.Text.Trim().Length > 0)
                 id_dosare_practician = id_dosare_practician_judete.Intersect(id_dosare_practician_denumire).ToList();
             agenda.Reset(checkBoxTermeneTrecut.Checked, checkBoxTermeneIntre.Checked, dateTimePickerDin.Value, dateTimePickerPana.Value, checkBoxTermeneFond.Checked, id_dosare_practician, filter);
-            IncarcaCaiDeAtac(CaleDeAtac.EnumCriteriuSortare.DataDeclarare, CaleDeAtac.EnumOrdineSortare.Descendenta, false);
+            IncarcaCaiDeAtac(CaleDeAtac.EnumCriteriuSortare.DataDeclarare, CaleDeAtac.EnumOrdineSortare.Descendenta, cbAfiseazaCACitite.Checked);
         }
 
         private void checkBoxTermeneTrecut_CheckedChanged(object sender, EventArgs e)

@@ -36,7 +36,7 @@ namespace BravaZo
         {
             string perioada = perioadaDe.ToString("dd.MM.yyyy") + " – " + perioadaPana.ToString("dd.MM.yyyy");
             TitluRaport(b, "RAPORT TRIMESTRIAL", "asupra situației financiare a averii debitorului și a îndeplinirii planului de reorganizare în perioada " + perioada, L85 ? "106" : "144", dataDepunere);
-            b.Append(Aliniat(Societate.Denumire + ", în calitate de administrator judiciar al debitorului " + Dosar.Debitor.Denumire + ", " + Desemnare() + ", în temeiul " +
+            b.Append(Aliniat(Calitate + "în temeiul " +
                 Art("106", "144") + ", prezintă raportul trimestrial asupra situației financiare a averii debitorului în perioada " + perioada + "."));
 
             Capitol(b, "I. Planul de reorganizare");

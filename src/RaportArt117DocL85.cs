@@ -22,7 +22,7 @@ namespace BravaZo
         protected override void Continut(Body b)
         {
             TitluRaport(b, "RAPORT", "privind evaluarea bunurilor aparținând debitorului și modalitatea de vânzare a acestora", "117", dataDepunere);
-            b.Append(Aliniat(Societate.Denumire + ", în calitate de lichidator judiciar al debitorului " + Dosar.Debitor.Denumire + ", " + Desemnare() + ", în temeiul " +
+            b.Append(Aliniat(Calitate + "în temeiul " +
                 Art("116 și art. 117", "") + ", supune aprobării adunării creditorilor raportul privind evaluarea bunurilor din averea debitorului și modalitatea de vânzare a acestora."));
 
             decimal totalLei = 0, totalEuro = 0;

@@ -39,7 +39,7 @@ namespace BravaZo
             decimal obtinute = sumeLichidare + sumeCreante;
             decimal disponibil = obtinute - cheltuieli - onorariu;
             TitluRaport(b, "RAPORT", "asupra fondurilor obținute din lichidare și din încasarea de creanțe și planul de distribuție între creditori", L85 ? "122" : "160", dataDepunere);
-            b.Append(Aliniat(Societate.Denumire + ", în calitate de lichidator judiciar al debitorului " + Dosar.Debitor.Denumire + ", " + Desemnare() + ", în temeiul " +
+            b.Append(Aliniat(Calitate + "în temeiul " +
                 Art("122", "160") + ", prezintă raportul asupra fondurilor obținute din lichidare și din încasarea de creanțe în perioada " + perioada +
                 ", precum și planul de distribuție a acestora între creditori."));
 
@@ -62,7 +62,7 @@ namespace BravaZo
             SectiuneNouaLandscape(b);
             b.Append(Centrat("IV. PLANUL DE DISTRIBUȚIE"), Centrat("Suma de distribuit: " + Lei(Math.Max(disponibil, 0)), false), new Paragraph());
             Table t = Tabel(new[] { 527, 3010, 1981, 1838, 1981, 1839, 1556, 990, 1697 }, "Nr. crt.", "Creditor", "Creanța admisă (lei)", "Sume distribuite anterior (lei)",
-                "Suma propusă spre distribuire (lei)", "Total sume distribuite (lei)", "Creanța rămasă (lei)", "Pondere în categorie (%)", "Rang de prioritate");
+                "Suma propusă spre distribuire (lei)", "Total sume distribuite (lei)", "Creanța rămasă (lei)", "Pondere (%)", "Rang de prioritate");
             DocxUtilities.RaportArt122PlanDistribuire(t);
             b.Append(t);
             Final(b, dataDepunere);

@@ -33,7 +33,9 @@ namespace BravaZo
         /// <summary>
         /// Construiește și scrie raportul; la previzualizare (temporary_file) îl scrie într-un
         /// fișier temporar și îl deschide. tipS35a (fel de calcul al onorariului lichidatorului)
-        /// e deja cuprins în sume["s35a"].
+        /// e deja cuprins în sume["s35a"]. RaportArt12985 dă al doilea starea butonului
+        /// radioButtonTPinPG și al treilea pe a lui radioButtonTDinPG (variabilele lui locale au
+        /// numele inversate), deci TPinPG/TDinPG ajung ca în RaportArt167Doc.
         /// </summary>
         public RaportArt129DocL85(string dataRaport, bool TPinPG, bool TDinPG, bool administratorVinovat, int tipS35a,
         Dictionary<string, string> sume, string sumaRamasa, string perioadaA, string onorariuA, string luniA, string perioadaL,

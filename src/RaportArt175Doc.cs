@@ -21,7 +21,7 @@ namespace BravaZo
         protected override void Continut(Body b)
         {
             TitluRaport(b, "RAPORT", "privind îndeplinirea planului de reorganizare și închiderea procedurii de reorganizare judiciară", "175", "");
-            b.Append(Aliniat(Societate.Denumire + ", în calitate de administrator judiciar al debitorului " + Dosar.Debitor.Denumire + ", " + Desemnare() + ", în temeiul " +
+            b.Append(Aliniat(Calitate + "în temeiul " +
                 Art("", "175") + ", prezintă raportul privind îndeplinirea planului de reorganizare a activității debitorului."));
 
             Capitol(b, "I. Planul de reorganizare");

@@ -31,7 +31,7 @@ namespace BravaZo
         {
             string perioada = perioadaDe.ToString("dd.MM.yyyy") + " – " + perioadaPana.ToString("dd.MM.yyyy");
             TitluRaport(b, "RAPORT DE ACTIVITATE", "privind modul de îndeplinire a atribuțiilor și justificarea cheltuielilor în perioada " + perioada, L85 ? "21" : "59", dataDepunere);
-            b.Append(Aliniat(Societate.Denumire + ", în calitate de " + Practicianul + " al debitorului " + Dosar.Debitor.Denumire + ", " + Desemnare() + ", în temeiul " +
+            b.Append(Aliniat(Calitate + "în temeiul " +
                 Art("21 alin. (1)", "59 alin. (1)") + ", prezintă raportul cuprinzând descrierea modului în care și-a îndeplinit atribuțiile în perioada " + perioada +
                 ", precum și justificarea cheltuielilor efectuate cu administrarea procedurii."));
 

@@ -27,7 +27,7 @@ namespace BravaZo
         {
             string propunere = simplificata ? "intrarea debitorului în procedura simplificată a falimentului" : "continuarea perioadei de observație în cadrul procedurii generale";
             TitluRaport(b, "RAPORT", "prin care se propune " + propunere, L85 ? "54" : "92", dataDepunere);
-            b.Append(Aliniat(Societate.Denumire + ", în calitate de administrator judiciar al debitorului " + Dosar.Debitor.Denumire + ", " + Desemnare() + ", în temeiul " +
+            b.Append(Aliniat(Calitate + "în temeiul " +
                 Art("54", "92") + ", prezintă raportul prin care propune " + propunere + "."));
 
             Capitol(b, "I. Situația procedurii");

@@ -24,7 +24,7 @@ namespace BravaZo
         {
             Persoana debitor = Dosar.Debitor;
             TitluRaport(b, "RAPORT", "asupra cauzelor și împrejurărilor care au dus la apariția stării de insolvență a debitorului " + debitor.Denumire, L85 ? "59" : "97", dataDepunere);
-            b.Append(Aliniat(Societate.Denumire + ", în calitate de " + Practicianul + " al debitorului " + debitor.Denumire + ", " + Desemnare() + ", în temeiul " +
+            b.Append(Aliniat(Calitate + "în temeiul " +
                 Art("59 alin. (1)", "97 alin. (1)") + ", prezintă raportul asupra cauzelor și împrejurărilor care au dus la apariția insolvenței debitorului, cu menționarea " +
                 "persoanelor cărora le-ar fi imputabilă și a existenței premiselor angajării răspunderii acestora, precum și asupra posibilității reale de reorganizare efectivă " +
                 "a activității debitorului ori a motivelor care nu permit reorganizarea."));

@@ -281,8 +281,9 @@ namespace BravaZo
             // 
             // RaportArtForm
             // 
-            this.AutoScaleDimensions = new SizeF(6F, 13F);
-            this.AutoScaleMode = AutoScaleMode.Font;
+            // The fields are placed in pixels after InitializeComponent, so no scaling is applied
+            // to the ones placed here either.
+            this.AutoScaleMode = AutoScaleMode.None;
             this.CancelButton = this.buttonRenunta;
             this.ClientSize = new Size(588, 123);
             this.Controls.Add(this.groupBox1);

@@ -51,6 +51,10 @@ namespace BravaZo
         /// </summary>
         protected static string Practicianul { get { return Dosar.StatutPractician.ToLower() + "ul judiciar"; } }
         protected static string Practicianului { get { return Dosar.StatutPractician.ToLower() + "ului judiciar"; } }
+        /// <summary>
+        /// "Societatea X, în calitate de lichidator judiciar al debitorului Y, desemnat prin ..., ".
+        /// </summary>
+        protected static string Calitate { get { return Societate.Denumire + ", în calitate de " + Dosar.StatutPractician.ToLower() + " judiciar al debitorului " + Dosar.Debitor.Denumire + ", " + Desemnare() + ", "; } }
 
         protected abstract void Continut(Body b);
 

@@ -55,7 +55,7 @@ namespace BravaZo
                 Centrat("împotriva debitorului " + Dosar.Debitor.Denumire, false), new Paragraph());
             DocxUtilities.TabelPreambul(b, termen);
 
-            string intocmire = Societate.Denumire + ", în calitate de " + Practicianul + " al debitorului " + Dosar.Debitor.Denumire + ", " + Desemnare() + ", ";
+            string intocmire = Calitate;
             Table t;
             switch (tip)
             {
@@ -72,7 +72,7 @@ namespace BravaZo
                     b.Append(Aliniat(intocmire + "în temeiul " + Art("74", "112") + ", întocmește tabelul definitiv " + sufix + "al creanțelor, cuprinzând toate creanțele împotriva averii debitorului, " +
                         "cu arătarea sumei admise în tabelul preliminar, a sumei admise definitiv, după soluționarea contestațiilor, a caracterului și a rangului de prioritate ale fiecăreia."), new Paragraph());
                     t = Tabel(new[] { 540, 1735, 2086, 1669, 1710, 1440, 1710, 1170, 1260, 990, 932 }, "Nr. crt.", "Creditor", "Adresa", "Suma admisă în tabelul preliminar (lei)",
-                        "Temeiul creanței", "Suma admisă în tabelul definitiv (lei)", "Caracterul creanței", "Rang de prioritate", "Observații", "Pondere în total (%)", "Pondere în categorie (%)");
+                        "Temeiul creanței", "Suma admisă în tabelul definitiv (lei)", "Caracterul creanței", "Rang de prioritate", "Observații", "Pondere în total (%)", "Pondere categorie (%)");
                     Totaluri(b, t, DocxUtilities.TabelDefinitiv(t));
                     break;
                 case TipTabel.Suplimentar:
@@ -86,7 +86,7 @@ namespace BravaZo
                     b.Append(Aliniat(intocmire + "în temeiul " + Art("108", "146") + ", întocmește tabelul definitiv consolidat " + sufix + "al creanțelor, cuprinzând creanțele admise în tabelul definitiv " +
                         "și creanțele admise în tabelul suplimentar, cu arătarea caracterului și a rangului de prioritate ale fiecăreia."), new Paragraph());
                     t = Tabel(new[] { 540, 1382, 1552, 1297, 1529, 1440, 1440, 1710, 1170, 1260, 990, 933 }, "Nr. crt.", "Creditor", "Adresa", "Suma din tabelul definitiv (lei)",
-                        "Temeiul creanței", "Suma din tabelul suplimentar (lei)", "Total creanță (lei)", "Caracterul creanței", "Rang de prioritate", "Observații", "Pondere în total (%)", "Pondere în categorie (%)");
+                        "Temeiul creanței", "Suma din tabelul suplimentar (lei)", "Total creanță (lei)", "Caracterul creanței", "Rang de prioritate", "Observații", "Pondere în total (%)", "Pondere categorie (%)");
                     Totaluri(b, t, DocxUtilities.TabelDefinitivConsolidat(t));
                     break;
             }
