@@ -77,7 +77,7 @@ namespace BravaZo
                 TitluNotificare(b, "privind " + deschiderea);
 
                 string temei = ", în temeiul " + (procedura == EnumTipProcedura.GeneralaDeFaliment ? "" : Articol(lege, "99 și art. 100", "61 și art. 62") + " din ") +
-                    DenumireLege(lege) + ", notifică " + deschiderea + " împotriva debitorului " + debitor + ", prin " + d.ProceduraCurenta.Hotarare + ".";
+                    DenumireLege(lege, procedura == EnumTipProcedura.GeneralaDeFaliment) + ", notifică " + deschiderea + " împotriva debitorului " + debitor + ", prin " + d.ProceduraCurenta.Hotarare + ".";
                 if (bpi)
                     Puncte1to5BPI(b, temei);
                 else
@@ -143,7 +143,7 @@ namespace BravaZo
                 string practician = d.StatutPractician.ToLower() + "ului judiciar";
                 DestinatarNotificareAntet(b, "Către: Unitățile bancare", "");
                 TitluNotificare(b, "privind " + deschiderea);
-                Puncte1to5(b, ", în temeiul " + DenumireLege(lege) + ", notifică " + deschiderea + " împotriva debitorului " + d.Debitor.Denumire + ", prin " + d.ProceduraCurenta.Hotarare + ".");
+                Puncte1to5(b, ", în temeiul " + DenumireLege(lege, true) + ", notifică " + deschiderea + " împotriva debitorului " + d.Debitor.Denumire + ", prin " + d.ProceduraCurenta.Hotarare + ".");
                 b.Append(ParagrafNotificare("6. De la data deschiderii procedurii se suspendă de drept toate acțiunile judiciare, extrajudiciare sau măsurile de executare silită pentru realizarea creanțelor asupra debitorului sau bunurilor sale (" +
                     Articol(lege, "75", "36") + " din " + DenumireLege(lege) + "), inclusiv popririle înființate asupra conturilor debitorului."));
                 if (d.Procedura == EnumTipProcedura.GeneralaDeInsolventa && d.DreptDeAdministrare)
@@ -213,7 +213,7 @@ namespace BravaZo
             DestinatarNotificareAntet(b, "Către: " + creditor, "");
             TitluNotificare(b, "privind înscrierea creanței în tabelul preliminar al creanțelor");
             b.Append(ParagrafNotificare("Subscrisa " + Societate.Denumire + ", în calitate de " + d.StatutPractician.ToLower() + " judiciar al debitorului " + d.Debitor.Denumire + ", conform " +
-                d.ProceduraCurenta.Hotarare + " pronunțată de " + d.DosarInstanta.Instanta.DenumireSiSectie + " în dosarul nr. " + d.DosarInstanta.NrDosar +
+                HotarareGenitiv(d.ProceduraCurenta) + " pronunțată de " + d.DosarInstanta.Instanta.DenumireSiSectie + " în dosarul nr. " + d.DosarInstanta.NrDosar +
                 ", vă notifică faptul că, în urma verificării cererii de admitere a creanței depuse de dumneavoastră în data de " + dataSolicitare + ", în cuantum de " + sumaSolicitata + " lei, creanța " + situatie, true));
             if (tabel.IsNotNull())
                 b.Append(ParagrafNotificare("Termenul limită pentru întocmirea, înregistrarea la tribunal și publicarea în BPI a tabelului preliminar al creanțelor este " + (string)tabel + ".", true));
@@ -264,7 +264,7 @@ namespace BravaZo
             TitluNotificare(b, titlu);
             Puncte1to5(b, ", notifică:");
             b.Append(ParagrafNotificare("6. Prin " + d.ProceduraCurenta.Hotarare + " pronunțată de " + d.DosarInstanta.Instanta.DenumireSiSectie + " în dosarul nr. " + d.DosarInstanta.NrDosar +
-                ", s-a dispus " + DeschidereaProcedurii(d.Procedura) + " împotriva debitorului " + d.Debitor.Denumire + ", conform " + DenumireLege(d.LegeAplicata) + ", dreptul de administrare al debitorului fiind ridicat."));
+                ", s-a dispus " + DeschidereaProcedurii(d.Procedura) + " împotriva debitorului " + d.Debitor.Denumire + ", conform " + DenumireLege(d.LegeAplicata, true) + ", dreptul de administrare al debitorului fiind ridicat."));
             for (int i = 0; i < puncte.Length; i++)
                 b.Append(ParagrafNotificare((7 + i) + ". " + puncte[i]));
             b.Append(ParagrafNotificare("Pentru informații suplimentare ne puteți contacta la adresa " + AdresaPractician() + "."));
@@ -276,9 +276,16 @@ namespace BravaZo
         //	Elemente comune
         ///////////////////////////////
 
-        private static string DenumireLege(EnumLege lege)
+        /// <summary>The law's full name: "Legea nr. ..." or, after "în temeiul"/"conform", "Legii nr. ...".</summary>
+        private static string DenumireLege(EnumLege lege, bool genitiv = false)
         {
-            return lege == EnumLege.L852006 ? "Legea nr. 85/2006 privind procedura insolvenței" : "Legea nr. 85/2014 privind procedurile de prevenire a insolvenței și de insolvență";
+            return (genitiv ? "Legii" : "Legea") + (lege == EnumLege.L852006 ? " nr. 85/2006 privind procedura insolvenței" : " nr. 85/2014 privind procedurile de prevenire a insolvenței și de insolvență");
+        }
+
+        /// <summary>The decision after "conform": "sentinței nr. ..." / "încheierii nr. ...".</summary>
+        private static string HotarareGenitiv(StadiuDosar stadiu)
+        {
+            return stadiu.Hotarare.Replace("sentința", "sentinței").Replace("încheierea", "încheierii");
         }
 
         /// <summary>"art. x" of the law given: art2014 under Law 85/2014, art2006 under Law 85/2006.</summary>

@@ -12,6 +12,7 @@ namespace BravaZo.Tests
     {
         public const string ParolaSa = "Parola.Sa.1";
         static StandIn server;
+        static string conexiune;
 
         public static StandIn Server
         {
@@ -21,9 +22,17 @@ namespace BravaZo.Tests
                 {
                     server = StandIn.SqlServer(ParolaSa);
                     Autentifica(server.Server, "sa", ParolaSa, "Yes");
+                    conexiune = Globals.connectionString;
                 }
                 return server;
             }
+        }
+
+        /// <summary>Puts the program back on the shared database, logged in as superuser.</summary>
+        public static void Conecteaza()
+        {
+            if (Server != null)
+                Globals.connectionString = conexiune;
         }
 
         /// <summary>The settings file the program keeps in CommonApplicationData.</summary>

@@ -18,7 +18,7 @@ namespace BravaZo.Tests
         public static DosarPractician Deschide(StadiuDosar.EnumTipProcedura procedura = StadiuDosar.EnumTipProcedura.GeneralaDeFaliment,
             DosarPractician.EnumLege lege = DosarPractician.EnumLege.L852014)
         {
-            BazaDeDate.Autentifica(BazaDeDate.Server.Server, "superuser", "cheie1234");
+            BazaDeDate.Conecteaza();
             if (id == null)
                 id = Creeaza();
             DosarPractician dosar = new DosarPractician(id);
