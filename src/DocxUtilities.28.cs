@@ -201,7 +201,7 @@ namespace BravaZo
                     situatie = "a fost înscrisă parțial în tabelul preliminar al creanțelor, astfel: suma acceptată " + sumaAcceptata + " lei; suma respinsă " + sumaRespinsa + " lei.";
                     break;
                 case 4:
-                    situatie = "a fost înscrisă în tabelul preliminar al creanțelor, pentru suma de " + sumaSolicitata + " lei, în categoria creanțelor " + tipCreanta + ".";
+                    situatie = "a fost înscrisă în tabelul preliminar al creanțelor, pentru suma de " + sumaSolicitata + " lei, ca creanță " + tipCreanta + ".";
                     break;
                 default:
                     situatie = "nu a fost înscrisă în tabelul preliminar al creanțelor, întrucât " + (numMotiv == 2

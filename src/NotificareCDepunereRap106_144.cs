@@ -20,7 +20,7 @@ namespace BravaZo
         private Label label2;
         private DateTimePicker dtpDeLa;
         private Label label3;
-        private DateTimePicker dtpPanaLa;
+        protected DateTimePicker dtpPanaLa;
         private GroupBox groupBox2;
         protected Label labelHelp;
         private Button buttonAccepta;

@@ -21,7 +21,8 @@ namespace BravaZo
             this.cbPlanDistribuire = new CheckBox();
             this.cbPlanDistribuire.AutoSize = true;
             this.cbPlanDistribuire.ForeColor = SystemColors.ControlText;
-            this.cbPlanDistribuire.Location = new Point(110, 97);
+            // Under the period, after the base form was scaled to the font.
+            this.cbPlanDistribuire.Location = new Point(dtpPanaLa.Left, dtpPanaLa.Bottom + 6);
             this.cbPlanDistribuire.Name = "cbPlanDistribuire";
             this.cbPlanDistribuire.TabIndex = 3;
             this.cbPlanDistribuire.Text = "cu plan de distribuire";
@@ -31,7 +32,7 @@ namespace BravaZo
             this.cbPlanDistribuire.MouseEnter += new EventHandler(this.cbPlanDistribuire_Enter);
             this.cbPlanDistribuire.MouseLeave += new EventHandler(this.control_Leave);
             this.groupBox1.Controls.Add(this.cbPlanDistribuire);
-            this.ClientSize = new Size(this.ClientSize.Width, this.ClientSize.Height + 26);
+            this.ClientSize = new Size(this.ClientSize.Width, this.ClientSize.Height + this.cbPlanDistribuire.Height + 6);
         }
 
         protected override string Articol

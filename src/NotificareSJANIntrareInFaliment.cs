@@ -17,8 +17,8 @@ namespace BravaZo
         protected GroupBox groupBox1;
         private Label label1;
         private ComboBox cbJudet;
-        private Label label2;
-        private ComboBox cbReprezentant;
+        protected Label label2;
+        protected ComboBox cbReprezentant;
         private Button btnEditeazaReprezentanti;
         private GroupBox groupBox2;
         protected Label labelHelp;

@@ -19,24 +19,26 @@ namespace BravaZo
 
         public NotificareSJANPredareArhiva()
         {
-            this.dtpDataPredare = new DateTimePicker() { CustomFormat = "dd.MM.yyyy", Format = DateTimePickerFormat.Custom, Location = new Point(110, 73), Name = "dtpDataPredare", Size = new Size(100, 20), TabIndex = 3 };
-            this.tbLocatie = new TextBox() { Location = new Point(110, 99), Name = "tbLocatie", Size = new Size(220, 20), TabIndex = 4 };
-            this.tbPerioada = new TextBox() { Location = new Point(110, 125), Name = "tbPerioada", Size = new Size(100, 20), TabIndex = 5 };
-            int y = 76;
-            foreach (string eticheta in new string[] { "Dată predare", "Locație arhivă", "Perioadă (ani)" })
+            // The rows go under the contact person's, after the base form was scaled to the font.
+            this.dtpDataPredare = new DateTimePicker() { CustomFormat = "dd.MM.yyyy", Format = DateTimePickerFormat.Custom, Name = "dtpDataPredare", Width = cbReprezentant.Width / 2 };
+            this.tbLocatie = new TextBox() { Name = "tbLocatie", Width = cbReprezentant.Width };
+            this.tbPerioada = new TextBox() { Name = "tbPerioada", Width = cbReprezentant.Width / 2 };
+            int y = cbReprezentant.Bottom + 6;
+            string[] etichete = { "Dată predare", "Locație arhivă", "Perioadă (ani)" };
+            Control[] campuri = { dtpDataPredare, tbLocatie, tbPerioada };
+            for (int i = 0; i < campuri.Length; i++)
             {
-                this.groupBox1.Controls.Add(new Label() { AutoSize = true, ForeColor = SystemColors.ControlText, Location = new Point(6, y), Text = eticheta });
-                y += 26;
+                this.groupBox1.Controls.Add(new Label() { AutoSize = true, ForeColor = SystemColors.ControlText, Location = new Point(label2.Left, y + 3), Text = etichete[i] });
+                campuri[i].Location = new Point(cbReprezentant.Left, y);
+                campuri[i].TabIndex = 3 + i;
+                campuri[i].Enter += new EventHandler(this.predare_Enter);
+                campuri[i].Leave += new EventHandler(this.control_Leave);
+                campuri[i].MouseEnter += new EventHandler(this.predare_Enter);
+                campuri[i].MouseLeave += new EventHandler(this.control_Leave);
+                this.groupBox1.Controls.Add(campuri[i]);
+                y += cbReprezentant.Height + 6;
             }
-            foreach (Control c in new Control[] { dtpDataPredare, tbLocatie, tbPerioada })
-            {
-                c.Enter += new EventHandler(this.predare_Enter);
-                c.Leave += new EventHandler(this.control_Leave);
-                c.MouseEnter += new EventHandler(this.predare_Enter);
-                c.MouseLeave += new EventHandler(this.control_Leave);
-                this.groupBox1.Controls.Add(c);
-            }
-            this.ClientSize = new Size(this.ClientSize.Width, this.ClientSize.Height + 78);
+            this.ClientSize = new Size(this.ClientSize.Width, this.ClientSize.Height + y - cbReprezentant.Bottom - 6);
             this.Text = "Notificare SJAN - predare arhivă";
         }
 

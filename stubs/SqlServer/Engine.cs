@@ -156,7 +156,7 @@ public class Session
     public string Login, Database;
     readonly string loginDb;
     SqliteConnection db;
-    public int TranCount; long tranId; static long tranSeq;
+    public int TranCount; long tranId; static long tranSeq; bool txWrote;
     public long RowCount;
     public int Spid => io.Spid;
     public Dictionary<string, (SqlT Type, object Value)> Vars = new(StringComparer.OrdinalIgnoreCase);
@@ -171,16 +171,22 @@ public class Session
 
     public static SqliteConnection OpenDb(string path)
     {
-        var c = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = path, Pooling = false, DefaultTimeout = 30 }.ToString());
+        // WAL: readers never wait for a writer; a real write-write conflict waits up to 10 s (then error 1222),
+        // well inside the client's 30 s command timeout.
+        var c = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = path, Pooling = false, DefaultTimeout = 10 }.ToString());
         c.Open();
         using var cmd = c.CreateCommand();
-        cmd.CommandText = "PRAGMA journal_mode=WAL; PRAGMA busy_timeout=15000; PRAGMA foreign_keys=ON;" +
+        cmd.CommandText = "PRAGMA journal_mode=WAL; PRAGMA busy_timeout=10000; PRAGMA foreign_keys=ON;";
+        cmd.ExecuteNonQuery();
+        c.CreateCollation("CI_AI", (a, b) => Fn.Compare(a, b));
+        cmd.CommandText = "SELECT count(*) FROM sqlite_master WHERE name IN ('__cols', '__objs', '__users', '__rolemembers')";
+        if (Convert.ToInt64(cmd.ExecuteScalar()) == 4) return c;   // a login takes no write lock once the catalog tables exist
+        cmd.CommandText =
             "CREATE TABLE IF NOT EXISTS __cols(tbl TEXT COLLATE NOCASE, col TEXT COLLATE NOCASE, ord INTEGER, type TEXT, ident INTEGER, nullable INTEGER, deflt TEXT);" +
             "CREATE TABLE IF NOT EXISTS __objs(name TEXT COLLATE NOCASE, type TEXT, parent TEXT COLLATE NOCASE, def TEXT);" +
             "CREATE TABLE IF NOT EXISTS __users(name TEXT COLLATE NOCASE PRIMARY KEY, login TEXT COLLATE NOCASE, type TEXT);" +
             "CREATE TABLE IF NOT EXISTS __rolemembers(role TEXT COLLATE NOCASE, member TEXT COLLATE NOCASE);" +
             "INSERT OR IGNORE INTO __users(name, login, type) VALUES ('dbo', 'sa', 'S');";
-        c.CreateCollation("CI_AI", (a, b) => Fn.Compare(a, b));
         cmd.ExecuteNonQuery();
         return c;
     }
@@ -285,10 +291,20 @@ public class Session
     {
         if (TranCount++ == 0)
         {
-            Exec0("BEGIN IMMEDIATE");
+            Exec0("BEGIN"); txWrote = false;
             tranId = Interlocked.Increment(ref tranSeq);
             io.EnvChangeBytes(8, BitConverter.GetBytes(tranId), Array.Empty<byte>());
         }
+    }
+    // READ COMMITTED on SQLite WAL: until a transaction writes, each of its statements starts a fresh deferred
+    // SQLite transaction (it sees what other sessions committed and blocks no one); its first writing statement
+    // takes the write lock with BEGIN IMMEDIATE, which waits for another writer instead of failing on a stale read.
+    void Fresh(bool write)
+    {
+        if (TranCount == 0 || txWrote) return;
+        Exec0("ROLLBACK");
+        try { Exec0(write ? "BEGIN IMMEDIATE" : "BEGIN"); txWrote = write; }
+        catch (SqliteException ex) { Exec0("BEGIN"); throw Map(ex, "BEGIN IMMEDIATE"); }
     }
     void CommitTran(bool all)
     {
@@ -327,6 +343,8 @@ public class Session
     void Exec(TSqlStatement st)
     {
         if (returned) return;
+        Fresh(st is not (SelectStatement or IfStatement or BeginEndBlockStatement or DeclareVariableStatement or SetVariableStatement
+            or PredicateSetStatement or SetCommandStatement or SetTransactionIsolationLevelStatement or PrintStatement or ReturnStatement or TransactionStatement));
         switch (st)
         {
             case SelectStatement s: ExecSelect(s); break;
