@@ -55,12 +55,12 @@ namespace BravaZo
             DosarPractician d = Globals.DosarPracticianCurent;
             bool unul = administratori.Count == 1;
             string pasiv = Pasiv(d).ToRomanianNumber(true) + " lei";
-            string tabel = "tabelul definitiv" + (d.Procedura == StadiuDosar.EnumTipProcedura.GeneralaDeFaliment ? " consolidat" : "") + " al creanțelor";
+            string tabel = "definitiv" + (d.Procedura == StadiuDosar.EnumTipProcedura.GeneralaDeFaliment ? " consolidat" : "") + " al creanțelor";
             string temei = DocxUtilities.ArticolCerere(lege, "169 alin. (1) lit. d)", "138 alin. (1) lit. d)");
 
             Run r = new Run();
             DocxUtilities.CerereAR1(r, administratori);
-            r.Append(new Text(pasiv + ", reprezentând pasivul debitorului " + d.Debitor.Denumire + " rămas neacoperit, conform " + tabel + " depus la dosarul cauzei la data de " + dataTDC +
+            r.Append(new Text(pasiv + ", reprezentând pasivul debitorului " + d.Debitor.Denumire + " rămas neacoperit, conform tabelului " + tabel + " depus la dosarul cauzei la data de " + dataTDC +
                 ", în temeiul " + temei + ".") { Space = SpaceProcessingModeValues.Preserve });
             b.Append(Paragraf(r));
 
@@ -81,11 +81,11 @@ namespace BravaZo
             r = new Run(new TabChar(), new Text("Vinovăția ") { Space = SpaceProcessingModeValues.Preserve });
             DocxUtilities.CerereAR3(r, administratori);
             b.Append(Paragraf(r));
-            b.Append(DocxUtilities.ParagrafCerere("Prejudiciul creditorilor constă în pasivul rămas neacoperit, în cuantum de " + pasiv + ", conform " + tabel + "."));
+            b.Append(DocxUtilities.ParagrafCerere("Prejudiciul creditorilor constă în pasivul rămas neacoperit, în cuantum de " + pasiv + ", conform tabelului " + tabel + "."));
             b.Append(DocxUtilities.ParagrafCerere("În drept,", false, true));
             b.Append(DocxUtilities.ParagrafCerere("Ne întemeiem cererea pe dispozițiile " + temei + " și ale art. 73 lit. e) din Legea nr. 31/1990 privind societățile comerciale."));
             b.Append(DocxUtilities.ParagrafCerere("Față de cele arătate, vă solicităm admiterea cererii și obligarea " + (unul ? "pârâtului" : "pârâților") + " la plata sumei de " + pasiv + "."));
-            b.Append(DocxUtilities.ParagrafCerere("Anexăm: raportul înregistrat sub nr. " + nrRaport + ", " + tabel + ", notificarea publicată în BPI nr. " + numarBPI +
+            b.Append(DocxUtilities.ParagrafCerere("Anexăm: raportul înregistrat sub nr. " + nrRaport + ", tabelul " + tabel + ", notificarea publicată în BPI nr. " + numarBPI +
                 " și dovezile de pe site-ul www.mfinante.ro."));
         }
 

@@ -72,7 +72,7 @@ namespace BravaZo
                 b.Append(DocxUtilities.ParagrafCerere("- plata onorariului și a cheltuielilor de procedură din fondul de lichidare, conform " + DocxUtilities.ArticolCerere(lege, "39 alin. (4)", "4 alin. (4)") + ";"));
             b.Append(DocxUtilities.ParagrafCerere("- descărcarea lichidatorului judiciar de orice îndatoriri și responsabilități cu privire la procedură, debitor și averea lui, creditori, titulari de garanții, acționari sau asociați, conform " + descarcare + "."));
             b.Append(DocxUtilities.ParagrafCerere("În drept,", false, true));
-            b.Append(DocxUtilities.ParagrafCerere("Ne întemeiem cererea pe dispozițiile " + temei + " și ale " + descarcare + "."));
+            b.Append(DocxUtilities.ParagrafCerere("Ne întemeiem cererea pe dispozițiile " + DocxUtilities.ArticolCerere(lege, articole2014[motiv] + " și art. 180 alin. (1)", articole2006[motiv] + " și art. 136") + "."));
         }
     }
 }

@@ -49,7 +49,7 @@ namespace BravaZo
             b.Append(DocxUtilities.ParagrafCerere("- descărcarea administratorului judiciar de orice îndatoriri și responsabilități cu privire la procedură, debitor și averea lui, creditori, titulari de garanții, acționari sau asociați, conform " + descarcare + ";"));
             b.Append(DocxUtilities.ParagrafCerere("- comunicarea sentinței de închidere oficiului registrului comerțului, pentru efectuarea mențiunii."));
             b.Append(DocxUtilities.ParagrafCerere("În drept,", false, true));
-            b.Append(DocxUtilities.ParagrafCerere("Ne întemeiem cererea pe dispozițiile " + temei + " și ale " + descarcare + "."));
+            b.Append(DocxUtilities.ParagrafCerere("Ne întemeiem cererea pe dispozițiile " + DocxUtilities.ArticolCerere(EnumLege.L852006, "", "134 alin. (1) și art. 136") + "."));
         }
     }
 }

@@ -21,7 +21,7 @@ namespace BravaZo
         public CererePublicareBPIDoc(DosarPractician dp, string reprezentant, string tipDocument, string denumire, string nrInreg, string nrFile, string orc, string regimPublicare, string transmitereDovezi)
         {
             this.dp = dp;
-            this.reprezentant = reprezentant;
+            this.reprezentant = reprezentant.Trim().Length > 0 ? reprezentant.Trim() : DocxUtilities.DefaultPlaceholder;
             this.tipDocument = tipDocument;
             this.denumire = denumire;
             this.nrInreg = nrInreg;
@@ -48,9 +48,9 @@ namespace BravaZo
             b.Append(DocxUtilities.ParagrafCerere("CERERE", false, true, true));
             b.Append(DocxUtilities.ParagrafCerere("de publicare în Buletinul Procedurilor de Insolvență", false, true, true));
             b.Append(new Paragraph());
-            b.Append(DocxUtilities.ParagrafCerere("Subsemnatul " + reprezentant + ", în calitate de reprezentant al " + DocxUtilities.CuVirgule(Societate.Denumire, "CIF " + Societate.CIF, Societate.NrInregistrare) +
+            b.Append(DocxUtilities.ParagrafCerere("Subsemnatul " + reprezentant + ", în calitate de reprezentant al " + DocxUtilities.CuVirgule(Societate.Denumire, Societate.CIF.Length > 0 ? "CIF " + Societate.CIF : "", Societate.NrInregistrare) +
                 ", " + dp.StatutPractician.ToLower() + " judiciar al debitorului " + DocxUtilities.CuVirgule(dp.Debitor.Denumire, dp.Debitor.DocxIdentificator, dp.Debitor.DocxNumarInregistrare,
-                dp.Debitor.AdresaPrincipala.Length > 0 ? "cu sediul în " + dp.Debitor.AdresaPrincipala : "") + ", în dosarul nr. " + dp.DosarInstanta.NrDosar + " al " + dp.DosarInstanta.Instanta.DenumireSiSectie +
+                dp.Debitor.AdresaPrincipala.Length > 0 ? "cu sediul în " + dp.Debitor.AdresaPrincipala : "") + ", în dosarul nr. " + dp.DosarInstanta.NrDosar + " aflat pe rolul " + dp.DosarInstanta.Instanta.DenumireSiSectie +
                 ", solicit publicarea în Buletinul Procedurilor de Insolvență, în regim " + (regimPublicare == "normal" ? "normal" : "de urgență") + ", a următorului act de procedură:"));
             b.Append(DocxUtilities.ParagrafCerere("- tipul actului: " + tipDocument + ";"));
             b.Append(DocxUtilities.ParagrafCerere("- denumirea actului: " + denumire + ";"));

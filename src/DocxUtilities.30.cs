@@ -38,7 +38,7 @@ namespace BravaZo
                 b.Append(ParagrafCerere("DOMNULE PREȘEDINTE,", false, true, true));
                 b.Append(new Paragraph());
             }
-            b.Append(ParagrafCerere(CuVirgule("Subscrisa " + Societate.Denumire, ((string)Societate.Sediu).Length > 0 ? "cu sediul în " + Societate.Sediu : "", "CIF " + Societate.CIF, Societate.NrInregistrare) +
+            b.Append(ParagrafCerere(CuVirgule("Subscrisa " + Societate.Denumire, ((string)Societate.Sediu).Length > 0 ? "cu sediul în " + Societate.Sediu : "", Societate.CIF.Length > 0 ? "CIF " + Societate.CIF : "", Societate.NrInregistrare) +
                 ", în calitate de " + d.StatutPractician.ToLower() + " judiciar al debitorului " +
                 CuVirgule(d.Debitor.Denumire, d.Debitor.AdresaPrincipala.Length > 0 ? "cu sediul în " + d.Debitor.AdresaPrincipala : "", d.Debitor.DocxIdentificator, d.Debitor.DocxNumarInregistrare) +
                 ", desemnată prin " + d.HotarareNumire.Hotarare + " pronunțată de " + d.DosarInstanta.Instanta.DenumireSiSectie + " în dosarul nr. " + d.DosarInstanta.NrDosar + ", formulăm prezenta"));

@@ -47,7 +47,13 @@ namespace BravaZo.Tests
             dosar.DosarInstanta.NrDosar = "1234/3/2023";
             dosar.DosarInstanta.TipDosar = DosarInstanta.EnumTipDosar.Principal;
             dosar.DosarInstanta.Instanta = new Instanta("Tribunalul București");
-            dosar.DosarInstanta.Complet = Instanta.GetCompleteByInstanta(dosar.DosarInstanta.Instanta).FirstOrDefault() ?? dosar.DosarInstanta.Complet;
+            CompletDeJudecata complet = new CompletDeJudecata();
+            complet.InstantaId = dosar.DosarInstanta.Instanta.Id;
+            complet.Denumire = "Complet 7 faliment";
+            complet.Judecator = "Ionescu Maria";
+            complet.Ora = "09:00";
+            complet.Update();
+            dosar.DosarInstanta.Complet = complet;
             dosar.Practician = Societate.Practicieni.FirstOrDefault() ?? dosar.Practician;
             dosar.LegeAplicata = DosarPractician.EnumLege.L852014;
             StadiuDosar stadiu = new StadiuDosar();

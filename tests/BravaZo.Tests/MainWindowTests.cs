@@ -1,0 +1,368 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BravaZo.CustomControls;
+using BravaZo.Entitati;
+using BravaZo.Extensions;
+using Xunit;
+
+namespace BravaZo.Tests
+{
+    /// <summary>
+    /// The main window as the program starts it after login, with the shared case open: the agenda
+    /// of court dates, the case stages and the menus they drive, the appeals grid, the tasks, and a
+    /// case added, opened and closed through the "Dosare" menu.
+    /// </summary>
+    public class MainWindowTests
+    {
+        static readonly DateTime Azi = DateTime.Now.Date;
+        static Exception eroare;
+
+        [Fact]
+        public void AgendaAratăTermeneleDintreDouăDateȘiAscundeTermeneleTrecute()
+        {
+            List<string> implicite = null, cuTrecute = null, intre = null, dupaEliminare = null;
+            InFereastra(w =>
+            {
+                AdaugaTermenDinFereastra(w, Termen.EnumTipTermen.TermenDeFond, Azi.AddDays(-12).AddHours(9));
+                AdaugaTermenDinFereastra(w, Termen.EnumTipTermen.TermenDeFond, Azi.AddDays(9).AddHours(10).AddMinutes(30));
+                AdaugaTermenDinFereastra(w, Termen.EnumTipTermen.Licitatie, Azi.AddDays(40).AddHours(11));
+                Agenda agenda = Ui.Camp<Agenda>(w, "agenda");
+                implicite = Termene(agenda);
+
+                Clic(Ui.Camp<CheckBox>(w, "checkBoxTermeneTrecut"));
+                cuTrecute = Termene(agenda);
+
+                Ui.Camp<DateTimePicker>(w, "dateTimePickerDin").Value = Azi.AddDays(30);
+                Ui.Camp<DateTimePicker>(w, "dateTimePickerPana").Value = Azi.AddDays(50);
+                Clic(Ui.Camp<CheckBox>(w, "checkBoxTermeneIntre"));
+                intre = Termene(agenda);
+
+                // "Elimină" asks first, then the agenda reloads without the term.
+                agenda.Items.Cast<ListViewItem>().Single(i => i.Tag is Gvent && ((Gvent)i.Tag).Detalii == "t1").Selected = true;
+                Ui.Camp<Button>(w, "buttonEliminaTermen").PerformClick();
+                dupaEliminare = Termene(agenda);
+            }, "Yes");
+
+            string trecut = "Termen de fond " + Azi.AddDays(-12).ToString("dd.MM.yyyy") + " 09:00";
+            string fond = "Termen de fond " + Azi.AddDays(9).ToString("dd.MM.yyyy") + " 10:30";
+            string licitatie = "Licitație " + Azi.AddDays(40).ToString("dd.MM.yyyy") + " 11:00";
+            Assert.Equal(new[] { fond, licitatie }, implicite);
+            Assert.Equal(new[] { trecut, fond, licitatie }, cuTrecute);
+            Assert.Equal(new[] { licitatie }, intre);
+            Assert.Contains("Licitație din " + Azi.AddDays(40).ToString("dd.MM.yyyy") + " 11:00, ALFA CONSTRUCT SRL) va fi eliminat", Ui.Mesaje.Single());
+            Assert.Empty(dupaEliminare);
+        }
+
+        [Fact]
+        public void StadiulAdăugatEsteListatȘiSchimbăMeniurile()
+        {
+            bool raport122Faliment = false, raport122Inchis = true, raport129Inchis = true, raport122DupaEliminare = false;
+            string[] stadiiCuInchidere = null, stadiiDupaEliminare = null;
+            string procedura = null;
+            try
+            {
+                InFereastra(w =>
+                {
+                    ToolStripMenuItem raport122 = Ui.Camp<ToolStripMenuItem>(w, "toolStripMenuItemRaportArt122L85");
+                    raport122Faliment = raport122.Enabled;
+
+                    // The first click opens the edit panel, the second saves the stage.
+                    Ui.Camp<Button>(w, "btnAdaugaStadiu").PerformClick();
+                    Ui.Camp<ComboBox>(w, "cbStadiu").SelectedIndex = (int)StadiuDosar.EnumTipProcedura.DosarInchis;
+                    Ui.Camp<ComboBox>(w, "cbTipHotarare").SelectedIndex = (int)StadiuDosar.EnumTipHotarare.Sentinta;
+                    Ui.Camp<TextBox>(w, "tbNrHotarare").Text = "901";
+                    Ui.Camp<DateTimePicker>(w, "dtpDataHotarare").Value = new DateTime(2026, 12, 1);
+                    Ui.Camp<Button>(w, "btnAdaugaStadiu").PerformClick();
+                    stadiiCuInchidere = Stadii(w).Select(r => r.Text).ToArray();
+                    raport122Inchis = raport122.Enabled;
+                    raport129Inchis = Ui.Camp<ToolStripMenuItem>(w, "ToolStripMenuItemRaportArt129L85").Enabled;
+                    procedura = Ui.Camp<Label>(w, "labelProcedura").Text;
+
+                    Stadii(w).Single(r => r.Text.Contains("nr. 901/")).Checked = true;
+                    Ui.Camp<Button>(w, "btnEliminaStadiu").PerformClick();
+                    stadiiDupaEliminare = Stadii(w).Select(r => r.Text).ToArray();
+                    raport122DupaEliminare = raport122.Enabled;
+                }, "Yes");
+            }
+            finally
+            {
+                // The shared case must not stay closed for the other tests.
+                Ui.Run(() => { foreach (StadiuDosar s in Dosar.Deschide().StadiiDosar.Where(s => s.NrHotarare == "901")) s.Delete(); });
+            }
+
+            Assert.True(raport122Faliment);
+            Assert.Equal(new[] { "generală de faliment - sentința nr. 512/20.11.2026", "dosar închis - sentința nr. 901/01.12.2026" }, stadiiCuInchidere);
+            Assert.Equal("dosar închis", procedura);
+            Assert.False(raport122Inchis);
+            Assert.False(raport129Inchis);
+            Assert.Equal(new[] { "generală de faliment - sentința nr. 512/20.11.2026" }, stadiiDupaEliminare);
+            Assert.True(raport122DupaEliminare);
+        }
+
+        [Fact]
+        public void CăileDeAtacSeSorteazăDupăColoanăȘiCeleCititeSeAscund()
+        {
+            string[] implicite = null, dupaParteAsc = null, dupaParteDesc = null, cuCitite = null, dupaCitire = null;
+            string titluTab = null;
+            BazaDeDate.Conecteaza();
+            Ui.Run(() =>
+            {
+                DosarPractician dosar = Dosar.Deschide();
+                // As the portal refresh stores them: unread, except one the user has read.
+                CaleDeAtacNoua(dosar, new DateTime(2026, 3, 10), "ARGOS LEASING IFN SA", "Apel", false);
+                CaleDeAtacNoua(dosar, new DateTime(2026, 5, 2), "ZENIT FACTORING SA", "Recurs", false);
+                CaleDeAtacNoua(dosar, new DateTime(2026, 1, 15), "MERCUR GRUP SRL", "Apel", true);
+            });
+            Assert.Empty(Ui.Mesaje);
+
+            InFereastra(w =>
+            {
+                DataGridView grid = Ui.Camp<DataGridView>(w, "dgvCaiDeAtac");
+                Ui.Camp<TabControl>(w, "tabControl1").SelectedTab = Ui.Camp<TabPage>(w, "tabPageCaiDeAtac");
+                implicite = CaiDeAtac(grid);
+
+                ClicAntet(grid, "dgvcParteDeclarantaCA");
+                dupaParteAsc = CaiDeAtac(grid);
+                ClicAntet(grid, "dgvcParteDeclarantaCA");
+                dupaParteDesc = CaiDeAtac(grid);
+
+                Ui.Camp<CheckBox>(w, "cbAfiseazaCACitite").Checked = true;
+                cuCitite = CaiDeAtac(grid);
+
+                // A click on an unread appeal marks it as read; unticking hides it with the rest.
+                int rand = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["dgvcParteDeclarantaCA"].Value == "ARGOS LEASING IFN SA").Index;
+                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, rand) });
+                Ui.Camp<CheckBox>(w, "cbAfiseazaCACitite").Checked = false;
+                dupaCitire = CaiDeAtac(grid);
+                titluTab = Ui.Camp<TabPage>(w, "tabPageCaiDeAtac").Text;
+            });
+
+            Assert.Equal(new[] { "ZENIT FACTORING SA 02.05.2026 Recurs", "ARGOS LEASING IFN SA 10.03.2026 Apel" }, implicite);
+            Assert.Equal(new[] { "ARGOS LEASING IFN SA 10.03.2026 Apel", "ZENIT FACTORING SA 02.05.2026 Recurs" }, dupaParteAsc);
+            Assert.Equal(new[] { "ZENIT FACTORING SA 02.05.2026 Recurs", "ARGOS LEASING IFN SA 10.03.2026 Apel" }, dupaParteDesc);
+            Assert.Equal(new[] { "ZENIT FACTORING SA 02.05.2026 Recurs", "MERCUR GRUP SRL 15.01.2026 Apel", "ARGOS LEASING IFN SA 10.03.2026 Apel" }, cuCitite);
+            Assert.Equal(new[] { "ZENIT FACTORING SA 02.05.2026 Recurs" }, dupaCitire);
+            Assert.Equal("Căi de atac <<< 1 necitită >>>", titluTab);
+        }
+
+        [Fact]
+        public void TaskulAlocatUneiPersoaneApareLaFiltrulEi()
+        {
+            string[] toate = null, pentruIoana = null, pentruMihai = null;
+            BazaDeDate.Conecteaza();
+            Ui.Run(() =>
+            {
+                // The task users, as Preferinte adds them.
+                Societate.AddUtilizatorTaskuri("Ioana Marinescu");
+                Societate.AddUtilizatorTaskuri("Mihai Georgescu");
+            });
+            Assert.Empty(Ui.Mesaje);
+
+            InFereastra(w =>
+            {
+                Ui.Camp<TabControl>(w, "tabControl1").SelectedTab = Ui.Camp<TabPage>(w, "tabPageTaskuri");
+                LaDeschidere<TaskAdaugaModifica>(f =>
+                {
+                    Ui.Camp<TextBox>(f, "tbDescriere").Text = "Inventarierea bunurilor debitorului";
+                    Ui.Camp<DateTimePicker>(f, "dtpData").Value = Azi.AddDays(20);
+                    Ui.Camp<RadioButton>(f, "rbPanaLa").Checked = true;
+                    Ui.Camp<ComboBox>(f, "cbAlocatDe").SelectedItem = "Mihai Georgescu";
+                    CheckedListBox pentru = Ui.Camp<CheckedListBox>(f, "clbAlocatPentru");
+                    pentru.SetItemChecked(pentru.Items.IndexOf("Ioana Marinescu"), true);
+                    Ui.Camp<Button>(f, "btnAccepta").PerformClick();
+                });
+                Ui.Camp<Button>(w, "buttonAdaugaTask").PerformClick();
+                toate = Taskuri(w);
+
+                ComboBox alocatPentru = Ui.Camp<ComboBox>(w, "comboBoxAlocatPentru");
+                alocatPentru.SelectedItem = "Ioana Marinescu";
+                pentruIoana = Taskuri(w);
+                alocatPentru.SelectedItem = "Mihai Georgescu";
+                pentruMihai = Taskuri(w);
+            });
+
+            string task = "Inventarierea bunurilor debitorului | Până la " + Azi.AddDays(20).ToString("dd.MM.yyyy") + " | Mihai Georgescu | Ioana Marinescu | ALFA CONSTRUCT SRL";
+            Assert.Contains(task, toate);
+            Assert.Contains(task, pentruIoana);
+            Assert.DoesNotContain(pentruMihai, t => t.StartsWith("Inventarierea bunurilor debitorului"));
+        }
+
+        [Fact]
+        public void DosarulAdăugatDinMeniuSeDeschideȘiSeÎnchide()
+        {
+            string debitorAdaugat = null, titluInchis = null, titluDeschis = null, nrDosarDeschis = null, proceduraDeschisa = null;
+            bool salvat = false, inchis = false, panouInchis = true, iesire = false;
+            List<string> debitoriDeDeschis = null;
+            InFereastra(w =>
+            {
+                LaDeschidere<AdaugaModificaDosarPractician>(f =>
+                {
+                    // The court comes from the case number (3 = Tribunalul București), with its panels.
+                    Ui.Camp<TextBox>(f, "tbNrDosar").Text = "2468/3/2026";
+                    Ui.Camp<ComboBox>(f, "cbComplet").SelectedIndex = 0;
+                    ComboBox practician = Ui.Camp<ComboBox>(f, "cbPractician");
+                    if (practician.SelectedIndex < 0 && practician.Items.Count > 0)
+                        practician.SelectedIndex = 0;
+                    Ui.Camp<TextBox>(f, "tbNrHotarareProcedura").Text = "77";
+                    Ui.Camp<DateTimePicker>(f, "dtpDataHotarareProcedura").Value = new DateTime(2026, 10, 5);
+                    Ui.Camp<TextBox>(f, "tbIdentificator").Text = "24681350";
+                    Ui.Camp<TextBox>(f, "tbDenumire").Text = "DELTA TRANS LOGISTIC SRL";
+                    Ui.Camp<ComboBox>(f, "cbFormaOrganizare").SelectedItem = Persoana.EnumFormaOrganizare.SRL.GetDescription();
+                    Ui.Camp<TextBox>(f, "tbNrInreg").Text = "J40/1234/2015";
+                    ListaAdrese adrese = Ui.Camp<ListaAdrese>(f, "listaAdrese");
+                    adrese.TipAdrese = new List<Persoana.EnumTipAdresa> { Persoana.EnumTipAdresa.SediuSocial };
+                    adrese.Adrese = new List<Adresa> { new Adresa { Judet = "București", Localitate = "București", Artera = "Str. Fabricii", Numar = "12" } };
+                    Ui.Camp<DateTimePicker>(f, "dtpAC").Checked = false;
+                    Ui.Camp<Button>(f, "btnAcceptaAMDosar").PerformClick();
+                });
+                Ui.Camp<ToolStripMenuItem>(w, "adaugareDosarToolStripMenuItem").PerformClick();
+                debitorAdaugat = Ui.Camp<Label>(w, "labelNumeSocietate").Text;
+                salvat = DosarInstanta.Exists("2468/3/2026");
+
+                Ui.Camp<ToolStripMenuItem>(w, "inchideDosarToolStripMenuItem").PerformClick();
+                inchis = Globals.DosarPracticianCurent == null;
+                titluInchis = w.Text;
+                panouInchis = Ui.Camp<Panel>(w, "panelInformatiiDebitor").Visible;
+
+                LaDeschidere<DeschideDosar>(f =>
+                {
+                    ListBox debitori = Ui.Camp<ListBox>(f, "listBoxSocietate");
+                    debitoriDeDeschis = debitori.Items.Cast<object>().Select(o => o.ToString()).ToList();
+                    debitori.SelectedItem = "DELTA TRANS LOGISTIC SRL";
+                    Ui.Camp<Button>(f, "buttonDeschide").PerformClick();
+                });
+                Ui.Camp<ToolStripMenuItem>(w, "deschideDosarToolStripMenuItem").PerformClick();
+                titluDeschis = w.Text;
+                nrDosarDeschis = Ui.Camp<Label>(w, "labelNrDosar").Text;
+                proceduraDeschisa = Ui.Camp<Label>(w, "labelProcedura").Text;
+
+                Ui.Camp<ToolStripMenuItem>(w, "exitToolStripMenuItem").PerformClick();
+                iesire = !w.Visible;
+            });
+
+            Assert.Equal("DELTA TRANS LOGISTIC SRL", debitorAdaugat);
+            Assert.True(salvat);
+            Assert.True(inchis);
+            Assert.Equal(Globals.DenumireAplicatie, titluInchis);
+            Assert.False(panouInchis);
+            Assert.Contains("DELTA TRANS LOGISTIC SRL", debitoriDeDeschis);
+            Assert.Equal("DELTA TRANS LOGISTIC SRL - " + Globals.DenumireAplicatie, titluDeschis);
+            Assert.Equal("2468/3/2026", nrDosarDeschis);
+            Assert.Equal("generală de insolvență", proceduraDeschisa);
+            Assert.True(iesire);
+        }
+
+        /// <summary>
+        /// Starts the main window as Program.Main does after login, with the shared case open, runs
+        /// faCeva once it is on screen and closes it. The web hosts point at a closed local port and
+        /// today's portal refresh counts as done, so the start calls nothing outside.
+        /// </summary>
+        static void InFereastra(Action<MainWindow> faCeva, params string[] butoane)
+        {
+            BazaDeDate.Conecteaza();
+            foreach (string cheie in new[] { "BravaZo_ro_just_portalquery_Query", "BravaZo_actualizari_Versiune", "BravaZo_infocodfiscal_Persoana", "BravaZo_infocodfiscal_Dosar" })
+                Properties.Settings.Default[cheie] = "http://127.0.0.1:9/";
+            eroare = null;
+            Ui.Run(() =>
+            {
+                Dosar.Deschide();
+                Entitati.Preferinte.Initialize();
+                Entitati.Preferinte.UltimaActualizareTermene = DateTime.Now;
+                Entitati.Preferinte.Update();
+                MainWindow w = new MainWindow();
+                Ui.Arata(w, f =>
+                {
+                    try { faCeva(w); }
+                    catch (Exception ex) { eroare = eroare ?? ex; }
+                    if (!w.IsDisposed) w.Close();
+                });
+            }, null, butoane);
+            if (eroare != null)
+                throw new Exception(eroare.Message + " | " + string.Join(" | ", Ui.Mesaje), eroare);
+        }
+
+        /// <summary>Runs faCeva on the dialog of type T once the program shows it.</summary>
+        static void LaDeschidere<T>(Action<T> faCeva) where T : Form
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null)
+                    return;
+                timer.Dispose();
+                try { faCeva(f); }
+                catch (Exception ex) { eroare = eroare ?? ex; }
+                if (!f.IsDisposed) f.Close();
+            };
+            timer.Start();
+        }
+
+        /// <summary>"Adaugă" on the Termene tab, filling AdaugaTermen as the user does.</summary>
+        static void AdaugaTermenDinFereastra(MainWindow w, Termen.EnumTipTermen tip, DateTime data)
+        {
+            LaDeschidere<AdaugaTermen>(f =>
+            {
+                Ui.Camp<ComboBox>(f, "cbTip").SelectedIndex = (int)tip;
+                Ui.Camp<DateTimePicker>(f, "dtpData").Value = data.Date;
+                Ui.Camp<DateTimePicker>(f, "dtpOra").Value = DateTime.Now.Date + data.TimeOfDay;
+                Ui.Camp<TextBox>(f, "tbDetalii").Text = "t1";
+                Ui.Camp<Button>(f, "buttonAccepta").PerformClick();
+            });
+            Ui.Camp<Button>(w, "buttonAdaugaTermen").PerformClick();
+        }
+
+        /// <summary>The terms this class added that the agenda lists, in its order.</summary>
+        static List<string> Termene(Agenda agenda)
+        {
+            return agenda.Items.Cast<ListViewItem>().Select(i => i.Tag as Gvent).Where(g => g != null && g.Detalii == "t1")
+                .Select(g => g.Tip + " " + g.Start.ToString("dd.MM.yyyy HH:mm")).ToList();
+        }
+
+        static List<RadioButton> Stadii(MainWindow w)
+        {
+            return Ui.Camp<TableLayoutPanel>(w, "tlpStadii").Controls.OfType<RadioButton>().ToList();
+        }
+
+        static void CaleDeAtacNoua(DosarPractician dosar, DateTime data, string parte, string tip, bool citit)
+        {
+            CaleDeAtac c = new CaleDeAtac();
+            c.DosarInstantaId = Convert.ToInt32(dosar.DosarInstanta.Id);
+            c.DataDeclarare = data;
+            c.ParteDeclaranta = parte;
+            c.Tip = tip;
+            c.Citit = citit;
+            c.Update();
+        }
+
+        /// <summary>The appeals this class added, as the grid shows them, in its order.</summary>
+        static string[] CaiDeAtac(DataGridView grid)
+        {
+            string[] parti = { "ARGOS LEASING IFN SA", "ZENIT FACTORING SA", "MERCUR GRUP SRL" };
+            return grid.Rows.Cast<DataGridViewRow>()
+                .Where(r => parti.Contains(r.Cells["dgvcParteDeclarantaCA"].Value as string))
+                .Select(r => r.Cells["dgvcParteDeclarantaCA"].Value + " " + r.Cells["dgvcDataDeclarareCA"].Value + " " + r.Cells["dgvcTipCA"].Value).ToArray();
+        }
+
+        static string[] Taskuri(MainWindow w)
+        {
+            return Ui.Camp<DataGridView>(w, "dgvTaskuri").Rows.Cast<DataGridViewRow>()
+                .Select(r => string.Join(" | ", new[] { "dgvcDescriere", "dgvcData", "dgvcAlocatDe", "dgvcAlocatPentru", "dgvcDebitor" }.Select(c => r.Cells[c].Value))).ToArray();
+        }
+
+        /// <summary>A click on a check box, as the mouse gives it (its Click handler runs).</summary>
+        static void Clic(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        static void ClicAntet(DataGridView grid, string coloana)
+        {
+            DataGridViewCellMouseEventArgs e = new DataGridViewCellMouseEventArgs(grid.Columns[coloana].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { e });
+        }
+    }
+}
