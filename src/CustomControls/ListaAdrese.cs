@@ -254,7 +254,7 @@ namespace BravaZo.CustomControls
             if (TipPersoana == Persoana.EnumTipPersoana.PersoanaFizica || TipPersoana == Persoana.EnumTipPersoana.PersoanaFizicaStraina)
                 tip_adresa = Persoana.EnumTipAdresa.Domiciliu;
 
-            DataGridViewComboBoxCell cell = (DataGridViewComboBoxCell)e.Row.Cells["dgvcTip"];
+            DataGridViewComboBoxCell cell = (DataGridViewComboBoxCell)e.Row.Cells[dgvcTip.Index];
             // Each row's combo gets every enum description. The value is set after the items so it
             // is already in the list.
             cell.Items.Clear();
@@ -262,10 +262,10 @@ namespace BravaZo.CustomControls
             foreach (Persoana.EnumTipAdresa val in Enum.GetValues(typeof(Persoana.EnumTipAdresa)))
                 cell.Items.Add(val.GetDescription());
 
-            e.Row.Cells["dgvcTip"].Value = tip_adresa.GetDescription();
+            e.Row.Cells[dgvcTip.Index].Value = tip_adresa.GetDescription();
             // A new Adresa keeps the location cell non-null for the double-click editor and its
             // Length check.
-            e.Row.Cells["dgvcLocatie"].Value = new Adresa();
+            e.Row.Cells[dgvcLocatie.Index].Value = new Adresa();
         }
 
         private void dgvAdrese_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
