@@ -34,7 +34,7 @@ namespace BravaZo
             "Debitorul și-a declarat intenția de a intra în procedura simplificată.",
             "Niciunul dintre cei îndreptățiți nu a propus un plan de reorganizare în termenul prevăzut de lege.",
             "Niciun plan de reorganizare nu a fost acceptat și confirmat.",
-            "Obligațiile de plată și celelalte sarcini asumate prin planul de reorganizare confirmat nu sunt îndeplinite sau activitatea debitorului aduce pierderi averii sale.",
+            "Obligațiile asumate prin planul confirmat nu sunt îndeplinite ori activitatea debitorului aduce pierderi averii sale.",
             "A fost aprobat raportul administratorului judiciar prin care se propune intrarea debitorului în faliment."
         };
         private static readonly string[] litere = { "A. a)", "A. c)", "A. d)", "C", "D" };

@@ -26,6 +26,12 @@ namespace BravaZo
         /// </summary>
         private void IncarcaCaiDeAtac(CaleDeAtac.EnumCriteriuSortare criteriu, CaleDeAtac.EnumOrdineSortare ordine, bool afiseazaCitite)
         {
+            // The order comes from the query alone. Mono's grid sorts an Automatic column itself
+            // before ColumnHeaderMouseClick (the .NET grid does not in virtual mode) and would move
+            // the glyph the handler cycles.
+            foreach (DataGridViewColumn column in dgvCaiDeAtac.Columns)
+                column.SortMode = DataGridViewColumnSortMode.Programmatic;
+
             cai_de_atac = CaleDeAtac.GetCaiDeAtac(criteriu, ordine, afiseazaCitite);
 
             // The count goes to zero first, so the virtual grid asks again for every cell of the

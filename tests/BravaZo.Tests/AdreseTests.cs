@@ -84,7 +84,7 @@ namespace BravaZo.Tests
             foreach (var adresa in new[] { Tuple.Create<Func<Form>, string, string>(() => new AdresaOCPI(), "Ilfov", "Oficiul de Cadastru și Publicitate Imobiliară Ilfov"),
                                            Tuple.Create<Func<Form>, string, string>(() => new AdresaSPCRPCIV(), "Cluj", "Înmatriculare a Vehiculelor Cluj") })
             {
-                string fisier = Formular.Genereaza(() => Dosar.Deschide(), adresa.Item1, f => Ui.Camp<ComboBox>(f, "cbJudet").Text = adresa.Item2);
+                string fisier = Formular.Genereaza(() => Dosar.Deschide(), adresa.Item1, f => Ui.Toate<ComboBox>(f).Single().Text = adresa.Item2);
                 string text = Dosar.Text(fisier);
                 Assert.Contains(adresa.Item3, text);
                 Assert.Contains("în perioada 20.11.2023 - 20.11.2026 a înstrăinat", text);

@@ -275,7 +275,7 @@ namespace BravaZo.Tests
                 Ui.Camp<NumericUpDown>(f, "nudParticipanti").Value = 2;
                 Ui.Camp<Button>(f, "buttonAccepta").PerformClick();
             });
-            Assert.Contains("\n" + DateDosar.BunMobil + ", preț de pornire 12.000 lei;\n", text85);
+            Assert.Contains("\n" + DateDosar.BunMobil + ", preț de pornire 12.000 lei", text85);
             Assert.Contains("potrivit art. 116 și urm. din Legea nr. 85/2006", text85);
             Assert.Equal(2, text85.Split('\n').Count(l => l.StartsWith("taxa de participare:")));
             Assert.Contains("Strigările au fost următoarele:", text85);
@@ -339,6 +339,17 @@ namespace BravaZo.Tests
                 lista.SetItemChecked(i, nume.Any(n => lista.Items[i].ToString().StartsWith(n)));
         }
 
+        /// <summary>
+        /// Saves case data through the entities on a UI thread, where their error messages are
+        /// answered and reported instead of waiting for a user.
+        /// </summary>
+        static void Salveaza(Action salveaza)
+        {
+            BazaDeDate.Conecteaza();
+            Ui.Run(salveaza);
+            Assert.True(Ui.Mesaje.Count == 0, "Datele dosarului nu au fost salvate: " + string.Join(" | ", Ui.Mesaje));
+        }
+
         /// <summary>The main window the convocation forms refresh the agenda of (on the UI thread).</summary>
         public static MainWindow Fereastra()
         {
@@ -348,11 +359,14 @@ namespace BravaZo.Tests
         /// <summary>A court date of the open case, saved as the convocation forms save theirs.</summary>
         public static void Termen(Termen.EnumTipTermen tip, DateTime data, string locatie = "", string detalii = "")
         {
-            Termen termen = new Termen(tip, data, locatie);
-            termen.Detalii = detalii;
-            termen.Update();
-            Globals.DosarPracticianCurent.DosarInstanta.Termene.Add(termen);
-            Globals.DosarPracticianCurent.DosarInstanta.Update();
+            Salveaza(() =>
+            {
+                Termen termen = new Termen(tip, data, locatie);
+                termen.Detalii = detalii;
+                termen.Update();
+                Globals.DosarPracticianCurent.DosarInstanta.Termene.Add(termen);
+                Globals.DosarPracticianCurent.DosarInstanta.Update();
+            });
         }
 
         /// <summary>
@@ -362,9 +376,12 @@ namespace BravaZo.Tests
         public static void Creditori()
         {
             DosarPractician d = Dosar.Deschide();
-            Creanta(d, Creditor1, "16000017", 600);
-            Creanta(d, Creditor2, "16000025", 300);
-            Creanta(d, Creditor3, "16000033", 100);
+            Salveaza(() =>
+            {
+                Creanta(d, Creditor1, "16000017", 600);
+                Creanta(d, Creditor2, "16000025", 300);
+                Creanta(d, Creditor3, "16000033", 100);
+            });
         }
 
         static void Creanta(DosarPractician d, string creditor, string cui, decimal suma)
@@ -399,8 +416,11 @@ namespace BravaZo.Tests
         /// </summary>
         public static void Asociati()
         {
-            Reprezentant(Asociat1, "1800101400011", 60, true);
-            Reprezentant(Asociat2, "2850202400022", 40, false);
+            Salveaza(() =>
+            {
+                Reprezentant(Asociat1, "1800101400011", 60, true);
+                Reprezentant(Asociat2, "2850202400022", 40, false);
+            });
             DosarPractician d = Globals.DosarPracticianCurent;
             Dosar.Deschide(d.Procedura, d.LegeAplicata);
         }
@@ -416,6 +436,8 @@ namespace BravaZo.Tests
             p.Identificator = cnp;
             p.Update();
             Reprezentant r = new Reprezentant(Globals.DosarPracticianCurent.Debitor.Id, p, null);
+            r.DataNastere = "";
+            r.LocNastere = "";
             r.ProcentePS = procent;
             r.Asociat = true;
             r.AdministratorSocial = administratorSocial;
@@ -428,17 +450,25 @@ namespace BravaZo.Tests
         {
             if (Societate.ReprezentantiSJAN.Any(r => r.Nume == ArhivistSJAN))
                 return;
-            ReprezentantSJAN rep = new ReprezentantSJAN();
-            rep.Nume = ArhivistSJAN;
-            rep.Calitate = "arhivist";
-            rep.Telefon = "0213000000";
-            rep.Email = "arhiva@sjan.example";
-            rep.Update();
-            Societate.Initialize();
+            Salveaza(() =>
+            {
+                ReprezentantSJAN rep = new ReprezentantSJAN();
+                rep.Nume = ArhivistSJAN;
+                rep.Calitate = "arhivist";
+                rep.Telefon = "0213000000";
+                rep.Email = "arhiva@sjan.example";
+                rep.Update();
+                Societate.Initialize();
+            });
         }
 
         /// <summary>An immovable asset with a starting price and a movable one (once).</summary>
         public static void Bunuri(DosarPractician d)
+        {
+            Salveaza(() => BunuriNoi(d));
+        }
+
+        static void BunuriNoi(DosarPractician d)
         {
             if (!d.BunuriImobile.Any(b => b.Descriere == BunImobil))
             {

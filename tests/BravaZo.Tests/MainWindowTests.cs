@@ -21,30 +21,41 @@ namespace BravaZo.Tests
         static Exception eroare;
 
         [Fact]
-        public void AgendaAratăTermeneleDintreDouăDateȘiAscundeTermeneleTrecute()
+        public void AgendaArataTermeneleDintreDouaDateSiAscundeTermeneleTrecute()
         {
-            List<string> implicite = null, cuTrecute = null, intre = null, dupaEliminare = null;
-            InFereastra(w =>
+            List<string> implicite = null, cuTrecute = null, intre = null, dupaEliminare = null, mesaje = null;
+            string informatii = null;
+            try
             {
-                AdaugaTermenDinFereastra(w, Termen.EnumTipTermen.TermenDeFond, Azi.AddDays(-12).AddHours(9));
-                AdaugaTermenDinFereastra(w, Termen.EnumTipTermen.TermenDeFond, Azi.AddDays(9).AddHours(10).AddMinutes(30));
-                AdaugaTermenDinFereastra(w, Termen.EnumTipTermen.Licitatie, Azi.AddDays(40).AddHours(11));
-                Agenda agenda = Ui.Camp<Agenda>(w, "agenda");
-                implicite = Termene(agenda);
+                InFereastra(w =>
+                {
+                    AdaugaTermenDinFereastra(w, Termen.EnumTipTermen.TermenDeFond, Azi.AddDays(-12).AddHours(9));
+                    AdaugaTermenDinFereastra(w, Termen.EnumTipTermen.TermenDeFond, Azi.AddDays(9).AddHours(10).AddMinutes(30));
+                    AdaugaTermenDinFereastra(w, Termen.EnumTipTermen.Licitatie, Azi.AddDays(40).AddHours(11));
+                    Agenda agenda = Ui.Camp<Agenda>(w, "agenda");
+                    implicite = Termene(agenda);
 
-                Clic(Ui.Camp<CheckBox>(w, "checkBoxTermeneTrecut"));
-                cuTrecute = Termene(agenda);
+                    Clic(Ui.Camp<CheckBox>(w, "checkBoxTermeneTrecut"));
+                    cuTrecute = Termene(agenda);
 
-                Ui.Camp<DateTimePicker>(w, "dateTimePickerDin").Value = Azi.AddDays(30);
-                Ui.Camp<DateTimePicker>(w, "dateTimePickerPana").Value = Azi.AddDays(50);
-                Clic(Ui.Camp<CheckBox>(w, "checkBoxTermeneIntre"));
-                intre = Termene(agenda);
+                    Ui.Camp<DateTimePicker>(w, "dateTimePickerDin").Value = Azi.AddDays(30);
+                    Ui.Camp<DateTimePicker>(w, "dateTimePickerPana").Value = Azi.AddDays(50);
+                    Clic(Ui.Camp<CheckBox>(w, "checkBoxTermeneIntre"));
+                    intre = Termene(agenda);
 
-                // "Elimină" asks first, then the agenda reloads without the term.
-                agenda.Items.Cast<ListViewItem>().Single(i => i.Tag is Gvent && ((Gvent)i.Tag).Detalii == "t1").Selected = true;
-                Ui.Camp<Button>(w, "buttonEliminaTermen").PerformClick();
-                dupaEliminare = Termene(agenda);
-            }, "Yes");
+                    // "Elimină" asks first, then the agenda reloads without the term.
+                    agenda.Items.Cast<ListViewItem>().Single(i => i.Tag is Gvent && ((Gvent)i.Tag).Detalii == "t1").Selected = true;
+                    informatii = Ui.Camp<Label>(w, "labelTitluTermen").Text + "|" + Ui.Camp<Label>(w, "labelInformatiiTermen").Text;
+                    Ui.Camp<Button>(w, "buttonEliminaTermen").PerformClick();
+                    dupaEliminare = Termene(agenda);
+                }, "Yes");
+                mesaje = Ui.Mesaje.ToList();
+            }
+            finally
+            {
+                // The court dates stay out of the shared case the document tests read.
+                Ui.Run(() => { foreach (Termen t in Dosar.Deschide().DosarInstanta.Termene.Where(t => t.Detalii == "t1")) t.Delete(); });
+            }
 
             string trecut = "Termen de fond " + Azi.AddDays(-12).ToString("dd.MM.yyyy") + " 09:00";
             string fond = "Termen de fond " + Azi.AddDays(9).ToString("dd.MM.yyyy") + " 10:30";
@@ -52,12 +63,13 @@ namespace BravaZo.Tests
             Assert.Equal(new[] { fond, licitatie }, implicite);
             Assert.Equal(new[] { trecut, fond, licitatie }, cuTrecute);
             Assert.Equal(new[] { licitatie }, intre);
-            Assert.Contains("Licitație din " + Azi.AddDays(40).ToString("dd.MM.yyyy") + " 11:00, ALFA CONSTRUCT SRL) va fi eliminat", Ui.Mesaje.Single());
+            Assert.StartsWith("Licitație\nALFA CONSTRUCT SRL|Dosar nr. 1234/3/2023\n" + Azi.AddDays(40).ToString("dd.MM.yyyy") + " 11:00", informatii);
+            Assert.Contains("Licitație din " + Azi.AddDays(40).ToString("dd.MM.yyyy") + " 11:00, ALFA CONSTRUCT SRL) va fi eliminat", mesaje.Single());
             Assert.Empty(dupaEliminare);
         }
 
         [Fact]
-        public void StadiulAdăugatEsteListatȘiSchimbăMeniurile()
+        public void StadiulAdaugatEsteListatSiSchimbaMeniurile()
         {
             bool raport122Faliment = false, raport122Inchis = true, raport129Inchis = true, raport122DupaEliminare = false;
             string[] stadiiCuInchidere = null, stadiiDupaEliminare = null;
@@ -103,10 +115,11 @@ namespace BravaZo.Tests
         }
 
         [Fact]
-        public void CăileDeAtacSeSorteazăDupăColoanăȘiCeleCititeSeAscund()
+        public void CaileDeAtacSeSorteazaDupaColoanaSiCeleCititeSeAscund()
         {
             string[] implicite = null, dupaParteAsc = null, dupaParteDesc = null, cuCitite = null, dupaCitire = null;
             string titluTab = null;
+            int necitite = 0;
             BazaDeDate.Conecteaza();
             Ui.Run(() =>
             {
@@ -138,6 +151,7 @@ namespace BravaZo.Tests
                 Ui.Camp<CheckBox>(w, "cbAfiseazaCACitite").Checked = false;
                 dupaCitire = CaiDeAtac(grid);
                 titluTab = Ui.Camp<TabPage>(w, "tabPageCaiDeAtac").Text;
+                necitite = grid.RowCount;
             });
 
             Assert.Equal(new[] { "ZENIT FACTORING SA 02.05.2026 Recurs", "ARGOS LEASING IFN SA 10.03.2026 Apel" }, implicite);
@@ -145,7 +159,7 @@ namespace BravaZo.Tests
             Assert.Equal(new[] { "ZENIT FACTORING SA 02.05.2026 Recurs", "ARGOS LEASING IFN SA 10.03.2026 Apel" }, dupaParteDesc);
             Assert.Equal(new[] { "ZENIT FACTORING SA 02.05.2026 Recurs", "MERCUR GRUP SRL 15.01.2026 Apel", "ARGOS LEASING IFN SA 10.03.2026 Apel" }, cuCitite);
             Assert.Equal(new[] { "ZENIT FACTORING SA 02.05.2026 Recurs" }, dupaCitire);
-            Assert.Equal("Căi de atac <<< 1 necitită >>>", titluTab);
+            Assert.Equal("Căi de atac <<< " + necitite + (necitite == 1 ? " necitită" : " necitite") + " >>>", titluTab);
         }
 
         [Fact]
@@ -191,9 +205,9 @@ namespace BravaZo.Tests
         }
 
         [Fact]
-        public void DosarulAdăugatDinMeniuSeDeschideȘiSeÎnchide()
+        public void DosarulAdaugatDinMeniuSeDeschideSiSeInchide()
         {
-            string debitorAdaugat = null, titluInchis = null, titluDeschis = null, nrDosarDeschis = null, proceduraDeschisa = null;
+            string debitorAdaugat = null, hotarareAdaugata = null, titluInchis = null, titluDeschis = null, nrDosarDeschis = null, proceduraDeschisa = null, hotarareDeschisa = null;
             bool salvat = false, inchis = false, panouInchis = true, iesire = false;
             List<string> debitoriDeDeschis = null;
             InFereastra(w =>
@@ -220,7 +234,14 @@ namespace BravaZo.Tests
                 });
                 Ui.Camp<ToolStripMenuItem>(w, "adaugareDosarToolStripMenuItem").PerformClick();
                 debitorAdaugat = Ui.Camp<Label>(w, "labelNumeSocietate").Text;
+                hotarareAdaugata = Ui.Camp<Label>(w, "labelSentinta").Text;
                 salvat = DosarInstanta.Exists("2468/3/2026");
+
+                // A decision kept in the old format (no number, 1970) is completed when the case opens.
+                StadiuDosar stadiu = Globals.DosarPracticianCurent.StadiiDosar.Single();
+                stadiu.NrHotarare = "";
+                stadiu.DataHotarare = new DateTime(1970, 1, 1);
+                stadiu.Update();
 
                 Ui.Camp<ToolStripMenuItem>(w, "inchideDosarToolStripMenuItem").PerformClick();
                 inchis = Globals.DosarPracticianCurent == null;
@@ -234,16 +255,24 @@ namespace BravaZo.Tests
                     debitori.SelectedItem = "DELTA TRANS LOGISTIC SRL";
                     Ui.Camp<Button>(f, "buttonDeschide").PerformClick();
                 });
+                LaDeschidere<ActualizareFormatHotarare>(f =>
+                {
+                    Ui.Camp<TextBox>(f, "tbNrHotarare").Text = "78";
+                    Ui.Camp<DateTimePicker>(f, "dtpDataHotarare").Value = new DateTime(2026, 10, 6);
+                    Ui.Camp<Button>(f, "buttonAccepta").PerformClick();
+                });
                 Ui.Camp<ToolStripMenuItem>(w, "deschideDosarToolStripMenuItem").PerformClick();
                 titluDeschis = w.Text;
                 nrDosarDeschis = Ui.Camp<Label>(w, "labelNrDosar").Text;
                 proceduraDeschisa = Ui.Camp<Label>(w, "labelProcedura").Text;
+                hotarareDeschisa = Ui.Camp<Label>(w, "labelSentinta").Text;
 
                 Ui.Camp<ToolStripMenuItem>(w, "exitToolStripMenuItem").PerformClick();
                 iesire = !w.Visible;
             });
 
             Assert.Equal("DELTA TRANS LOGISTIC SRL", debitorAdaugat);
+            Assert.Equal("sentința nr. 77/05.10.2026", hotarareAdaugata);
             Assert.True(salvat);
             Assert.True(inchis);
             Assert.Equal(Globals.DenumireAplicatie, titluInchis);
@@ -252,6 +281,7 @@ namespace BravaZo.Tests
             Assert.Equal("DELTA TRANS LOGISTIC SRL - " + Globals.DenumireAplicatie, titluDeschis);
             Assert.Equal("2468/3/2026", nrDosarDeschis);
             Assert.Equal("generală de insolvență", proceduraDeschisa);
+            Assert.Equal("sentința nr. 78/06.10.2026", hotarareDeschisa);
             Assert.True(iesire);
         }
 

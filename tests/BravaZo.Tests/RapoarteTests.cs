@@ -17,6 +17,9 @@ namespace BravaZo.Tests
     {
         public static string Genereaza(Action pregatire, Func<Form> form, Action<Form> completeaza, params string[] butoane)
         {
+            // The first use of the shared database logs in through its own UI run; it happens
+            // here, so that its messages do not land among the form's.
+            BazaDeDate.Conecteaza();
             string fisier = Dosar.FisierNou();
             Ui.Run(() =>
             {
@@ -75,8 +78,8 @@ namespace BravaZo.Tests
                 Ui.Camp<DateTimePicker>(f, "dtpPerioadaPana").Value = new DateTime(2027, 2, 28);
                 Ui.Camp<TextBox>(f, "tbActivitati").Text = "Notificarea creditorilor\r\n\r\nInventarierea bunurilor debitorului";
             });
-            string text = Dosar.Text(fisier);
             Assert.Empty(Ui.Mesaje);
+            string text = Dosar.Text(fisier);
             Assert.Contains("art. 59 alin. (1) din Legea nr. 85/2014", text);
             Assert.Contains("\nNotificarea creditorilor\nInventarierea bunurilor debitorului\n", text);
             Assert.Contains("Publicare anunț în BPI", text);
@@ -122,9 +125,11 @@ namespace BravaZo.Tests
             Assert.Empty(Ui.Mesaje);
             Assert.Contains("art. 97 alin. (1) din Legea nr. 85/2014", text);
 
+            // The balance sheet table has a column per year.
             List<string[]> randuri = CreanteDosar.Randuri(fisier);
-            int an = Array.IndexOf(randuri[0], "2025");
-            Assert.Equal("300.000", randuri.First(r => r[0] == "Active imobilizate")[Array.IndexOf(randuri[0], "2024")]);
+            string[] ani = randuri.First(r => r.Contains("2025"));
+            int an = Array.IndexOf(ani, "2025");
+            Assert.Equal("300.000", randuri.First(r => r[0] == "Active imobilizate")[Array.IndexOf(ani, "2024")]);
             Assert.Equal("250.000", randuri.First(r => r[0] == "Active imobilizate")[an]);
             Assert.Equal("80.000", randuri.First(r => r[0] == "Stocuri")[an]);
 
@@ -256,7 +261,8 @@ namespace BravaZo.Tests
             Ui.Run(() => new RaportArt175Doc(), fisier);
             string text = Dosar.Text(fisier);
             Assert.Contains("art. 175 din Legea nr. 85/2014", text);
-            Assert.Contains("Prin sentința nr. 512/20.11.2026 pronunțată de Tribunalul București în dosarul nr. 1234/3/2023 a fost confirmat planul de reorganizare", text);
+            Assert.Contains("Prin sentința nr. 512/20.11.2026 pronunțată de Tribunalul București", text);
+            Assert.Contains("în dosarul nr. 1234/3/2023 a fost confirmat planul de reorganizare a activității debitorului ALFA CONSTRUCT SRL", text);
             Assert.Contains("închiderea procedurii de reorganizare judiciară a debitorului ALFA CONSTRUCT SRL", text);
         }
 

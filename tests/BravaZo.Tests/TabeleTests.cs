@@ -154,6 +154,7 @@ namespace BravaZo.Tests
         /// <summary>Runs the table form (date, no "rectificat") and returns the saved file.</summary>
         public static string Tabel(Func<Form> form)
         {
+            BazaDeDate.Conecteaza();
             string fisier = Dosar.FisierNou();
             Ui.Run(() =>
             {
