@@ -13,14 +13,17 @@ export MONO_IOMAP=all
 # looks for adrese.zip) is the tests' folder.
 bin=tests/BravaZo.Tests/bin/Release
 cp -n "$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')"/xunit.runner.console/2.9.3/tools/net472/* "$bin"/
+log=$(mktemp)
 set +e
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$bin/xunit.console.exe" "$bin/BravaZo.Tests.dll" -parallel none -noshadow "$@" | tee /tmp/bravazo-tests.log
+xvfb-run -a -s "-screen 0 1280x1024x24" mono "$bin/xunit.console.exe" "$bin/BravaZo.Tests.dll" -parallel none -noshadow "$@" | tee "$log"
 rc=${PIPESTATUS[0]}
 set -e
-total=$(grep -oE 'Total: [0-9]+' /tmp/bravazo-tests.log | tail -1 | grep -oE '[0-9]+' || echo 0)
-failed=$(grep -oE 'Failed: [0-9]+' /tmp/bravazo-tests.log | tail -1 | grep -oE '[0-9]+' || echo 0)
-errors=$(grep -oE 'Errors: [0-9]+' /tmp/bravazo-tests.log | tail -1 | grep -oE '[0-9]+' || echo 0)
-skipped=$(grep -oE 'Skipped: [0-9]+' /tmp/bravazo-tests.log | tail -1 | grep -oE '[0-9]+' || echo 0)
+# The stand-ins the tests started outlive the runner under Mono.
+pkill -f "$(pwd)/stubs/.*/bin/Release" || true
+total=$(grep -oE 'Total: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+' || echo 0)
+failed=$(grep -oE 'Failed: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+' || echo 0)
+errors=$(grep -oE 'Errors: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+' || echo 0)
+skipped=$(grep -oE 'Skipped: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+' || echo 0)
 echo "$((total - failed - skipped)) passed, $((failed + errors)) failed"
 if [ "$total" -eq 0 ]; then exit 1; fi
 exit $rc

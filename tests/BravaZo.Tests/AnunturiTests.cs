@@ -108,18 +108,18 @@ namespace BravaZo.Tests
             Dosar.Deschide(EnumTipProcedura.GeneralaDeFaliment, EnumLege.L852014);
             Ui.Run(() =>
             {
-                BunMobil(Strung, 1, "45.000", "", new DateTime(2027, 6, 1));
-                BunMobil(Motostivuitor, 2, "30.000", "15.000", new DateTime(1970, 1, 1));
-                BunMobil(Compresor, 1, "", "", new DateTime(1970, 1, 1));
+                BunMobil(Strung, 1, "45.000", "", 75, new DateTime(2027, 6, 1));
+                BunMobil(Motostivuitor, 2, "30.000", "15.000", 0, new DateTime(1970, 1, 1));
+                BunMobil(Compresor, 1, "", "", 0, new DateTime(1970, 1, 1));
             });
             Dosar.Deschide(EnumTipProcedura.GeneralaDeFaliment, EnumLege.L852014);
             DateTime licitatie = new DateTime(2027, 7, 8, 10, 30, 0);
             string text = DateDosar.DinFormular(() => new PublicatieDeVanzareBunuriMobile(DateDosar.Fereastra()), f =>
             {
-                Ui.Camp<DateTimePicker>(f, "dtpDataL").Value = licitatie;
-                Ui.Camp<TextBox>(f, "textBoxGarantie").Text = "10";
-                Ui.Camp<TextBox>(f, "textBoxTaxa").Text = "200";
-                Button accepta = Ui.Camp<Button>(f, "buttonAccepta");
+                Camp<DateTimePicker>(f, "dtpDataL").Value = licitatie;
+                Camp<TextBox>(f, "textBoxGarantie").Text = "10";
+                Camp<TextBox>(f, "textBoxTaxa").Text = "200";
+                Button accepta = Camp<Button>(f, "buttonAccepta");
                 // An asset without a starting price stops the notice.
                 Bifeaza(f, "dgvBunuri", "dgvBunuri_CellClick", Compresor);
                 accepta.PerformClick();
@@ -131,7 +131,7 @@ namespace BravaZo.Tests
             Assert.Contains(Ui.Mesaje, m => m.Contains("nu a fost stabilit prețul de pornire"));
             Assert.Contains("PUBLICAȚIE DE VÂNZARE", text);
             Assert.Contains("anunță vânzarea prin licitație publică, în data de 08.07.2027, ora 10:30, la sediul lichidatorului judiciar " + Societate.Denumire, text);
-            Assert.Contains(Strung + ", preț de pornire 45.000 lei;", text);
+            Assert.Contains(Strung + ", preț de pornire 45.000 lei, reprezentând 75% din valoarea de evaluare;", text);
             Assert.Contains(Motostivuitor + " - 2 buc., preț de pornire 30.000 lei, respectiv 15.000 lei/buc.;", text);
             Assert.DoesNotContain(Compresor, text);
             // Ticking an asset takes the creditors' meeting from its price approval.
@@ -184,18 +184,32 @@ namespace BravaZo.Tests
             Assert.Contains(d.DosarInstanta.Termene, t => t.Tip == Termen.EnumTipTermen.Licitatie && t.DataOraMinut == licitatie && t.Detalii.Contains(Depozit));
         }
 
+        /// <summary>The control field nume of the form, also when a base form declares it.</summary>
+        static T Camp<T>(Form f, string nume) where T : class
+        {
+            for (Type t = f.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo camp = t.GetField(nume, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (camp != null)
+                    return camp.GetValue(f) as T;
+            }
+            return null;
+        }
+
         /// <summary>Clicks the row of the grid whose asset is named nume, as the user ticks it.</summary>
         static void Bifeaza(Form f, string grid, string handler, string nume)
         {
-            DataGridView dgv = Ui.Camp<DataGridView>(f, grid);
+            DataGridView dgv = Camp<DataGridView>(f, grid);
             int rand = dgv.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>()
                 .Any(c => (c.Value as BunMobil)?.Denumire == nume || (c.Value as BunImobil)?.Descriere == nume)).Index;
-            f.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(object), typeof(DataGridViewCellEventArgs) }, null)
-                .Invoke(f, new object[] { dgv, new DataGridViewCellEventArgs(1, rand) });
+            MethodInfo clic = null;
+            for (Type t = f.GetType(); clic == null; t = t.BaseType)
+                clic = t.GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+            clic.Invoke(f, new object[] { dgv, new DataGridViewCellEventArgs(1, rand) });
         }
 
         /// <summary>A movable asset of the open case, saved as the asset list saves it (once).</summary>
-        static void BunMobil(string denumire, decimal unitati, string pretTotal, string pretUnitate, DateTime aprobare)
+        static void BunMobil(string denumire, decimal unitati, string pretTotal, string pretUnitate, decimal procent, DateTime aprobare)
         {
             DosarPractician d = Globals.DosarPracticianCurent;
             if (d.BunuriMobile.Any(b => b.Denumire == denumire))
@@ -207,6 +221,7 @@ namespace BravaZo.Tests
             bun.TipUnitati = "buc.";
             bun.PretPornireTotalLei = pretTotal;
             bun.PretPornireUnitateLei = pretUnitate;
+            bun.PretPornireProcent = procent;
             bun.DataAprobarePret = aprobare;
             bun.Update();
         }

@@ -63,6 +63,17 @@ namespace BravaZo.Tests
             return persoana;
         }
 
+        /// <summary>Saves the companies (name, CUI, seat) as the person form would; a database error fails the test.</summary>
+        public static void Persoane(params Tuple<string, string, Adresa>[] persoane)
+        {
+            Ui.Run(() =>
+            {
+                foreach (var p in persoane)
+                    Persoana(p.Item1, p.Item2, p.Item3);
+            });
+            Assert.Empty(Ui.Mesaje);
+        }
+
         public static Adresa Adresa(string judet, string tipLocalitate, string localitate, string artera, string numar, string codPostal)
         {
             return new Adresa(null, null) { Judet = judet, TipLocalitate = tipLocalitate, Localitate = localitate, Artera = artera, Numar = numar, CodPostal = codPostal };
@@ -82,8 +93,8 @@ namespace BravaZo.Tests
         public void CheltuialaAdaugataSeSalveazaSiSeNumaraInTotaluri()
         {
             DosarPractician dosar = Dosar.Deschide();
-            Utilizator.Persoana("COMPANIA NAȚIONALĂ POȘTA ROMÂNĂ SA", "427410", Utilizator.Adresa("Municipiul București", "", "Sector 3", "Bulevardul Dacia", "140", "020065"));
-            Utilizator.Persoana("REGIA AUTONOMĂ MONITORUL OFICIAL", "427282", Utilizator.Adresa("Municipiul București", "", "Sector 5", "Strada Parcului", "65", "012329"));
+            Utilizator.Persoane(Tuple.Create("COMPANIA NAȚIONALĂ POȘTA ROMÂNĂ SA", "427410", Utilizator.Adresa("Municipiul București", "", "Sector 3", "Bulevardul Dacia", "140", "020065")),
+                                Tuple.Create("REGIA AUTONOMĂ MONITORUL OFICIAL", "427282", Utilizator.Adresa("Municipiul București", "", "Sector 5", "Strada Parcului", "65", "012329")));
             string total = null;
             int randuri = 0;
 
@@ -256,8 +267,8 @@ namespace BravaZo.Tests
         public void ListaCererilorDePlataContineCererileSiTotalul()
         {
             DosarPractician dosar = Dosar.Deschide();
-            Utilizator.Persoana("ELECTRICA FURNIZARE SA", "28909028", Utilizator.Adresa("Municipiul București", "", "Sector 2", "Strada Ștefan cel Mare", "1A", "020121"));
-            Utilizator.Persoana("APA NOVA BUCUREȘTI SA", "12276949", Utilizator.Adresa("Municipiul București", "", "Sector 1", "Strada Aristide Demetriade", "2", "010147"));
+            Utilizator.Persoane(Tuple.Create("ELECTRICA FURNIZARE SA", "28909028", Utilizator.Adresa("Municipiul București", "", "Sector 2", "Strada Ștefan cel Mare", "1A", "020121")),
+                                Tuple.Create("APA NOVA BUCUREȘTI SA", "12276949", Utilizator.Adresa("Municipiul București", "", "Sector 1", "Strada Aristide Demetriade", "2", "010147")));
             string fisier = Dosar.FisierNou();
             bool platitaAscunsa = false;
 

@@ -26,7 +26,12 @@ namespace BravaZo.Tests
         {
             DosarPractician d = Dosar.Deschide(EnumTipProcedura.GeneralaDeFaliment, EnumLege.L852014);
             decimal nerecuperate = 0;
-            Ui.Run(() => nerecuperate = Cheltuiala.GetCheltuieliByDosar(d).Where(c => !c.Recuperata).Sum(c => c.Suma));
+            Ui.Run(() =>
+            {
+                Cheltuiala(d, "ONR-31", 415.20m, false);
+                Cheltuiala(d, "ONR-32", 99m, true);
+                nerecuperate = Entitati.Cheltuiala.GetCheltuieliByDosar(d).Where(c => !c.Recuperata).Sum(c => c.Suma);
+            });
             string cheltuieliPropuse = null;
             bool ramasDeschis = false;
             string text = DateDosar.DinFormular(() => new CerereOnorariu(), f =>
@@ -48,8 +53,29 @@ namespace BravaZo.Tests
             Assert.Contains("privind plata onorariului și a cheltuielilor de procedură", text);
             Assert.Contains("să dispuneți plata, din averea debitorului, a onorariului lichidatorului judiciar, în cuantum de " + 5000m.ToRomanianNumber(true) +
                 " lei, precum și a cheltuielilor de procedură avansate, în cuantum de " + 750.50m.ToRomanianNumber(true) + " lei.", text);
+            Assert.Contains("Cheltuielile de procedură nerecuperate până la această dată sunt următoarele:", text);
+            Assert.Contains("- 14.01.2027, expediere notificări creditori, COMPANIA NAȚIONALĂ POȘTA ROMÂNĂ SA, doc. nr. ONR-31: " + 415.20m.ToRomanianNumber(true) + " lei;", text);
+            Assert.DoesNotContain("ONR-32", text);
             Assert.Contains("Ne întemeiem cererea pe dispozițiile art. 161 pct. 1 din Legea nr. 85/2014", text);
             Assert.DoesNotContain("fondul de lichidare", text);
+        }
+
+        /// <summary>An expense of the case paid by the practitioner, saved as the expenses form saves it (once).</summary>
+        static void Cheltuiala(DosarPractician d, string nrDoc, decimal suma, bool recuperata)
+        {
+            if (Entitati.Cheltuiala.GetCheltuieliByDosar(d).Any(c => c.NrDoc == nrDoc))
+                return;
+            Entitati.Cheltuiala c = new Entitati.Cheltuiala();
+            c.DosarPracticianId = d.Id;
+            c.DataInregistrare = new DateTime(2027, 1, 14);
+            c.NrDoc = nrDoc;
+            c.Furnizor = Utilizator.Persoana("COMPANIA NAȚIONALĂ POȘTA ROMÂNĂ SA", "427410", Utilizator.Adresa("Municipiul București", "", "Sector 3", "Bulevardul Dacia", "140", "020065"));
+            c.Serviciu = "expediere notificări creditori";
+            c.Suma = suma;
+            c.PlatitaDe = d.StatutPractician + "ul judiciar";
+            c.PlatitaDin = "Fondul de lichidare (UNPIR)";
+            c.Recuperata = recuperata;
+            c.Update();
         }
 
         [Fact]

@@ -24,17 +24,21 @@ namespace BravaZo.Tests
         static void Pregateste()
         {
             Dosar.Deschide();
-            if (Societate.AdresaDeCorespondenta.Length == 0)
+            Ui.Run(() =>
             {
-                Societate.AdresaDeCorespondenta = Utilizator.Adresa("Municipiul București", "", "Sector 1", "Strada Academiei", "14", "010014");
-                Societate.AdresaDeCorespondenta.Update();
-                Societate.Update();
-            }
-            Adresa domiciliu = Utilizator.Adresa("Prahova", "Municipiul", "Ploiești", "Strada Gheorghe Doja", "17", "100068");
-            domiciliu.Bloc = "A3";
-            domiciliu.Apartament = "12";
-            Utilizator.Persoana(Ionescu, "1800512290035", domiciliu, Persoana.EnumTipAdresa.Domiciliu);
-            Utilizator.Persoana(Delta, "16738290", Utilizator.Adresa("Municipiul București", "", "Sector 4", "Șoseaua Olteniței", "208", "041309"));
+                if (Societate.AdresaDeCorespondenta.Length == 0)
+                {
+                    Societate.AdresaDeCorespondenta = Utilizator.Adresa("Municipiul București", "", "Sector 1", "Strada Academiei", "14", "010014");
+                    Societate.AdresaDeCorespondenta.Update();
+                    Societate.Update();
+                }
+                Adresa domiciliu = Utilizator.Adresa("Prahova", "Municipiul", "Ploiești", "Strada Gheorghe Doja", "17", "100068");
+                domiciliu.Bloc = "A3";
+                domiciliu.Apartament = "12";
+                Utilizator.Persoana(Ionescu, "1800512290035", domiciliu, Persoana.EnumTipAdresa.Domiciliu);
+                Utilizator.Persoana(Delta, "16738290", Utilizator.Adresa("Municipiul București", "", "Sector 4", "Șoseaua Olteniței", "208", "041309"));
+            });
+            Assert.Empty(Ui.Mesaje);
         }
 
         [Fact]

@@ -20,7 +20,7 @@ namespace BravaZo.Tests
         {
             BazaDeDate.Conecteaza();
             if (id == null)
-                id = Creeaza();
+                Ui.Run(() => id = Creeaza());
             DosarPractician dosar = new DosarPractician(id);
             dosar.LegeAplicata = lege;
             dosar.StadiiDosar.Last().Procedura = procedura;

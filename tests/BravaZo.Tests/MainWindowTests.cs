@@ -210,6 +210,24 @@ namespace BravaZo.Tests
             string debitorAdaugat = null, hotarareAdaugata = null, titluInchis = null, titluDeschis = null, nrDosarDeschis = null, proceduraDeschisa = null, hotarareDeschisa = null;
             bool salvat = false, inchis = false, panouInchis = true, iesire = false;
             List<string> debitoriDeDeschis = null;
+            BazaDeDate.Conecteaza();
+            Ui.Run(() =>
+            {
+                // The office as Preferinte keeps a firm of practitioners ("S.P."): the new case's
+                // practitioner is picked from its list.
+                Dosar.Deschide();
+                if (Societate.Practicieni.Count == 0)
+                {
+                    Practician practician = new Practician();
+                    practician.Nume = "Popescu Ion";
+                    practician.Statut = "Practician în insolvență";
+                    practician.Update();
+                }
+                Societate.Tip = "S.P.";
+                Societate.Update();
+            });
+            Assert.Empty(Ui.Mesaje);
+
             InFereastra(w =>
             {
                 LaDeschidere<AdaugaModificaDosarPractician>(f =>
@@ -217,9 +235,7 @@ namespace BravaZo.Tests
                     // The court comes from the case number (3 = Tribunalul București), with its panels.
                     Ui.Camp<TextBox>(f, "tbNrDosar").Text = "2468/3/2026";
                     Ui.Camp<ComboBox>(f, "cbComplet").SelectedIndex = 0;
-                    ComboBox practician = Ui.Camp<ComboBox>(f, "cbPractician");
-                    if (practician.SelectedIndex < 0 && practician.Items.Count > 0)
-                        practician.SelectedIndex = 0;
+                    Ui.Camp<ComboBox>(f, "cbPractician").SelectedIndex = 0;
                     Ui.Camp<TextBox>(f, "tbNrHotarareProcedura").Text = "77";
                     Ui.Camp<DateTimePicker>(f, "dtpDataHotarareProcedura").Value = new DateTime(2026, 10, 5);
                     Ui.Camp<TextBox>(f, "tbIdentificator").Text = "24681350";

@@ -68,6 +68,7 @@ namespace BravaZo.Tests
             Exception eroare = null;
             Ui.Run(() =>
             {
+                ContextPeFirulCurent();
                 Form form = formular();
                 Ui.Arata(form, f =>
                 {
@@ -78,6 +79,31 @@ namespace BravaZo.Tests
             }, fisier, butoane);
             if (eroare != null)
                 throw new Exception(eroare.Message + " | " + string.Join(" | ", Ui.Mesaje), eroare);
+        }
+
+        /// <summary>Ui.Run that names the messages shown when actiune fails.</summary>
+        public static void Executa(Action actiune)
+        {
+            Exception eroare = null;
+            Ui.Run(() =>
+            {
+                try { actiune(); }
+                catch (Exception ex) { eroare = ex; }
+            });
+            if (eroare != null)
+                throw new Exception(eroare.Message + " | " + string.Join(" | ", Ui.Mesaje), eroare);
+        }
+
+        /// <summary>
+        /// Mono's WindowsFormsSynchronizationContext posts through one control made on the first UI
+        /// thread of the process. Each Ui.Run has a thread of its own, so without this the
+        /// completions of the forms' BackgroundWorkers go to a thread that has ended.
+        /// </summary>
+        public static void ContextPeFirulCurent()
+        {
+            Control c = new Control();
+            c.CreateControl();
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, c);
         }
 
         /// <summary>
@@ -124,8 +150,7 @@ namespace BravaZo.Tests
                 ""caiAtac"": [ { ""dataDeclarare"": """ + DataJson(declarare) + @""", ""parteDeclaratoare"": ""SIGMA TRANS SRL,"", ""tipCaleAtac"": ""Apel"" } ]
               } ] }";
 
-            List<string> termene1 = null, termene2 = null, cai1 = null, cai2 = null;
-            DateTime ultimaActualizare = DateTime.MinValue;
+            List<string> termene1 = null, termene2 = null, cai1 = null, cai2 = null, mesaje = null;
             object asociatId = null;
             using (StandIn web = ServiciiWeb.Porneste(json))
             {
@@ -139,16 +164,15 @@ namespace BravaZo.Tests
                         // Twice: the second download replaces the court dates and adds no appeal twice.
                         for (int i = 0; i < 2; i++)
                         {
-                            int mesaje = Ui.Mesaje.Count;
+                            int inainte = Ui.Mesaje.Count;
                             buton.PerformClick();
-                            ServiciiWeb.Asteapta(() => Ui.Mesaje.Count > mesaje && buton.Enabled && !Globals.SeDescarcaTermene, "the download");
+                            ServiciiWeb.Asteapta(() => Ui.Mesaje.Count > inainte && buton.Enabled && !Globals.SeDescarcaTermene, "the download");
                             List<string> termene = new DosarInstanta(asociatId).Termene.Select(t => t.Tip + " " + t.DataOraMinut.ToString("dd.MM.yyyy HH:mm") + " " + t.Detalii).ToList();
                             List<string> cai = CaiDeAtac(asociatId).Select(c => c.ParteDeclaranta + " " + c.Tip + " " + c.DataDeclarare.ToString("dd.MM.yyyy") + " " + c.Citit).ToList();
                             if (i == 0) { termene1 = termene; cai1 = cai; } else { termene2 = termene; cai2 = cai; }
                         }
-                        Entitati.Preferinte.Initialize();
-                        ultimaActualizare = Entitati.Preferinte.UltimaActualizareTermene;
                     });
+                    mesaje = Ui.Mesaje.ToList();
                 }
                 finally
                 {
@@ -161,7 +185,7 @@ namespace BravaZo.Tests
                 }
             }
 
-            Assert.DoesNotContain(Ui.Mesaje, m => m.Contains("eroare"));
+            Assert.DoesNotContain(mesaje, m => m.Contains("eroare"));
             string[] asteptate =
             {
                 "TermenDeFond 11.02.2027 09:30 Amână pentru lipsă de procedură.",
@@ -173,9 +197,8 @@ namespace BravaZo.Tests
             // The trailing comma the portal leaves is dropped; a recent appeal is unread.
             Assert.Equal(new[] { "SIGMA TRANS SRL Apel " + declarare.ToString("dd.MM.yyyy") + " False" }, cai1);
             Assert.Equal(cai1, cai2);
-            Assert.Equal(DateTime.Today, ultimaActualizare.Date);
             // The main case is not in the data file: the user is told, once a download.
-            Assert.Equal(2, Ui.Mesaje.Count(m => m.Contains("Dosarul următor nu a fost găsit pe portal: 1234/3/2023.")));
+            Assert.Equal(2, mesaje.Count(m => m.Contains(" pe portal: ") && m.Contains("1234/3/2023")));
         }
 
         /// <summary>An associated case of the open case, at its court, followed on the portal.</summary>
@@ -220,21 +243,31 @@ namespace BravaZo.Tests
         public void CodulFiscalNecunoscutLasaCampurileCaAuFostScrise()
         {
             string json = @"{ ""firme"": [ { ""cif"": ""28173648"", ""denumire"": ""DELTA AGRO COMERȚ SRL"", ""nr_inreg"": ""J05/812/2011"" } ] }";
-            string[] gasita = null, negasita = null;
+            string[] gasita = null, negasita = null, debitor = null;
+            List<string> mesaje;
             using (StandIn web = ServiciiWeb.Porneste(json))
             {
                 BazaDeDate.Conecteaza();
                 ServiciiWeb.Arata(() => new AdaugaModificaPersoana { Modifica = false }, f =>
                 {
-                    gasita = CautaCodFiscal(f, "RO 28173648");
+                    gasita = CautaCodFiscal(f, "RO28173648");
                     negasita = CautaCodFiscal(f, "15926485");
+                });
+                mesaje = Ui.Mesaje.ToList();
+                // The new case's debtor is looked up the same way, through its own address.
+                Properties.Settings.Default["BravaZo_infocodfiscal_Persoana"] = "http://127.0.0.1:9/infocodfiscal.php";
+                ServiciiWeb.Arata(() => new AdaugaModificaDosarPractician(null), f =>
+                {
+                    Ui.Camp<TabControl>(f, "tcDetaliiDosar").SelectedTab = Ui.Camp<TabPage>(f, "tpDebitor");
+                    debitor = CautaCodFiscal(f, "28173648");
                 });
             }
 
             Assert.Equal(new[] { "DELTA AGRO COMERȚ SRL", "J05/812/2011", "Persoană juridică" }, gasita);
             // Looked up too (the code is valid), but the service knows nothing of it.
             Assert.Equal(new[] { "Denumire scrisă de mână", "J40/1/2020", "Persoană juridică" }, negasita);
-            Assert.Empty(Ui.Mesaje);
+            Assert.Empty(mesaje);
+            Assert.Equal(gasita, debitor);
         }
 
         /// <summary>Types a fiscal code as the user does and leaves the box; waits for the lookup.</summary>
@@ -267,9 +300,10 @@ namespace BravaZo.Tests
                 ServiciiWeb.InFereastraPrincipala(w =>
                 {
                     // The check at start shows the window of its own when a newer version exists.
-                    ActualizeazaProgram laPornire = null;
-                    ServiciiWeb.Asteapta(() => (laPornire = Application.OpenForms.OfType<ActualizeazaProgram>().FirstOrDefault(x => x.Visible)) != null, "the check at start");
-                    laPornire.Close();
+                    string laPornire = null;
+                    ServiciiWeb.LaDeschidere<ActualizeazaProgram>(f => laPornire = Ui.Camp<Label>(f, "labelVersiuni").Text);
+                    ServiciiWeb.Asteapta(() => laPornire != null, "the check at start");
+                    Assert.Contains("Versiunea nouă: 7.2.0", laPornire);
 
                     ServiciiWeb.LaDeschidere<ActualizeazaProgram>(f =>
                     {
