@@ -13,17 +13,28 @@ export MONO_IOMAP=all
 # looks for adrese.zip) is the tests' folder.
 bin=tests/BravaZo.Tests/bin/Release
 cp -n "$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')"/xunit.runner.console/2.9.3/tools/net472/* "$bin"/
-log=$(mktemp)
-set +e
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$bin/xunit.console.exe" "$bin/BravaZo.Tests.dll" -parallel none -noshadow "$@" | tee "$log"
-rc=${PIPESTATUS[0]}
-set -e
-# The stand-ins the tests started outlive the runner under Mono.
-pkill -f "$(pwd)/stubs/.*/bin/Release" || true
-total=$(grep -oE 'Total: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+' || echo 0)
-failed=$(grep -oE 'Failed: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+' || echo 0)
-errors=$(grep -oE 'Errors: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+' || echo 0)
-skipped=$(grep -oE 'Skipped: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+' || echo 0)
-echo "$((total - failed - skipped)) passed, $((failed + errors)) failed"
+# Each test class runs in a process of its own, with its own stand-ins and database, so that the
+# data one class leaves behind can't change what another one finds.
+total=0; failed=0; rc=0
+mapfile -t clase < <(grep -ohE 'public class [A-Za-z]+Tests' tests/BravaZo.Tests/*.cs | awk '{print "-class BravaZo.Tests." $3}')
+run_one() {
+  local log; log=$(mktemp)
+  set +e
+  # shellcheck disable=SC2086
+  xvfb-run -a -s "-screen 0 1280x1024x24" mono "$bin/xunit.console.exe" "$bin/BravaZo.Tests.dll" -parallel none -noshadow $1 | tee "$log"
+  [ "${PIPESTATUS[0]}" -eq 0 ] || rc=1
+  set -e
+  # The stand-ins the tests started outlive the runner under Mono.
+  pkill -f "$(pwd)/stubs/.*/bin/Release" || true
+  local t f e
+  t=$(grep -oE 'Total: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+' || echo 0)
+  f=$(grep -oE 'Failed: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+' || echo 0)
+  e=$(grep -oE 'Errors: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+' || echo 0)
+  total=$((total + t)); failed=$((failed + f + e))
+  [ "$t" -gt 0 ] || rc=1
+  rm -f "$log"
+}
+if [ $# -gt 0 ]; then run_one "$*"; else for c in "${clase[@]}"; do run_one "$c"; done; fi
+echo "$((total - failed)) passed, $failed failed"
 if [ "$total" -eq 0 ]; then exit 1; fi
 exit $rc

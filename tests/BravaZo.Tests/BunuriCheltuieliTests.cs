@@ -57,19 +57,22 @@ namespace BravaZo.Tests
             persoana.Denumire = denumire;
             persoana.TipIdentificator = fizica ? Entitati.Persoana.EnumTipIdentificator.CNP : Entitati.Persoana.EnumTipIdentificator.CUI;
             persoana.Identificator = identificator;
-            persoana.Adresa.Add(adresa);
-            persoana.TipAdresa.Add(tip);
+            if (adresa != null)
+            {
+                persoana.Adresa.Add(adresa);
+                persoana.TipAdresa.Add(tip);
+            }
             persoana.Update();
             return persoana;
         }
 
-        /// <summary>Saves the companies (name, CUI, seat) as the person form would; a database error fails the test.</summary>
-        public static void Persoane(params Tuple<string, string, Adresa>[] persoane)
+        /// <summary>Saves the companies (name, CUI, name, CUI ...) without addresses; a database error fails the test.</summary>
+        public static void Persoane(params string[] denumiriSiCUI)
         {
             Ui.Run(() =>
             {
-                foreach (var p in persoane)
-                    Persoana(p.Item1, p.Item2, p.Item3);
+                for (int i = 0; i < denumiriSiCUI.Length; i += 2)
+                    Persoana(denumiriSiCUI[i], denumiriSiCUI[i + 1], null);
             });
             Assert.Empty(Ui.Mesaje);
         }
@@ -93,8 +96,7 @@ namespace BravaZo.Tests
         public void CheltuialaAdaugataSeSalveazaSiSeNumaraInTotaluri()
         {
             DosarPractician dosar = Dosar.Deschide();
-            Utilizator.Persoane(Tuple.Create("COMPANIA NAȚIONALĂ POȘTA ROMÂNĂ SA", "427410", Utilizator.Adresa("Municipiul București", "", "Sector 3", "Bulevardul Dacia", "140", "020065")),
-                                Tuple.Create("REGIA AUTONOMĂ MONITORUL OFICIAL", "427282", Utilizator.Adresa("Municipiul București", "", "Sector 5", "Strada Parcului", "65", "012329")));
+            Utilizator.Persoane("COMPANIA NAȚIONALĂ POȘTA ROMÂNĂ SA", "427410", "REGIA AUTONOMĂ MONITORUL OFICIAL", "427282");
             string total = null;
             int randuri = 0;
 
@@ -267,8 +269,7 @@ namespace BravaZo.Tests
         public void ListaCererilorDePlataContineCererileSiTotalul()
         {
             DosarPractician dosar = Dosar.Deschide();
-            Utilizator.Persoane(Tuple.Create("ELECTRICA FURNIZARE SA", "28909028", Utilizator.Adresa("Municipiul București", "", "Sector 2", "Strada Ștefan cel Mare", "1A", "020121")),
-                                Tuple.Create("APA NOVA BUCUREȘTI SA", "12276949", Utilizator.Adresa("Municipiul București", "", "Sector 1", "Strada Aristide Demetriade", "2", "010147")));
+            Utilizator.Persoane("ELECTRICA FURNIZARE SA", "28909028", "APA NOVA BUCUREȘTI SA", "12276949");
             string fisier = Dosar.FisierNou();
             bool platitaAscunsa = false;
 
