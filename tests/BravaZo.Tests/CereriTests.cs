@@ -19,7 +19,7 @@ namespace BravaZo.Tests
     {
         const string Administrator = "STOICA MIHAI", CnpAdministrator = "1770303400042";
         const string Administratoare = "MARINESCU DANA", CnpAdministratoare = "2790505400031";
-        const string ReprezentantBPI = "GEORGESCU RADU";
+        const string ReprezentantBPI = "GEORGESCU RADU", Curier = "CURIER RAPID EXPRES SRL";
 
         [Fact]
         public void CerereaDeOnorariuCereSumeleDinSursaAleasaSiRefuzaOnorariulNecompletat()
@@ -32,6 +32,7 @@ namespace BravaZo.Tests
                 Cheltuiala(d, "ONR-32", 99m, true);
                 nerecuperate = Entitati.Cheltuiala.GetCheltuieliByDosar(d).Where(c => !c.Recuperata).Sum(c => c.Suma);
             });
+            Assert.True(nerecuperate >= 415.20m, string.Join(" | ", Ui.Mesaje));
             string cheltuieliPropuse = null;
             bool ramasDeschis = false;
             string text = DateDosar.DinFormular(() => new CerereOnorariu(), f =>
@@ -54,10 +55,30 @@ namespace BravaZo.Tests
             Assert.Contains("să dispuneți plata, din averea debitorului, a onorariului lichidatorului judiciar, în cuantum de " + 5000m.ToRomanianNumber(true) +
                 " lei, precum și a cheltuielilor de procedură avansate, în cuantum de " + 750.50m.ToRomanianNumber(true) + " lei.", text);
             Assert.Contains("Cheltuielile de procedură nerecuperate până la această dată sunt următoarele:", text);
-            Assert.Contains("- 14.01.2027, expediere notificări creditori, COMPANIA NAȚIONALĂ POȘTA ROMÂNĂ SA, doc. nr. ONR-31: " + 415.20m.ToRomanianNumber(true) + " lei;", text);
+            Assert.Contains("- 14.01.2027, expediere notificări creditori, " + Curier + ", doc. nr. ONR-31: " + 415.20m.ToRomanianNumber(true) + " lei;", text);
             Assert.DoesNotContain("ONR-32", text);
             Assert.Contains("Ne întemeiem cererea pe dispozițiile art. 161 pct. 1 din Legea nr. 85/2014", text);
             Assert.DoesNotContain("fondul de lichidare", text);
+        }
+
+        static Persoana furnizor;
+
+        /// <summary>The courier the expenses are paid to, saved once a run.</summary>
+        static Persoana Furnizor
+        {
+            get
+            {
+                if (furnizor == null)
+                {
+                    furnizor = new Persoana();
+                    furnizor.TipPersoana = Persoana.EnumTipPersoana.PersoanaJuridica;
+                    furnizor.Denumire = Curier;
+                    furnizor.TipIdentificator = Persoana.EnumTipIdentificator.CUI;
+                    furnizor.Identificator = "RO27184590";
+                    furnizor.Update();
+                }
+                return furnizor;
+            }
         }
 
         /// <summary>An expense of the case paid by the practitioner, saved as the expenses form saves it (once).</summary>
@@ -69,7 +90,7 @@ namespace BravaZo.Tests
             c.DosarPracticianId = d.Id;
             c.DataInregistrare = new DateTime(2027, 1, 14);
             c.NrDoc = nrDoc;
-            c.Furnizor = Utilizator.Persoana("COMPANIA NAȚIONALĂ POȘTA ROMÂNĂ SA", "427410", Utilizator.Adresa("Municipiul București", "", "Sector 3", "Bulevardul Dacia", "140", "020065"));
+            c.Furnizor = Furnizor;
             c.Serviciu = "expediere notificări creditori";
             c.Suma = suma;
             c.PlatitaDe = d.StatutPractician + "ul judiciar";
