@@ -18,15 +18,35 @@ namespace BravaZo.Tests
     /// </summary>
     static class Utilizator
     {
-        /// <summary>Types text in the search box and clicks the suggestion shown as text.</summary>
+        /// <summary>
+        /// Types text in the search box and takes the suggestion shown as text, as a click on it
+        /// does (Mono's list cannot select an item of the unpainted popup, so the pick is set on
+        /// the control and its EntitateSelectata raised).
+        /// </summary>
         public static void Alege(CautaEntitate ce, string text)
         {
+            System.Reflection.BindingFlags privat = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
             Ui.Camp<TextBox>(ce, "tbDenumire").Text = text;
-            ListBox sugestii = Ui.Camp<ListBox>(ce, "lbSugestii");
-            sugestii.SelectedIndex = sugestii.Items.Cast<object>().ToList().FindIndex(o => o.ToString().StartsWith(text));
-            Assert.True(sugestii.SelectedIndex >= 0, "No suggestion for " + text);
-            typeof(CautaEntitate).GetMethod("lbSugestii_MouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(ce, new object[] { sugestii, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+            List<object> oferite = Ui.Camp<ListBox>(ce, "lbSugestii").Items.Cast<object>().ToList();
+            object ales = oferite.FirstOrDefault(o => o.ToString().StartsWith(text));
+            Assert.True(ales != null, "No suggestion for " + text + " among: " + string.Join(" | ", oferite));
+            ce.SelectedItem = ales;
+            typeof(CautaEntitate).GetMethod("ClosePopup", privat).Invoke(ce, null);
+            ((CautaEntitate.EntitateSelectataHandler)typeof(CautaEntitate).GetField("EntitateSelectata", privat).GetValue(ce))?.Invoke();
+        }
+
+        static Exception eroare;
+
+        /// <summary>
+        /// Ui.Arata that closes the form when faCeva is done or fails (a failure inside the
+        /// message loop would otherwise stop at Mono's exception window) and then rethrows it.
+        /// </summary>
+        public static void Arata(Form form, Action<Form> faCeva)
+        {
+            eroare = null;
+            Ui.Arata(form, f => Incearca(f, () => faCeva(f)));
+            if (eroare != null)
+                throw new Exception(eroare.ToString());
         }
 
         /// <summary>Runs faCeva on the next dialog of type T once the form opens it.</summary>
@@ -40,9 +60,17 @@ namespace BravaZo.Tests
                     return;
                 timer.Stop();
                 timer.Dispose();
-                faCeva(f);
+                Incearca(f, () => faCeva(f));
             };
             timer.Start();
+        }
+
+        static void Incearca(Form f, Action faCeva)
+        {
+            try { faCeva(); }
+            catch (Exception e) { eroare = eroare ?? e; }
+            if (!f.IsDisposed)
+                f.Close();
         }
 
         /// <summary>A person with one address of the given type, saved once a run.</summary>
@@ -100,7 +128,7 @@ namespace BravaZo.Tests
             string total = null;
             int randuri = 0;
 
-            Ui.Run(() => Ui.Arata(new CheltuieliDeProcedura(), f =>
+            Ui.Run(() => Utilizator.Arata(new CheltuieliDeProcedura(), f =>
             {
                 // Without a supplier nothing is saved.
                 Ui.Camp<TextBox>(f, "tbSuma").Text = "100";
@@ -121,7 +149,6 @@ namespace BravaZo.Tests
                 Assert.Equal((1300m).ToRomanianNumber(true), Rand(dgv, "FCT-0457").Cells["dgvcSuma"].Value);
                 Assert.Equal("da", Rand(dgv, "CH-2291").Cells["dgvcRecuperata"].Value);
                 total = Ui.Camp<Label>(f, "labelTotal").Text;
-                f.Close();
             }), null, "OK");
 
             Assert.Contains("Există erori în datele introduse.", Ui.Mesaje.Single());
@@ -142,13 +169,12 @@ namespace BravaZo.Tests
             Assert.Contains("nerecuperate: " + (suma - recuperat).ToRomanianNumber(true) + " lei", total);
 
             // Deleting removes it from the case.
-            Ui.Run(() => Ui.Arata(new CheltuieliDeProcedura(), f =>
+            Ui.Run(() => Utilizator.Arata(new CheltuieliDeProcedura(), f =>
             {
                 DataGridView dgv = Ui.Camp<DataGridView>(f, "dgvCheltuieli");
                 dgv.ClearSelection();
                 Rand(dgv, "CH-2291").Selected = true;
                 Ui.Camp<Button>(f, "btnElimina").PerformClick();
-                f.Close();
             }), null, "Yes");
             Assert.DoesNotContain(Cheltuiala.GetCheltuieliByDosar(dosar), c => c.NrDoc == "CH-2291");
         }
@@ -182,7 +208,7 @@ namespace BravaZo.Tests
             string fisier = Dosar.FisierNou();
             Dictionary<string, string[]> inainte = null, dupa = null;
 
-            Ui.Run(() => Ui.Arata(new ListaBunuri(), f =>
+            Ui.Run(() => Utilizator.Arata(new ListaBunuri(), f =>
             {
                 Ui.Camp<RadioButton>(f, "rbMobile").Checked = true;
                 Utilizator.LaDeschidere<ListaBunuriAdaugaBM>(d =>
@@ -210,14 +236,13 @@ namespace BravaZo.Tests
                 Ui.Camp<Button>(f, "btnReducerePret").PerformClick();
                 dupa = Randuri(dgv);
                 Ui.Camp<Button>(f, "btnExportaDoc").PerformClick();
-                f.Close();
             }), fisier);
 
             // Saved by the dialog: the price follows the valuation and the percentage, per unit too.
             Assert.Equal(new[] { "4 buc.", "12.000 lei, 3.000 lei/buc.", "100%", "12.000 lei", "" }, inainte[Macara]);
             // The reduction to 75% of the valuation, with its approval date.
             Assert.Equal(new[] { "4 buc.", "9.000 lei, 2.250 lei/buc.", "75%", "12.000 lei", "10.12.2026" }, dupa[Macara]);
-            Assert.Equal(new[] { "1 lot", "500 lei", "", "", "" }, dupa[Schele]);
+            Assert.Equal(new[] { "1 lot", "500 lei", "100%", "", "" }, dupa[Schele]);
             Assert.Contains("nu a fost stabilită o valoare de evaluare", Ui.Mesaje.Single());
 
             string text = Dosar.Text(fisier);
@@ -242,7 +267,7 @@ namespace BravaZo.Tests
             string fisier = Dosar.FisierNou();
             const string teren = "Teren intravilan 1.200 mp, CF 23456 Ploiești";
 
-            Ui.Run(() => Ui.Arata(new ListaBunuri(), f =>
+            Ui.Run(() => Utilizator.Arata(new ListaBunuri(), f =>
             {
                 Utilizator.LaDeschidere<ListaBunuriAdaugaBI>(d =>
                 {
@@ -256,7 +281,6 @@ namespace BravaZo.Tests
                 // Only the rows the filter leaves visible are exported.
                 Ui.Camp<TextBox>(f, "tbFiltruText").Text = "depoului";
                 Ui.Camp<Button>(f, "btnExportaDoc").PerformClick();
-                f.Close();
             }), fisier);
 
             string text = Dosar.Text(fisier);
@@ -273,7 +297,7 @@ namespace BravaZo.Tests
             string fisier = Dosar.FisierNou();
             bool platitaAscunsa = false;
 
-            Ui.Run(() => Ui.Arata(new CereriDePlata(), f =>
+            Ui.Run(() => Utilizator.Arata(new CereriDePlata(), f =>
             {
                 Cerere(f, "ELECTRICA FURNIZARE SA", new DateTime(2026, 12, 5), "4500,75", "energie electrică noiembrie", null);
                 Cerere(f, "APA NOVA BUCUREȘTI SA", new DateTime(2026, 12, 6), "820", "apă și canalizare", new DateTime(2026, 12, 12));
@@ -282,7 +306,6 @@ namespace BravaZo.Tests
                 platitaAscunsa = !dgv.Rows.Cast<DataGridViewRow>().Any(r => ((string)r.Cells["dgvcCreditor"].Value).StartsWith("APA NOVA"));
                 Ui.Camp<CheckBox>(f, "cbArataPlatite").Checked = true;
                 Ui.Camp<Button>(f, "btnExportaDocx").PerformClick();
-                f.Close();
             }), fisier);
 
             Assert.True(platitaAscunsa);

@@ -47,7 +47,7 @@ namespace BravaZo.Tests
             Pregateste();
             string fisier = Dosar.FisierNou();
 
-            Ui.Run(() => Ui.Arata(new GenerarePlicuri(), f =>
+            Ui.Run(() => Utilizator.Arata(new GenerarePlicuri(), f =>
             {
                 Utilizator.Alege(Ui.Camp<CautaEntitate>(f, "ceDestinatar"), Ionescu);
                 ComboBox format = Ui.Camp<ComboBox>(f, "cbFormat");
@@ -71,13 +71,12 @@ namespace BravaZo.Tests
             Pregateste();
             string borderou = Dosar.FisierNou(), plicuri = Dosar.FisierNou();
 
-            Ui.Run(() => Ui.Arata(new ConfirmariDePrimire(), f =>
+            Ui.Run(() => Utilizator.Arata(new ConfirmariDePrimire(), f =>
             {
                 AdaugaConfirmare(f, Ionescu, Notificare);
                 AdaugaConfirmare(f, Delta, Notificare);
                 Assert.Equal(2, Selecteaza(f, Notificare));
                 Genereaza(f, borderou: true);
-                f.Close();
             }), borderou);
 
             string text = Dosar.Text(borderou);
@@ -88,13 +87,12 @@ namespace BravaZo.Tests
             Assert.Contains("Total trimiteri: 2", text);
 
             // The register does not mark them listed: the form opens with them still waiting.
-            Ui.Run(() => Ui.Arata(new ConfirmariDePrimire(), f =>
+            Ui.Run(() => Utilizator.Arata(new ConfirmariDePrimire(), f =>
             {
                 Assert.Equal(2, Selecteaza(f, Notificare));
                 ComboBox format = Ui.Camp<ComboBox>(f, "cbFormat");
                 format.SelectedItem = format.Items.Cast<Plic>().Single(p => p.Format == "DL");
                 Genereaza(f, plicuri: true);
-                f.Close();
             }), plicuri);
 
             List<string[]> destinatari = Casete(plicuri, "Destinatar:");
@@ -112,13 +110,12 @@ namespace BravaZo.Tests
             string fisier = Dosar.FisierNou();
             int ramase = -1;
 
-            Ui.Run(() => Ui.Arata(new ConfirmariDePrimire(), f =>
+            Ui.Run(() => Utilizator.Arata(new ConfirmariDePrimire(), f =>
             {
                 AdaugaConfirmare(f, Delta, Convocare);
                 Assert.Equal(1, Selecteaza(f, Convocare));
                 Genereaza(f, confirmari: true);
                 ramase = Selecteaza(f, Convocare);
-                f.Close();
             }), fisier);
 
             // Printed, it is marked listed by the user and leaves the list of waiting ones.
