@@ -34,19 +34,19 @@ namespace BravaZo
                 tr.Append(
                     new TableCell(
                         new TableCellProperties(
+                            new TableCellWidth() { Type = TableWidthUnitValues.Dxa, Width="5040" },
                             new TableCellMargin(
                                     new LeftMargin() { Type = TableWidthUnitValues.Dxa, Width = "80" },
-                                    new RightMargin() { Type = TableWidthUnitValues.Dxa, Width = "80" }),
-                            new TableCellWidth() { Type = TableWidthUnitValues.Dxa, Width="5040" }),
+                                    new RightMargin() { Type = TableWidthUnitValues.Dxa, Width = "80" })),
                         new Paragraph(
                             new Run(
                                 new Text(cerere.Creditor.Denumire)))),
                     new TableCell(
                         new TableCellProperties(
+                            new TableCellWidth() { Type = TableWidthUnitValues.Dxa, Width="2520" },
                             new TableCellMargin(
                                     new LeftMargin() { Type = TableWidthUnitValues.Dxa, Width = "80" },
-                                    new RightMargin() { Type = TableWidthUnitValues.Dxa, Width = "80" }),
-                            new TableCellWidth() { Type = TableWidthUnitValues.Dxa, Width="2520" }),
+                                    new RightMargin() { Type = TableWidthUnitValues.Dxa, Width = "80" })),
                         new Paragraph(
                             new ParagraphProperties(
                                 new Justification() { Val = JustificationValues.Right }),
@@ -54,10 +54,10 @@ namespace BravaZo
                                 new Text(cerere.Suma.ToRomanianNumber(false))))),
                     new TableCell(
                         new TableCellProperties(
+                            new TableCellWidth() { Type = TableWidthUnitValues.Dxa, Width = "1710" },
                             new TableCellMargin(
                                     new LeftMargin() { Type = TableWidthUnitValues.Dxa, Width = "80" },
-                                    new RightMargin() { Type = TableWidthUnitValues.Dxa, Width = "80" }),
-                            new TableCellWidth() { Type = TableWidthUnitValues.Dxa, Width = "1710" }),
+                                    new RightMargin() { Type = TableWidthUnitValues.Dxa, Width = "80" })),
                         new Paragraph(
                             new ParagraphProperties(
                                 new Justification() { Val = JustificationValues.Right }),
@@ -65,10 +65,10 @@ namespace BravaZo
                                 new Text(cerere.DataCerere.ToString("dd.MM.yyyy"))))),
                      new TableCell(
                         new TableCellProperties(
+                            new TableCellWidth() { Type = TableWidthUnitValues.Dxa, Width = "1800" },
                             new TableCellMargin(
                                     new LeftMargin() { Type = TableWidthUnitValues.Dxa, Width = "80" },
-                                    new RightMargin() { Type = TableWidthUnitValues.Dxa, Width = "80" }),
-                            new TableCellWidth() { Type = TableWidthUnitValues.Dxa, Width = "1800" }),
+                                    new RightMargin() { Type = TableWidthUnitValues.Dxa, Width = "80" })),
                         new Paragraph(
                             new ParagraphProperties(
                                 new Justification() { Val = JustificationValues.Right }),
@@ -76,10 +76,10 @@ namespace BravaZo
                                 new Text(cerere.Detalii)))),
                                      new TableCell(
                         new TableCellProperties(
+                            new TableCellWidth() { Type = TableWidthUnitValues.Dxa, Width = "1260" },
                             new TableCellMargin(
                                     new LeftMargin() { Type = TableWidthUnitValues.Dxa, Width = "80" },
-                                    new RightMargin() { Type = TableWidthUnitValues.Dxa, Width = "80" }),
-                            new TableCellWidth() { Type = TableWidthUnitValues.Dxa, Width = "1260" }),
+                                    new RightMargin() { Type = TableWidthUnitValues.Dxa, Width = "80" })),
                         new Paragraph(
                             new ParagraphProperties(
                                 new Justification() { Val = JustificationValues.Center }),
@@ -87,19 +87,19 @@ namespace BravaZo
                                 new Text((cerere.Platita)?"da":"nu")))),
                      new TableCell(
                         new TableCellProperties(
+                            new TableCellWidth() { Type = TableWidthUnitValues.Dxa, Width = "2790" },
                             new TableCellMargin(
                                     new LeftMargin() { Type = TableWidthUnitValues.Dxa, Width = "80" },
-                                    new RightMargin() { Type = TableWidthUnitValues.Dxa, Width = "80" }),
-                            new TableCellWidth() { Type = TableWidthUnitValues.Dxa, Width = "2790" }),
+                                    new RightMargin() { Type = TableWidthUnitValues.Dxa, Width = "80" })),
                         new Paragraph(
                             new Run(
                                 new Text((cerere.DataPlata.Year!=1970)?cerere.DataPlata.ToString("dd.MM.yyyy"):"")))),
                      new TableCell(
                         new TableCellProperties(
+                            new TableCellWidth() { Type = TableWidthUnitValues.Dxa, Width = "2790" },
                             new TableCellMargin(
                                     new LeftMargin() { Type = TableWidthUnitValues.Dxa, Width = "80" },
-                                    new RightMargin() { Type = TableWidthUnitValues.Dxa, Width = "80" }),
-                            new TableCellWidth() { Type = TableWidthUnitValues.Dxa, Width = "2790" }),
+                                    new RightMargin() { Type = TableWidthUnitValues.Dxa, Width = "80" })),
                         new Paragraph(
                             new ParagraphProperties(
                                 new Justification() { Val = JustificationValues.Center }),

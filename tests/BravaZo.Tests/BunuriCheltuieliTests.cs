@@ -318,7 +318,8 @@ namespace BravaZo.Tests
             Assert.Contains("\nAPA NOVA BUCUREȘTI SA\n820\n06.12.2026\napă și canalizare\nda\n12.12.2026\nnu\n", text);
             Assert.Contains("Total sume solicitate: " + cereri.Sum(c => c.Suma).ToRomanianNumber(true) + " lei, din care plătite: " +
                             cereri.Where(c => c.Platita).Sum(c => c.Suma).ToRomanianNumber(true) + " lei.", text);
-            Assert.Equal("", Utilizator.EroriSchema(fisier));
+            string erori = Utilizator.EroriSchema(fisier);
+            Assert.True(erori.Length == 0, erori);
         }
 
         static void Cerere(Form f, string creditor, DateTime data, string suma, string detalii, DateTime? platita)
