@@ -15,7 +15,7 @@ bin=tests/BravaZo.Tests/bin/Release
 cp -n "$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')"/xunit.runner.console/2.9.3/tools/net472/* "$bin"/
 # Each test class runs in a process of its own, with its own stand-ins and database, so that the
 # data one class leaves behind can't change what another one finds.
-total=0; failed=0; rc=0
+total=0; failed=0; skipped=0; rc=0
 mapfile -t clase < <(grep -ohE 'public class [A-Za-z]+Tests' tests/BravaZo.Tests/*.cs | awk '{print "-class BravaZo.Tests." $3}')
 run_one() {
   local log; log=$(mktemp)
@@ -26,15 +26,16 @@ run_one() {
   set -e
   # The stand-ins the tests started outlive the runner under Mono.
   pkill -f "$(pwd)/stubs/.*/bin/Release" || true
-  local t f e
+  local t f e k
   t=$(grep -oE 'Total: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+' || echo 0)
   f=$(grep -oE 'Failed: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+' || echo 0)
   e=$(grep -oE 'Errors: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+' || echo 0)
-  total=$((total + t)); failed=$((failed + f + e))
+  k=$(grep -oE 'Skipped: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+' || echo 0)
+  total=$((total + t)); failed=$((failed + f + e)); skipped=$((skipped + k))
   [ "$t" -gt 0 ] || rc=1
   rm -f "$log"
 }
 if [ $# -gt 0 ]; then run_one "$*"; else for c in "${clase[@]}"; do run_one "$c"; done; fi
-echo "$((total - failed)) passed, $failed failed"
+echo "$((total - failed - skipped)) passed, $failed failed, $skipped skipped"
 if [ "$total" -eq 0 ]; then exit 1; fi
 exit $rc
