@@ -289,7 +289,7 @@ namespace BravaZo.Tests
             Assert.Contains("Număr de bunuri: 1", text);
         }
 
-        [Fact(Skip = "Fails here against the SQL Server stand-in; left open, see the issue notes.")
+        [Fact(Skip = "Fails here against the SQL Server stand-in; left open, see the issue notes.")]
         public void ListaCererilorDePlataContineCererileSiTotalul()
         {
             DosarPractician dosar = Dosar.Deschide();

@@ -41,7 +41,7 @@ namespace BravaZo.Tests
             Assert.Empty(Ui.Mesaje);
         }
 
-        [Fact(Skip = "Fails here against the SQL Server stand-in; left open, see the issue notes.")
+        [Fact(Skip = "Fails here against the SQL Server stand-in; left open, see the issue notes.")]
         public void PliculUneiPersoaneAreNumeleSiAdresaPePaginaPlicului()
         {
             Pregateste();
@@ -65,7 +65,7 @@ namespace BravaZo.Tests
 
         const string Notificare = "Notificare privind deschiderea procedurii de faliment", Convocare = "Convocare adunarea creditorilor din 15.01.2027";
 
-        [Fact(Skip = "Fails here against the SQL Server stand-in; left open, see the issue notes.")
+        [Fact(Skip = "Fails here against the SQL Server stand-in; left open, see the issue notes.")]
         public void BorderoulSiPlicurileCuprindFiecareConfirmareSelectataOdata()
         {
             Pregateste();
@@ -103,7 +103,7 @@ namespace BravaZo.Tests
             Assert.Equal("DL", Entitati.Preferinte.PlicFormat);
         }
 
-        [Fact(Skip = "Fails here against the SQL Server stand-in; left open, see the issue notes.")
+        [Fact(Skip = "Fails here against the SQL Server stand-in; left open, see the issue notes.")]
         public void ConfirmarileTiparitePoartaExpeditorulDestinatarulSiDocumentulSiDevinListate()
         {
             Pregateste();

@@ -61,7 +61,7 @@ namespace BravaZo.Tests
             return (0.717M * activeCirculante / active + 0.847M * net / active + 3.107M * brut / active + 0.420M * capitaluri / datorii + 0.998M * cifraDeAfaceri / active).ToRomanianNumber(true);
         }
 
-        [Fact(Skip = "Fails here against the SQL Server stand-in; left open, see the issue notes.")
+        [Fact(Skip = "Fails here against the SQL Server stand-in; left open, see the issue notes.")]
         public void RaportulArt59ListeazaActivitatileSiCheltuielileDinPerioada()
         {
             string fisier = Formular.Genereaza(() =>

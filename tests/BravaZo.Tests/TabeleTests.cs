@@ -200,7 +200,7 @@ namespace BravaZo.Tests
             Assert.Contains("Data: 15.01.2027", text);
         }
 
-        [Fact(Skip = "Fails here against the SQL Server stand-in; left open, see the issue notes.")
+        [Fact(Skip = "Fails here against the SQL Server stand-in; left open, see the issue notes.")]
         public void TabelulDefinitivAreSumeleDupaContestatiiSiPondereaInCategorie()
         {
             string fisier = CreanteDosar.Tabel(() => new TabelDefinitiv());
