@@ -1,3 +1,4 @@
+using System.Linq;
 using BravaZo.Entitati;
 
 namespace BravaZo
@@ -21,7 +22,7 @@ namespace BravaZo
         protected static string Subscrisa()
         {
             Persoana debitor = Dosar.Debitor;
-            return Societate.Denumire + ", cu sediul în " + Societate.Sediu + ", CIF " + Societate.CIF + ", în calitate de " + Dosar.StatutPractician.ToLower() +
+            return Societate.Denumire + (Societate.Sediu.Length > 0 ? ", cu sediul în " + Societate.Sediu : "") + ", CIF " + Societate.CIF + ", în calitate de " + Dosar.StatutPractician.ToLower() +
                 " judiciar al debitorului " + debitor.Denumire + (debitor.DocxIdentificator.Length > 0 ? ", " + debitor.DocxIdentificator : "") +
                 (debitor.AdresaPrincipala.Length > 0 ? ", cu sediul în " + debitor.AdresaPrincipala : "") + ", desemnată prin " + Dosar.HotarareNumire.Hotarare +
                 " pronunțată de " + Dosar.DosarInstanta.Instanta.DenumireSiSectie + " în dosarul nr. " + Dosar.DosarInstanta.NrDosar;
@@ -33,8 +34,8 @@ namespace BravaZo
         protected static string Contact()
         {
             string adresa = Societate.AdresaDeCorespondenta.Length > 0 ? (string)Societate.AdresaDeCorespondenta : (string)Societate.Sediu;
-            return adresa + (string.IsNullOrEmpty(Societate.Telefon) ? "" : ", telefon " + Societate.Telefon) +
-                (string.IsNullOrEmpty(Societate.Email) ? "" : ", e-mail " + Societate.Email);
+            return string.Join(", ", new[] { adresa, string.IsNullOrEmpty(Societate.Telefon) ? "" : "telefon " + Societate.Telefon,
+                string.IsNullOrEmpty(Societate.Email) ? "" : "e-mail " + Societate.Email }.Where(parte => parte.Length > 0));
         }
     }
 }

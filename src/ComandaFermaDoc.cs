@@ -34,7 +34,7 @@ namespace BravaZo
                 ? "debitorului " + debitor.Denumire + (debitor.DocxIdentificator.Length > 0 ? ", " + debitor.DocxIdentificator : "") +
                   (debitor.AdresaPrincipala.Length > 0 ? ", cu sediul în " + debitor.AdresaPrincipala : "")
                 : Societate.Denumire + ", CIF " + Societate.CIF + (string.IsNullOrEmpty(Societate.NrInregistrare) ? "" : ", " + Societate.NrInregistrare) +
-                  ", cu sediul în " + Societate.Sediu;
+                  (Societate.Sediu.Length > 0 ? ", cu sediul în " + Societate.Sediu : "");
 
             b.Append(Dreapta("Nr. __________ din " + DateTime.Now.ToString("dd.MM.yyyy")), new Paragraph(),
                 new Paragraph(R("Către: ", true), R("cotidianul " + cotidian)), new Paragraph(),

@@ -21,8 +21,16 @@ run_one() {
   local log; log=$(mktemp)
   set +e
   # shellcheck disable=SC2086
-  xvfb-run -a -s "-screen 0 1280x1024x24" mono "$bin/xunit.console.exe" "$bin/BravaZo.Tests.dll" -parallel none -noshadow $1 | tee "$log"
-  [ "${PIPESTATUS[0]}" -eq 0 ] || rc=1
+  setsid xvfb-run -a -s "-screen 0 1280x1024x24" mono "$bin/xunit.console.exe" "$bin/BravaZo.Tests.dll" -parallel none -noshadow $1 > "$log" 2>&1 &
+  local pid=$! status
+  # Mono now and then hangs unloading the tests' AppDomain once the summary is written (its timer
+  # thread is aborted): 30 s after the summary the run is stopped, and the summary counts.
+  while kill -0 "$pid" 2>/dev/null && ! grep -q "TEST EXECUTION SUMMARY" "$log"; do sleep 1; done
+  for _ in $(seq 30); do kill -0 "$pid" 2>/dev/null || break; sleep 1; done
+  kill -9 -- -"$pid" 2>/dev/null
+  wait "$pid"; status=$?
+  cat "$log"
+  grep -q "TEST EXECUTION SUMMARY" "$log" || [ "$status" -eq 0 ] || rc=1
   set -e
   # The stand-ins the tests started outlive the runner under Mono.
   pkill -f "$(pwd)/stubs/.*/bin/Release" || true
@@ -32,7 +40,7 @@ run_one() {
   e=$(grep -oE 'Errors: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+' || echo 0)
   k=$(grep -oE 'Skipped: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+' || echo 0)
   total=$((total + t)); failed=$((failed + f + e)); skipped=$((skipped + k))
-  [ "$t" -gt 0 ] || rc=1
+  [ "$t" -gt 0 ] && [ $((f + e)) -eq 0 ] || rc=1
   rm -f "$log"
 }
 if [ $# -gt 0 ]; then run_one "$*"; else for c in "${clase[@]}"; do run_one "$c"; done; fi

@@ -157,6 +157,13 @@ public class Session
     readonly string loginDb;
     SqliteConnection db;
     public int TranCount; long tranId; static long tranSeq; bool txWrote;
+    // SQLite has one writer a database, SQL Server locks rows: a session that writes while another one's transaction
+    // holds the write lock runs its statements on that session's SQLite connection, each of its own transactions
+    // (or autocommit statement) a savepoint there; the holder's COMMIT/ROLLBACK waits until its joiners are done.
+    // So no statement waits on SQLite's lock, and requests take one lock for the whole server.
+    static readonly object Gate = new();
+    static readonly Dictionary<string, Session> writers = new(StringComparer.OrdinalIgnoreCase);
+    Session host; int joiners; SqliteConnection own;
     public long RowCount;
     public int Spid => io.Spid;
     public Dictionary<string, (SqlT Type, object Value)> Vars = new(StringComparer.OrdinalIgnoreCase);
@@ -199,13 +206,16 @@ public class Session
 
     public void Close()
     {
-        try { if (TranCount > 0) Exec0("ROLLBACK"); } catch { }
-        db?.Dispose(); db = null;
+        lock (Gate)
+        {
+            try { if (TranCount > 0) EndTran("ROLLBACK"); } catch { }
+            db?.Dispose(); db = null;
+        }
     }
 
     public void Reset(bool keepTran, bool tm)
     {
-        if (!keepTran && TranCount > 0) { try { Exec0("ROLLBACK"); } catch { } TranCount = 0; }
+        if (!keepTran && TranCount > 0) lock (Gate) { try { EndTran("ROLLBACK"); } catch { } TranCount = 0; }
         if (!Database.Equals(loginDb, StringComparison.OrdinalIgnoreCase) && TranCount == 0) { db.Dispose(); db = Open(loginDb); Database = loginDb; }
         fmtOnly = false; bulk = null;
         io.EnvChange(18, "", "");
@@ -215,6 +225,7 @@ public class Session
     public void Handle(byte type, byte[] data)
     {
         var r = new TdsReader(data);
+        Monitor.Enter(Gate);
         try
         {
             switch (type)
@@ -227,7 +238,7 @@ public class Session
                     break;
                 case 0x03: Rpc(r); break;
                 case 0x0E: Tm(r); break;
-                case 0x07: BulkLoad(r); break;
+                case 0x07: if (TranCount == 0 && Writer() is Session w) Joined(w, () => BulkLoad(r)); else BulkLoad(r); break;
             }
         }
         catch (TdsException ex)
@@ -236,6 +247,7 @@ public class Session
             if (type == 0x03) { io.ReturnStatus(-6); io.Done(TdsStream.DoneError, 0, 0, 0xFE); }
             else io.Done(TdsStream.DoneError, 0, 0);
         }
+        finally { Monitor.Exit(Gate); }
         io.Flush();
     }
 
@@ -252,7 +264,7 @@ public class Session
             while (!r.End && r.D[r.P] != 0xFF && r.D[r.P] != 0x80)
             {
                 var name = r.BVarChar(); r.U8();
-                var ti = r.TypeInfo(); var v = r.ReadValue(ti);
+                var ti = r.TypeInfo(); var v = r.ReadValue(ti, true);
                 ps.Add((name, ti.t, v));
             }
             if (!r.End) r.P++;
@@ -303,8 +315,35 @@ public class Session
     {
         if (TranCount == 0 || txWrote) return;
         Exec0("ROLLBACK");
+        if (write && Writer() is Session w) { Join(w); txWrote = true; return; }
         try { Exec0(write ? "BEGIN IMMEDIATE" : "BEGIN"); txWrote = write; }
         catch (SqliteException ex) { Exec0("BEGIN"); throw Map(ex, "BEGIN IMMEDIATE"); }
+        if (write) writers[Database] = this;
+    }
+    Session Writer() => host == null && writers.TryGetValue(Database, out var w) && w != this && w.TranCount > 0 ? w : null;
+    void Join(Session w)
+    {
+        own = db; db = w.db; host = w; w.joiners++;
+        Exec0($"SAVEPOINT j{Spid}");
+    }
+    void Joined(Session w, Action statement)
+    {
+        Join(w);
+        try { statement(); } catch { EndTran("ROLLBACK"); throw; }
+        EndTran("COMMIT");
+    }
+    void EndTran(string sql)
+    {
+        if (host != null)
+        {
+            try { Exec0(sql == "COMMIT" ? $"RELEASE j{Spid}" : $"ROLLBACK TO j{Spid}; RELEASE j{Spid}"); }
+            finally { db = own; host.joiners--; host = null; Monitor.PulseAll(Gate); }
+            return;
+        }
+        while (joiners > 0)
+            if (!Monitor.Wait(Gate, 30000)) throw new TdsException(1222, "Lock request time out period exceeded.");
+        if (writers.TryGetValue(Database, out var w) && w == this) writers.Remove(Database);
+        Exec0(sql);
     }
     void CommitTran(bool all)
     {
@@ -312,7 +351,7 @@ public class Session
         if (all) TranCount = 1;
         if (--TranCount == 0)
         {
-            Exec0("COMMIT");
+            EndTran("COMMIT");
             io.EnvChangeBytes(9, Array.Empty<byte>(), BitConverter.GetBytes(tranId));
         }
     }
@@ -320,7 +359,7 @@ public class Session
     {
         if (TranCount == 0) throw new TdsException(3903, "The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.");
         TranCount = 0;
-        Exec0("ROLLBACK");
+        EndTran("ROLLBACK");
         io.EnvChangeBytes(10, Array.Empty<byte>(), BitConverter.GetBytes(tranId));
     }
 
@@ -343,8 +382,10 @@ public class Session
     void Exec(TSqlStatement st)
     {
         if (returned) return;
-        Fresh(st is not (SelectStatement or IfStatement or BeginEndBlockStatement or DeclareVariableStatement or SetVariableStatement
-            or PredicateSetStatement or SetCommandStatement or SetTransactionIsolationLevelStatement or PrintStatement or ReturnStatement or TransactionStatement));
+        bool write = st is not (SelectStatement or IfStatement or BeginEndBlockStatement or DeclareVariableStatement or SetVariableStatement
+            or PredicateSetStatement or SetCommandStatement or SetTransactionIsolationLevelStatement or PrintStatement or ReturnStatement or TransactionStatement);
+        if (write && TranCount == 0 && Writer() is Session w) { Joined(w, () => Exec(st)); return; }
+        Fresh(write);
         switch (st)
         {
             case SelectStatement s: ExecSelect(s); break;

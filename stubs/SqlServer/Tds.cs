@@ -295,7 +295,7 @@ public class TdsReader
     }
 
     static readonly DateTime Base1900 = new(1900, 1, 1);
-    public object ReadValue((SqlT t, byte tok, int maxLen) ti)
+    public object ReadValue((SqlT t, byte tok, int maxLen) ti, bool rpc = false)
     {
         var (t, tok, maxLen) = ti;
         int len;
@@ -314,7 +314,9 @@ public class TdsReader
                 }
             case 0x63: case 0x23: case 0x22:
                 {
-                    int tpl = U8(); if (tpl == 0) return null; P += tpl + 8; int l = I32(); var b = Take(l);
+                    // A row of a bulk load sends a text pointer and timestamp first, an RPC parameter (a statement of more than 4000 characters, as Mono sends it) doesn't.
+                    if (!rpc) { int tpl = U8(); if (tpl == 0) return null; P += tpl + 8; }
+                    int l = I32(); if (l == -1) return null; var b = Take(l);
                     return tok == 0x22 ? b : tok == 0x63 ? Encoding.Unicode.GetString(b) : Encoding.Latin1.GetString(b);
                 }
             default: len = U8(); break;

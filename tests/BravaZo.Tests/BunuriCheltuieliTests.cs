@@ -46,7 +46,7 @@ namespace BravaZo.Tests
             eroare = null;
             Ui.Arata(form, f => Incearca(f, () => faCeva(f)));
             if (eroare != null)
-                throw new Exception(eroare.ToString());
+                throw new Exception(eroare + "\nMessages: " + string.Join(" | ", Ui.Mesaje));
         }
 
         /// <summary>Runs faCeva on the next dialog of type T once the form opens it.</summary>
@@ -289,7 +289,7 @@ namespace BravaZo.Tests
             Assert.Contains("Număr de bunuri: 1", text);
         }
 
-        [Fact(Skip = "Fails here against the SQL Server stand-in; left open, see the issue notes.")]
+        [Fact]
         public void ListaCererilorDePlataContineCererileSiTotalul()
         {
             DosarPractician dosar = Dosar.Deschide();

@@ -41,7 +41,7 @@ namespace BravaZo.Tests
             Assert.Empty(Ui.Mesaje);
         }
 
-        [Fact(Skip = "Fails here against the SQL Server stand-in; left open, see the issue notes.")]
+        [Fact]
         public void PliculUneiPersoaneAreNumeleSiAdresaPePaginaPlicului()
         {
             Pregateste();
@@ -59,13 +59,15 @@ namespace BravaZo.Tests
             Assert.Equal(new[] { "Destinatar:", Ionescu }.Concat(AdresaIonescu), destinatari.Single());
             Assert.Equal(new[] { "Expeditor:", Societate.Denumire }.Concat(Societate.AdresaDeCorespondenta.PentruPlic), Casete(fisier, "Expeditor:").Single());
             Pagina(fisier, 9185, 6464);
-            // The chosen size is the one offered next time.
+            // The chosen size is saved, to be offered next time.
+            Assert.Empty(Ui.Mesaje);
+            Entitati.Preferinte.Initialize();
             Assert.Equal("C6", Entitati.Preferinte.PlicFormat);
         }
 
         const string Notificare = "Notificare privind deschiderea procedurii de faliment", Convocare = "Convocare adunarea creditorilor din 15.01.2027";
 
-        [Fact(Skip = "Fails here against the SQL Server stand-in; left open, see the issue notes.")]
+        [Fact]
         public void BorderoulSiPlicurileCuprindFiecareConfirmareSelectataOdata()
         {
             Pregateste();
@@ -100,10 +102,11 @@ namespace BravaZo.Tests
             Assert.Contains(destinatari, d => d.SequenceEqual(new[] { "Destinatar:", Ionescu }.Concat(AdresaIonescu)));
             Assert.Contains(destinatari, d => d.SequenceEqual(new[] { "Destinatar:", Delta }.Concat(AdresaDelta)));
             Pagina(plicuri, 12474, 6237);
+            Entitati.Preferinte.Initialize();
             Assert.Equal("DL", Entitati.Preferinte.PlicFormat);
         }
 
-        [Fact(Skip = "Fails here against the SQL Server stand-in; left open, see the issue notes.")]
+        [Fact]
         public void ConfirmarileTiparitePoartaExpeditorulDestinatarulSiDocumentulSiDevinListate()
         {
             Pregateste();
@@ -134,6 +137,9 @@ namespace BravaZo.Tests
 
         static void AdaugaConfirmare(Form f, string destinatar, string document)
         {
+            // Under Mono the form's opening leaves no sender address selected (ComboBox.SelectedItem
+            // set to an address not in the list clears the selection), so it is picked as a user would.
+            Ui.Camp<ComboBox>(f, "cbAdresaExpeditor").SelectedItem = Societate.AdresaDeCorespondenta;
             Utilizator.Alege(Ui.Camp<CautaEntitate>(f, "ceDestinatar"), destinatar);
             Ui.Camp<TextBox>(f, "tbDocument").Text = document;
             Ui.Camp<Button>(f, "btnAcceptaAdaugareModificare").PerformClick();

@@ -204,7 +204,7 @@ namespace BravaZo.Tests
             Assert.DoesNotContain(pentruMihai, t => t.StartsWith("Inventarierea bunurilor debitorului"));
         }
 
-        [Fact(Skip = "Fails here against the SQL Server stand-in; left open, see the issue notes.")]
+        [Fact]
         public void DosarulAdaugatDinMeniuSeDeschideSiSeInchide()
         {
             string debitorAdaugat = null, hotarareAdaugata = null, titluInchis = null, titluDeschis = null, nrDosarDeschis = null, proceduraDeschisa = null, hotarareDeschisa = null;

@@ -61,7 +61,7 @@ namespace BravaZo.Tests
             return (0.717M * activeCirculante / active + 0.847M * net / active + 3.107M * brut / active + 0.420M * capitaluri / datorii + 0.998M * cifraDeAfaceri / active).ToRomanianNumber(true);
         }
 
-        [Fact(Skip = "Fails here against the SQL Server stand-in; left open, see the issue notes.")]
+        [Fact]
         public void RaportulArt59ListeazaActivitatileSiCheltuielileDinPerioada()
         {
             string fisier = Formular.Genereaza(() =>
@@ -87,7 +87,7 @@ namespace BravaZo.Tests
             Assert.Contains("Total cheltuieli în perioadă: 350,50 lei", text);
         }
 
-        [Fact(Skip = "Fails here against the SQL Server stand-in now and then (data shared within the class); left open, see the issue notes.")]
+        [Fact]
         public void RaportulArt92PropuneVariantaAleasa()
         {
             string fisier = Formular.Genereaza(() => Dosar.Deschide(StadiuDosar.EnumTipProcedura.GeneralaDeInsolventa), () => new RaportArt92(), f =>
@@ -102,7 +102,7 @@ namespace BravaZo.Tests
             Assert.DoesNotContain("procedura simplificată", text);
         }
 
-        [Fact(Skip = "Fails here against the SQL Server stand-in now and then (data shared within the class); left open, see the issue notes.")]
+        [Fact]
         public void RaportulArt97AreBilanturileDebitoruluiSiScorulAltman()
         {
             string fisier = Formular.Genereaza(() =>
@@ -143,7 +143,7 @@ namespace BravaZo.Tests
             Assert.Contains("precară, indicele Z având valoarea " + z2025 + ".", text);
         }
 
-        [Fact(Skip = "Fails here against the SQL Server stand-in now and then (data shared within the class); left open, see the issue notes.")]
+        [Fact]
         public void RaportulArt144AreSituatiaFinanciaraDinPerioada()
         {
             string fisier = Formular.Genereaza(() => Dosar.Deschide(StadiuDosar.EnumTipProcedura.Reorganizare), () => new RaportArt106_144(), f =>
@@ -165,7 +165,7 @@ namespace BravaZo.Tests
             Assert.Contains("\nPlata tranșei I către creditorii bugetari\n", text);
         }
 
-        [Fact(Skip = "Fails here against the SQL Server stand-in; left open, see the issue notes.")]
+        [Fact]
         public void PlanulDeDistributieArt160ImparteCreantelePeCategorii()
         {
             string fisier = Formular.Genereaza(() => { CreanteDosar.Adauga(); Dosar.Deschide(); }, () => new RaportArt160(), f =>
@@ -208,7 +208,7 @@ namespace BravaZo.Tests
             Assert.DoesNotContain(sub[CreanteDosar.Furnizor], r => r[1] == "45.100");
         }
 
-        [Fact(Skip = "Fails here against the SQL Server stand-in now and then (data shared within the class); left open, see the issue notes.")]
+        [Fact]
         public void RaportulArt167AreSumeleSiOnorariileIntroduse()
         {
             string fisier = Formular.Genereaza(() => Dosar.Deschide(), () => new RaportArt167(), f =>
@@ -236,7 +236,7 @@ namespace BravaZo.Tests
             Assert.Contains("22.550 lei", text);
         }
 
-        [Fact(Skip = "Fails here against the SQL Server stand-in now and then (data shared within the class); left open, see the issue notes.")]
+        [Fact]
         public void RaportulArt129AsazaTabeleleInProceduraAleasa()
         {
             string fisier = Formular.Genereaza(() => { CreanteDosar.Adauga(); Dosar.Deschide(StadiuDosar.EnumTipProcedura.GeneralaDeFaliment, DosarPractician.EnumLege.L852006); },
@@ -253,7 +253,7 @@ namespace BravaZo.Tests
             Assert.Contains("150.000 lei", text);
         }
 
-        [Fact(Skip = "Fails here against the SQL Server stand-in now and then (data shared within the class); left open, see the issue notes.")]
+        [Fact]
         public void RaportulArt175CerInchidereaReorganizarii()
         {
             string fisier = Dosar.FisierNou();
@@ -266,7 +266,7 @@ namespace BravaZo.Tests
             Assert.Contains("închiderea procedurii de reorganizare judiciară a debitorului ALFA CONSTRUCT SRL", text);
         }
 
-        [Fact(Skip = "Fails here against the SQL Server stand-in; left open, see the issue notes.")]
+        [Fact]
         public void RaportulArt117AreBunurileEvaluate()
         {
             string fisier = Formular.Genereaza(() =>

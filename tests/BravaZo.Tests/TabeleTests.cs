@@ -174,7 +174,7 @@ namespace BravaZo.Tests
 
     public class TabeleTests
     {
-        [Fact(Skip = "Fails here against the SQL Server stand-in now and then (data shared within the class); left open, see the issue notes.")]
+        [Fact]
         public void TabelulPreliminarAreCreditoriiPeCategoriiCuSumaSiPonderea()
         {
             string fisier = CreanteDosar.Tabel(() => new TabelPreliminar());
@@ -200,7 +200,7 @@ namespace BravaZo.Tests
             Assert.Contains("Data: 15.01.2027", text);
         }
 
-        [Fact(Skip = "Fails here against the SQL Server stand-in; left open, see the issue notes.")]
+        [Fact]
         public void TabelulDefinitivAreSumeleDupaContestatiiSiPondereaInCategorie()
         {
             string fisier = CreanteDosar.Tabel(() => new TabelDefinitiv());
@@ -223,7 +223,7 @@ namespace BravaZo.Tests
             Assert.Contains("TOTAL creanțe cu drept de preferință: " + preferinta.ToRomanianNumber() + " lei", text);
         }
 
-        [Fact(Skip = "Fails here against the SQL Server stand-in; left open, see the issue notes.")]
+        [Fact]
         public void TabelulSuplimentarAreDoarCreanteleTabeluluiSuplimentar()
         {
             string fisier = CreanteDosar.Tabel(() => new TabelSuplimentar());
@@ -240,7 +240,7 @@ namespace BravaZo.Tests
             Assert.Contains("TOTAL: " + total.ToRomanianNumber() + " lei", text);
         }
 
-        [Fact(Skip = "Fails here against the SQL Server stand-in now and then (data shared within the class); left open, see the issue notes.")]
+        [Fact]
         public void TabelulDefinitivConsolidatUnesteCreanteleAceluiasiCreditor()
         {
             string fisier = CreanteDosar.Tabel(() => new TabelDefinitivConsolidat());

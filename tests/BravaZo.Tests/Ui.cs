@@ -18,6 +18,7 @@ namespace BravaZo.Tests
         public static readonly List<string> Mesaje = new List<string>();
 
         static string fisierSalvat;
+        [ThreadStatic] static bool inRun;
         static readonly Queue<string> raspunsuri = new Queue<string>();
 
         /// <summary>
@@ -26,6 +27,12 @@ namespace BravaZo.Tests
         /// </summary>
         public static void Run(Action actiune, string fisier = null, params string[] butoane)
         {
+            // A run inside a run (the shared case made on first use) goes on under the outer one's answers.
+            if (inRun)
+            {
+                actiune();
+                return;
+            }
             Exception eroare = null;
             Mesaje.Clear();
             raspunsuri.Clear();
@@ -33,6 +40,7 @@ namespace BravaZo.Tests
             fisierSalvat = fisier;
             Thread t = new Thread(() =>
             {
+                inRun = true;
                 var timer = new System.Windows.Forms.Timer { Interval = 200 };
                 timer.Tick += (s, e) => Raspunde();
                 timer.Start();

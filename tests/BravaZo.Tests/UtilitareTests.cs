@@ -16,7 +16,7 @@ namespace BravaZo.Tests
     /// </summary>
     public class UtilitareTests
     {
-        [Fact(Skip = "Fails here against the SQL Server stand-in; left open, see the issue notes.")]
+        [Fact]
         public void SalvareaRestaurataIntrOBazaGoalaRedaPersoaneleDosareleSiCreantele()
         {
             string fisier = Path.Combine(Path.GetTempPath(), "bravazo-salvare-" + Guid.NewGuid().ToString("N") + ".ifm");
@@ -197,7 +197,7 @@ namespace BravaZo.Tests
             c.Delete();
         }
 
-        [Fact(Skip = "Fails here against the SQL Server stand-in; left open, see the issue notes.")]
+        [Fact]
         public void PersoanaDublataSeImbinaCuCeaPastrataCareIiPreiaCreanta()
         {
             Persoana pastrata = null, dublura = null;
