@@ -171,14 +171,15 @@ public class DosarCaleAtac
 [XmlType(Namespace = Portal.NS)]
 public class DosarSedinta
 {
-    public string complet { get; set; }
+    // The portal sends a text left blank (a hearing still to come has no solution) as an empty element.
+    public string complet { get; set; } = "";
     public DateTime data { get; set; }
-    public string ora { get; set; }
-    public string solutie { get; set; }
-    public string solutieSumar { get; set; }
+    public string ora { get; set; } = "";
+    public string solutie { get; set; } = "";
+    public string solutieSumar { get; set; } = "";
     [XmlElement(IsNullable = true)] public DateTime? dataPronuntare { get; set; }
     [XmlElement(IsNullable = true)] public string documentSedinta { get; set; }
-    public string numarDocument { get; set; }
+    public string numarDocument { get; set; } = "";
     [XmlElement(IsNullable = true)] public DateTime? dataDocument { get; set; }
 }
 
