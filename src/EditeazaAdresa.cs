@@ -43,6 +43,7 @@ namespace BravaZo
         private TextBox tbEtaj;
         private TextBox tbApartament;
         private TextBox tbCodPostal;
+        private string codLocalitate;
         private Label labelExtra;
         private TextBox tbExtra;
         private GroupBox gbDetalii;
@@ -239,8 +240,10 @@ namespace BravaZo
                 cbTipComuna.Text = l[6] == "Comună" ? "Com" : TipLocalitate(l[6]);
                 tbComuna.Text = l[5];
             }
-            if (tbCodPostal.Text.Trim().Length == 0)
+            // The code the previous locality filled in follows the new one; a code typed by the user stays.
+            if (tbCodPostal.Text.Trim().Length == 0 || tbCodPostal.Text == codLocalitate)
                 tbCodPostal.Text = l[2];
+            codLocalitate = l[2];
             IncarcaArtere();
         }
 

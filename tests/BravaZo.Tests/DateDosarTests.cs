@@ -224,6 +224,24 @@ namespace BravaZo.Tests
                 Ui.Camp<Button>(e, "btnAccepta").PerformClick();
             });
 
+            Adresa sector = new Adresa();
+            string[] coduri = null;
+            ServiciiWeb.Arata(() => new EditeazaAdresa(ref sector), e =>
+            {
+                // The postal code follows the locality picked, until the user types one of his own.
+                ComboBox judet = Ui.Camp<ComboBox>(e, "cbJudet"), localitate = Ui.Camp<ComboBox>(e, "cbLocalitate");
+                TextBox cod = Ui.Camp<TextBox>(e, "tbCodPostal");
+                judet.SelectedIndex = judet.Items.IndexOf("Municipiul București");
+                localitate.SelectedIndex = localitate.Items.IndexOf("Sectorul 1");
+                string primul = cod.Text;
+                localitate.SelectedIndex = localitate.Items.IndexOf("Sectorul 2");
+                string alDoilea = cod.Text;
+                cod.Text = "021234";
+                localitate.SelectedIndex = localitate.Items.IndexOf("Sectorul 1");
+                coduri = new[] { primul, alDoilea, cod.Text };
+            });
+
+            Assert.Equal(new[] { "010000", "020000", "021234" }, coduri);
             Assert.True(faraJudetDeschis);
             Assert.Equal(new[] { "", "" }, new[] { faraJudet.Localitate, faraJudet.Numar });
             Assert.Equal(new[] { "Municipiul București", "", "Sector 3", "", "", "Bulevardul Unirii", "61" },
