@@ -289,18 +289,18 @@ namespace BravaZo
                 // The opposition line follows the lead-in sentence, so in the output it becomes
                 // the first numbered item even though it was built first.
                 if (Globals.DosarPracticianCurent.LaCerereaDebitorului) b.Append(paragraph76);
-                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.DepunereCreante, true) != null) b.Append(paragraph129);
-                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.TabelPreliminar, true) != null) b.Append(paragraph135);
+                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.DepunereCreante, true).IsNotNull()) b.Append(paragraph129);
+                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.TabelPreliminar, true).IsNotNull()) b.Append(paragraph135);
 
                 // Placed between the preliminary table item and the contestation deadline so the
                 // list follows the sequence of the procedure.
                 b.Append(paragraph141);
 
-                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.SolutionareContestatii, true) != null) b.Append(paragraph147);
-                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.TabelDefinitiv, true) != null) b.Append(paragraph152);
+                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.SolutionareContestatii, true).IsNotNull()) b.Append(paragraph147);
+                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.TabelDefinitiv, true).IsNotNull()) b.Append(paragraph152);
                 // Only the append of the meeting item depends on this term. The location text and
                 // the run above are built from the same term either way.
-                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.AdunareInitialaCreditori, true) != null) b.Append(paragraph157);
+                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.AdunareInitialaCreditori, true).IsNotNull()) b.Append(paragraph157);
             }
             // Simplified bankruptcy has the same layout as general insolvency. The differences are
             // the opening sentence and the meeting agenda, which names the liquidator. Names like
@@ -537,16 +537,16 @@ namespace BravaZo
 
                 // The opposition line becomes the first list item when present.
                 if (Globals.DosarPracticianCurent.LaCerereaDebitorului) b.Append(paragraph82);
-                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.DepunereCreante, true) != null) b.Append(paragraph139);
-                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.TabelPreliminar, true) != null) b.Append(paragraph145);
+                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.DepunereCreante, true).IsNotNull()) b.Append(paragraph139);
+                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.TabelPreliminar, true).IsNotNull()) b.Append(paragraph145);
 
                 // The contestation period line is always appended between the preliminary table
                 // and the contestation deadline items.
                 b.Append(paragraph151);
 
-                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.SolutionareContestatii, true) != null) b.Append(paragraph157);
-                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.TabelDefinitiv, true) != null) b.Append(paragraph162);
-                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.AdunareInitialaCreditori, true) != null) b.Append(paragraph167);
+                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.SolutionareContestatii, true).IsNotNull()) b.Append(paragraph157);
+                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.TabelDefinitiv, true).IsNotNull()) b.Append(paragraph162);
+                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.AdunareInitialaCreditori, true).IsNotNull()) b.Append(paragraph167);
             }
             // Bankruptcy: there is no opposition line. The deadlines refer to the supplementary
             // table and the consolidated final table instead of the preliminary and final tables.
@@ -768,24 +768,24 @@ namespace BravaZo
                 b.Append(paragraph104);
                 b.Append(paragraph117);
 
-                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.DepunereCreante, true) != null) b.Append(paragraph124);
-                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.TabelSuplimentar, true) != null) b.Append(paragraph131);
+                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.DepunereCreante, true).IsNotNull()) b.Append(paragraph124);
+                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.TabelSuplimentar, true).IsNotNull()) b.Append(paragraph131);
 
                 // Mirrors the text choice above. The dated version appears only when the term
                 // exists, while the fixed 7-day version for other laws is always appended.
                 if (Globals.DosarPracticianCurent.LegeAplicata == DosarPractician.EnumLege.L852006)
                 {
-                    if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.DepunereContestatii, true) != null) b.Append(paragraph137);
+                    if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.DepunereContestatii, true).IsNotNull()) b.Append(paragraph137);
                 }
                 else b.Append(paragraph137);
 
                 // Deadline for contestations against the supplementary table. Appended only when
                 // that term exists.
-                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.SolutionareContestatii, true) != null) b.Append(paragraph143);
-                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.TabelDefinitivConsolidat, true) != null) b.Append(paragraph149);
+                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.SolutionareContestatii, true).IsNotNull()) b.Append(paragraph143);
+                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.TabelDefinitivConsolidat, true).IsNotNull()) b.Append(paragraph149);
                 // The meeting item closes the list. Its location was already resolved before the
                 // branch.
-                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.AdunareInitialaCreditori, true) != null) b.Append(paragraph155);
+                if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.AdunareInitialaCreditori, true).IsNotNull()) b.Append(paragraph155);
             }
         }
 

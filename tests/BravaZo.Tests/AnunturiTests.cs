@@ -36,6 +36,8 @@ namespace BravaZo.Tests
             Assert.Contains("în temeiul art. 146 din Legea nr. 85/2014, vă transmite prezenta comandă fermă pentru publicarea în cotidianul Adevărul", text);
             Assert.Contains("în baza facturii emise pe numele debitorului ALFA CONSTRUCT SRL, " + d.Debitor.DocxIdentificator + ".", text);
             Assert.Contains("Textul notificării:", text);
+            // The notice lists only the deadlines the case has, and this one has none yet.
+            Assert.DoesNotContain("01.01.1970", text);
 
             // The newspaper is kept in setari and offered the next time; under Law 85/2006 the
             // general insolvency order is invoiced to the practitioner, the judicial administrator.
