@@ -91,7 +91,7 @@ namespace BravaZo
 			Run run9 = new Run();
 			var textpar7 = new Text("5. Subscrisa " + t.ToTitleCase(Societate.Denumire.ToLower()) + " în calitate de " +
 				Globals.DosarPracticianCurent.StatutPractician.ToLower() + " judiciar al debitorului " + t.ToTitleCase(Globals.DosarPracticianCurent.Debitor.Denumire.ToLower()) + " conform " +
-				Globals.DosarPracticianCurent.ProceduraCurenta.Hotarare.Acorda("sentinței") + " pronunțată de " + Globals.DosarPracticianCurent.DosarInstanta.Instanta.DenumireSiSectie + "în dosarul nr. " +
+				Globals.DosarPracticianCurent.ProceduraCurenta.Hotarare.Acorda("sentinței") + " pronunțată de " + Globals.DosarPracticianCurent.DosarInstanta.Instanta.DenumireSiSectie + " în dosarul nr. " +
 				Globals.DosarPracticianCurent.DosarInstanta.NrDosar) { Space = SpaceProcessingModeValues.Preserve };
 			// The keyword is searched in a lowercased copy, but its index is used to cut the
 			// original temei. Lowercasing keeps the length here, so both strings line up. Only the

@@ -53,6 +53,7 @@ namespace BravaZo.Tests
                 Ui.Camp<Button>(f, "buttonAccepta").PerformClick();
             });
             Assert.DoesNotContain("Către:", text85);
+            Assert.Contains("pronunțată de Tribunalul București, Secția a VII-a Civilă în dosarul nr. 1234/3/2023", text85);
             Assert.Contains("în temeiul art. 13 și urm. din Legea nr. 85/2006, Convoacă adunarea creditorilor debitorului în data de 01.03.2027, ora 11:00, la sediul lichidatorului judiciar", text85);
             Assert.Contains("6. Ordinea de zi: - " + punct1 + ";", text85);
         }
