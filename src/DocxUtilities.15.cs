@@ -298,11 +298,11 @@ namespace BravaZo
                                             )
                                             {
                                                 TableCellProperties = new TableCellProperties(
+                                                    new TableCellWidth() { Width = "15419", Type = TableWidthUnitValues.Dxa },
+                                                    new GridSpan() { Val = 9 },
                                                     new TableCellMargin(
                                                         new LeftMargin() { Width = "80", Type = TableWidthUnitValues.Dxa },
-                                                        new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa }),
-                                                    new TableCellWidth() { Width = "15419", Type = TableWidthUnitValues.Dxa },
-                                                    new GridSpan() { Val = 9 }
+                                                        new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa })
                                                 )
                                             }
                                         )
@@ -330,11 +330,11 @@ namespace BravaZo
                                                 )
                                                 {
                                                     TableCellProperties = new TableCellProperties(
+                                                        new TableCellWidth() { Width = "15419", Type = TableWidthUnitValues.Dxa },
+                                                        new GridSpan() { Val = 9 },
                                                         new TableCellMargin(
                                                             new LeftMargin() { Width = "80", Type = TableWidthUnitValues.Dxa },
-                                                            new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa }),
-                                                        new TableCellWidth() { Width = "15419", Type = TableWidthUnitValues.Dxa },
-                                                        new GridSpan() { Val = 9 }
+                                                            new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa })
                                                     )
                                                 }
                                             )
@@ -360,11 +360,11 @@ namespace BravaZo
                                                 )
                                                 {
                                                     TableCellProperties = new TableCellProperties(
+                                                        new TableCellWidth() { Width = "15419", Type = TableWidthUnitValues.Dxa },
+                                                        new GridSpan() { Val = 9 },
                                                         new TableCellMargin(
                                                             new LeftMargin() { Width = "80", Type = TableWidthUnitValues.Dxa },
-                                                            new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa }),
-                                                        new TableCellWidth() { Width = "15419", Type = TableWidthUnitValues.Dxa },
-                                                        new GridSpan() { Val = 9 }
+                                                            new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa })
                                                     )
                                                 }
                                             )
@@ -389,11 +389,11 @@ namespace BravaZo
                                                 )
                                                 {
                                                     TableCellProperties = new TableCellProperties(
+                                                        new TableCellWidth() { Width = "15419", Type = TableWidthUnitValues.Dxa },
+                                                        new GridSpan() { Val = 9 },
                                                         new TableCellMargin(
                                                             new LeftMargin() { Width = "80", Type = TableWidthUnitValues.Dxa },
-                                                            new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa }),
-                                                        new TableCellWidth() { Width = "15419", Type = TableWidthUnitValues.Dxa },
-                                                        new GridSpan() { Val = 9 }
+                                                            new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa })
                                                     )
                                                 }
                                             )
@@ -418,11 +418,11 @@ namespace BravaZo
                                                 )
                                                 {
                                                     TableCellProperties = new TableCellProperties(
+                                                        new TableCellWidth() { Width = "15419", Type = TableWidthUnitValues.Dxa },
+                                                        new GridSpan() { Val = 9 },
                                                         new TableCellMargin(
                                                             new LeftMargin() { Width = "80", Type = TableWidthUnitValues.Dxa },
-                                                            new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa }),
-                                                        new TableCellWidth() { Width = "15419", Type = TableWidthUnitValues.Dxa },
-                                                        new GridSpan() { Val = 9 }
+                                                            new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa })
                                                     )
                                                 }
                                             )
@@ -450,11 +450,11 @@ namespace BravaZo
                                                 )
                                                 {
                                                     TableCellProperties = new TableCellProperties(
+                                                        new TableCellWidth() { Width = "15419", Type = TableWidthUnitValues.Dxa },
+                                                        new GridSpan() { Val = 9 },
                                                         new TableCellMargin(
                                                             new LeftMargin() { Width = "80", Type = TableWidthUnitValues.Dxa },
-                                                            new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa }),
-                                                        new TableCellWidth() { Width = "15419", Type = TableWidthUnitValues.Dxa },
-                                                        new GridSpan() { Val = 9 }
+                                                            new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa })
                                                     )
                                                 }
                                             )
@@ -481,10 +481,10 @@ namespace BravaZo
                                         )
                                         {
                                             TableCellProperties = new TableCellProperties(
+                                                new TableCellWidth() { Width = "527", Type = TableWidthUnitValues.Dxa },
                                                 new TableCellMargin(
                                                     new LeftMargin() { Width = "80", Type = TableWidthUnitValues.Dxa },
-                                                    new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa }),
-                                                new TableCellWidth() { Width = "527", Type = TableWidthUnitValues.Dxa }
+                                                    new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa })
                                             )
                                         },
                                         new TableCell(
@@ -496,10 +496,10 @@ namespace BravaZo
                                         )
                                         {
                                             TableCellProperties = new TableCellProperties(
+                                                new TableCellWidth() { Width = "3010", Type = TableWidthUnitValues.Dxa },
                                                 new TableCellMargin(
                                                     new LeftMargin() { Width = "80", Type = TableWidthUnitValues.Dxa },
-                                                    new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa }),
-                                                new TableCellWidth() { Width = "3010", Type = TableWidthUnitValues.Dxa }
+                                                    new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa })
                                             )
                                         },
                                         new TableCell(
@@ -516,10 +516,10 @@ namespace BravaZo
                                         )
                                         {
                                             TableCellProperties = new TableCellProperties(
+                                                new TableCellWidth() { Width = "1981", Type = TableWidthUnitValues.Dxa },
                                                 new TableCellMargin(
                                                     new LeftMargin() { Width = "80", Type = TableWidthUnitValues.Dxa },
-                                                    new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa }),
-                                                new TableCellWidth() { Width = "1981", Type = TableWidthUnitValues.Dxa }
+                                                    new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa })
                                             )
                                         },
                                         new TableCell(
@@ -536,10 +536,10 @@ namespace BravaZo
                                         )
                                         {
                                             TableCellProperties = new TableCellProperties(
+                                                new TableCellWidth() { Width = "1838", Type = TableWidthUnitValues.Dxa },
                                                 new TableCellMargin(
                                                     new LeftMargin() { Width = "80", Type = TableWidthUnitValues.Dxa },
-                                                    new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa }),
-                                                new TableCellWidth() { Width = "1838", Type = TableWidthUnitValues.Dxa }
+                                                    new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa })
                                             )
                                         },
                                         new TableCell(
@@ -556,10 +556,10 @@ namespace BravaZo
                                         )
                                         {
                                             TableCellProperties = new TableCellProperties(
+                                                new TableCellWidth() { Width = "1981", Type = TableWidthUnitValues.Dxa },
                                                 new TableCellMargin(
                                                     new LeftMargin() { Width = "80", Type = TableWidthUnitValues.Dxa },
-                                                    new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa }),
-                                                new TableCellWidth() { Width = "1981", Type = TableWidthUnitValues.Dxa }
+                                                    new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa })
                                             )
                                         },
                                         new TableCell(
@@ -576,10 +576,10 @@ namespace BravaZo
                                         )
                                         {
                                             TableCellProperties = new TableCellProperties(
+                                                new TableCellWidth() { Width = "1839", Type = TableWidthUnitValues.Dxa },
                                                 new TableCellMargin(
                                                     new LeftMargin() { Width = "80", Type = TableWidthUnitValues.Dxa },
-                                                    new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa }),
-                                                new TableCellWidth() { Width = "1839", Type = TableWidthUnitValues.Dxa }
+                                                    new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa })
                                             )
                                         },
                                         new TableCell(
@@ -596,10 +596,10 @@ namespace BravaZo
                                         )
                                         {
                                             TableCellProperties = new TableCellProperties(
+                                                new TableCellWidth() { Width = "1556", Type = TableWidthUnitValues.Dxa },
                                                 new TableCellMargin(
                                                     new LeftMargin() { Width = "80", Type = TableWidthUnitValues.Dxa },
-                                                    new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa }),
-                                                new TableCellWidth() { Width = "1556", Type = TableWidthUnitValues.Dxa }
+                                                    new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa })
                                             )
                                         },
                                         new TableCell(
@@ -616,10 +616,10 @@ namespace BravaZo
                                         )
                                         {
                                             TableCellProperties = new TableCellProperties(
+                                                new TableCellWidth() { Width = "990", Type = TableWidthUnitValues.Dxa },
                                                 new TableCellMargin(
                                                     new LeftMargin() { Width = "80", Type = TableWidthUnitValues.Dxa },
-                                                    new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa }),
-                                                new TableCellWidth() { Width = "990", Type = TableWidthUnitValues.Dxa }
+                                                    new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa })
                                             )
                                         },
                                         new TableCell( // RANG DE PRIORITATE
@@ -636,10 +636,10 @@ namespace BravaZo
                                         )
                                         {
                                             TableCellProperties = new TableCellProperties(
+                                                new TableCellWidth() { Width = "1697", Type = TableWidthUnitValues.Dxa },
                                                 new TableCellMargin(
                                                     new LeftMargin() { Width = "80", Type = TableWidthUnitValues.Dxa },
-                                                    new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa }),
-                                                new TableCellWidth() { Width = "1697", Type = TableWidthUnitValues.Dxa }
+                                                    new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa })
                                             )
                                         }
                                     )

@@ -4,6 +4,9 @@ using System.Linq;
 using System.Windows.Forms;
 using BravaZo.Entitati;
 using BravaZo.Extensions;
+using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Validation;
 using Xunit;
 
 namespace BravaZo.Tests
@@ -206,6 +209,9 @@ namespace BravaZo.Tests
             }
             // The preliminary amount of the contested claim is not in the plan.
             Assert.DoesNotContain(sub[CreanteDosar.Furnizor], r => r[1] == "45.100");
+            // Word opens only a well-formed plan: a cell's width comes before its margins.
+            using (WordprocessingDocument doc = WordprocessingDocument.Open(fisier, false))
+                Assert.Empty(new OpenXmlValidator(FileFormatVersions.Office2019).Validate(doc).Select(e => e.Description));
         }
 
         [Fact]
