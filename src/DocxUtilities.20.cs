@@ -418,23 +418,14 @@ namespace BravaZo
                                 // ORDER BY can separate rows of the same request.
                                 for (int j = (i + 1); j < tbl.Rows.Count; j++)
                                 {
-                                    // These merge markers are added directly to the first row's
-                                    // cells, after their paragraphs. They are not added inside the
-                                    // cell properties. One set is added for every later row
-                                    // scanned, whether or not that row matches.
-                                    tc1.Append(new VerticalMerge {Val = MergedCellValues.Continue});
-                                    tc2.Append(new VerticalMerge {Val = MergedCellValues.Continue});
-                                    tc3.Append(new VerticalMerge {Val = MergedCellValues.Continue});
-                                    tc4.Append(new VerticalMerge {Val = MergedCellValues.Continue});
-                                    tc5.Append(new VerticalMerge {Val = MergedCellValues.Continue});
-                                    tc6.Append(new VerticalMerge {Val = MergedCellValues.Continue});
-                                    tc7.Append(new VerticalMerge {Val = MergedCellValues.Continue});
-                                    tc9.Append(new VerticalMerge {Val = MergedCellValues.Continue});
-                                    tc8.Append(new VerticalMerge {Val = MergedCellValues.Continue});
                                     // Request ids are compared as text. Only rows not yet written
                                     // are taken, so each row is written once.
                                     if (tbl.Rows[i]["cerere_id"].ToString() == tbl.Rows[j]["cerere_id"].ToString() && tbl.Rows[j]["afisat"].ToString() == "nu")
                                     {
+                                        // The first row's first five cells start the merge the
+                                        // continuation rows' empty cells join.
+                                        foreach (TableCell c in new[] { tc1, tc2, tc3, tc4, tc5 })
+                                            c.TableCellProperties.VerticalMerge = new VerticalMerge {Val = MergedCellValues.Restart};
                                         // suma and cstore are reused for the continuation row. The
                                         // first row's cells were already built, so overwriting
                                         // these values here does not change them.
@@ -447,12 +438,12 @@ namespace BravaZo
                                         TableCell tc11 = new TableCell();
                                         // In continuation rows, the first five columns (number,
                                         // creditor, address, requested amount, legal basis) are
-                                        // empty and marked Restart. The last four columns
-                                        // (accepted amount, category, priority rank, notes) carry
-                                        // this entry's own values and are marked Continue.
+                                        // empty and continue the first row's cells. The last four
+                                        // columns (accepted amount, category, priority rank, notes)
+                                        // carry this entry's own values and are not merged.
                                         tc11.Append(
                                             new TableCellProperties(
-                                                new TableCellWidth {Width = "540", Type = TableWidthUnitValues.Dxa}, new VerticalMerge {Val = MergedCellValues.Restart},
+                                                new TableCellWidth {Width = "540", Type = TableWidthUnitValues.Dxa}, new VerticalMerge {Val = MergedCellValues.Continue},
                                                 new TableCellMargin(
                                                     new LeftMargin {Width = "80", Type = TableWidthUnitValues.Dxa},
                                                     new RightMargin {Width = "80", Type = TableWidthUnitValues.Dxa}),
@@ -472,7 +463,7 @@ namespace BravaZo
                                         tc21.Append(
                                             new TableCellProperties(
                                                 new TableCellWidth {Width = "1863", Type = TableWidthUnitValues.Dxa},
-                                                new VerticalMerge {Val = MergedCellValues.Restart},
+                                                new VerticalMerge {Val = MergedCellValues.Continue},
                                                 new TableCellMargin(
                                                     new LeftMargin {Width = "80", Type = TableWidthUnitValues.Dxa},
                                                     new RightMargin {Width = "80", Type = TableWidthUnitValues.Dxa}),
@@ -489,7 +480,7 @@ namespace BravaZo
                                         // Create the TableCell.
                                         tc31.Append(
                                             new TableCellProperties(
-                                                new TableCellWidth {Width = "2017", Type = TableWidthUnitValues.Dxa}, new VerticalMerge {Val = MergedCellValues.Restart},
+                                                new TableCellWidth {Width = "2017", Type = TableWidthUnitValues.Dxa}, new VerticalMerge {Val = MergedCellValues.Continue},
                                                 new TableCellMargin(
                                                     new LeftMargin {Width = "80", Type = TableWidthUnitValues.Dxa},
                                                     new RightMargin {Width = "80", Type = TableWidthUnitValues.Dxa}),
@@ -506,7 +497,7 @@ namespace BravaZo
                                         // Create the TableCell.
                                         tc41.Append(
                                             new TableCellProperties(
-                                                new TableCellWidth {Width = "1790", Type = TableWidthUnitValues.Dxa}, new VerticalMerge {Val = MergedCellValues.Restart},
+                                                new TableCellWidth {Width = "1790", Type = TableWidthUnitValues.Dxa}, new VerticalMerge {Val = MergedCellValues.Continue},
                                                 new TableCellMargin(
                                                     new LeftMargin {Width = "80", Type = TableWidthUnitValues.Dxa},
                                                     new RightMargin {Width = "80", Type = TableWidthUnitValues.Dxa}),
@@ -523,7 +514,7 @@ namespace BravaZo
                                         // Create the TableCell.
                                         tc51.Append(
                                             new TableCellProperties(
-                                                new TableCellWidth {Width = "2160", Type = TableWidthUnitValues.Dxa}, new VerticalMerge {Val = MergedCellValues.Restart},
+                                                new TableCellWidth {Width = "2160", Type = TableWidthUnitValues.Dxa}, new VerticalMerge {Val = MergedCellValues.Continue},
                                                 new TableCellMargin(
                                                     new LeftMargin {Width = "80", Type = TableWidthUnitValues.Dxa},
                                                     new RightMargin {Width = "80", Type = TableWidthUnitValues.Dxa}),
@@ -541,7 +532,7 @@ namespace BravaZo
                                         // Create the TableCell.
                                         tc61.Append(
                                             new TableCellProperties(
-                                                new TableCellWidth {Width = "1710", Type = TableWidthUnitValues.Dxa}, new VerticalMerge {Val = MergedCellValues.Continue},
+                                                new TableCellWidth {Width = "1710", Type = TableWidthUnitValues.Dxa},
                                                 new TableCellMargin(
                                                     new LeftMargin {Width = "80", Type = TableWidthUnitValues.Dxa},
                                                     new RightMargin {Width = "80", Type = TableWidthUnitValues.Dxa}),
@@ -590,7 +581,6 @@ namespace BravaZo
                                         tc71.Append(
                                             new TableCellProperties(
                                                 new TableCellWidth {Width = "1890", Type = TableWidthUnitValues.Dxa},
-                                                new VerticalMerge {Val = MergedCellValues.Continue},
                                                 new TableCellMargin(
                                                     new LeftMargin {Width = "80", Type = TableWidthUnitValues.Dxa},
                                                     new RightMargin {Width = "80", Type = TableWidthUnitValues.Dxa}),
@@ -610,7 +600,6 @@ namespace BravaZo
                                         tc81.Append(
                                             new TableCellProperties(
                                                 new TableCellWidth {Width = "1760", Type = TableWidthUnitValues.Dxa},
-                                                new VerticalMerge {Val = MergedCellValues.Continue},
                                                 new TableCellMargin(
                                                     new LeftMargin {Width = "80", Type = TableWidthUnitValues.Dxa},
                                                     new RightMargin {Width = "80", Type = TableWidthUnitValues.Dxa}),
@@ -630,7 +619,6 @@ namespace BravaZo
                                         tc91.Append(
                                             new TableCellProperties(
                                                 new TableCellWidth {Width = "1512", Type = TableWidthUnitValues.Dxa},
-                                                new VerticalMerge {Val = MergedCellValues.Continue},
                                                 new TableCellMargin(
                                                     new LeftMargin {Width = "80", Type = TableWidthUnitValues.Dxa},
                                                     new RightMargin {Width = "80", Type = TableWidthUnitValues.Dxa}),

@@ -6,7 +6,9 @@ using System.Linq;
 using System.Windows.Forms;
 using BravaZo.Entitati;
 using BravaZo.Extensions;
+using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Validation;
 using DocumentFormat.OpenXml.Wordprocessing;
 using Xunit;
 
@@ -238,6 +240,9 @@ namespace BravaZo.Tests
                 Assert.DoesNotContain(creditor, text);
             Assert.Equal(total, randuri.Sum(r => CreanteDosar.Numar(r[5])));
             Assert.Contains("TOTAL: " + total.ToRomanianNumber() + " lei", text);
+            // Word opens only a well-formed table: a merge mark belongs in the cell's properties.
+            using (WordprocessingDocument doc = WordprocessingDocument.Open(fisier, false))
+                Assert.Empty(new OpenXmlValidator(FileFormatVersions.Office2019).Validate(doc).Select(e => e.Description));
         }
 
         [Fact]
