@@ -58,6 +58,9 @@ namespace BravaZo.CustomControls
                 }
                 dgvAdrese.AllowUserToAddRows = true;
             }
+            // Under Mono the type cell is already being edited (EditOnEnter) with the value it had
+            // before; it is shown the default, or leaving the cell would write the old empty value back.
+            dgvAdrese.RefreshEdit();
         }
 
         [Category("Appearance"),

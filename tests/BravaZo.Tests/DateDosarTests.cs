@@ -183,6 +183,41 @@ namespace BravaZo.Tests
             Assert.Equal("30A", numarDupaRenuntare);
         }
 
+        [Fact]
+        public void AdresaScrisaInListaPastreazaTipulImplicit()
+        {
+            BazaDeDate.Conecteaza();
+            List<Persoana.EnumTipAdresa> tipuri = null;
+            List<Adresa> adrese = null;
+            ServiciiWeb.Arata(() =>
+            {
+                Form f = new Form();
+                f.Controls.Add(new ListaAdrese { Name = "la", Width = 500, Height = 100 });
+                return f;
+            }, f =>
+            {
+                // The location of the empty row is double-clicked and an address abroad written in the editor.
+                ListaAdrese la = (ListaAdrese)f.Controls["la"];
+                DataGridView dgv = Ui.Camp<DataGridView>(la, "dgvAdrese");
+                ServiciiWeb.LaDeschidere<EditeazaAdresa>(e =>
+                {
+                    Ui.Camp<CheckBox>(e, "cbRomania").Checked = false;
+                    Ui.Camp<TextBox>(e, "tbExtra").Text = "Via Roma 12, 20121 Milano, Italia";
+                    Ui.Camp<Button>(e, "btnAccepta").PerformClick();
+                });
+                DataGridViewCell locatie = dgv.Rows.Cast<DataGridViewRow>().First(r => (r.Cells["dgvcLocatie"].Value as Adresa)?.Length == 0).Cells["dgvcLocatie"];
+                dgv.CurrentCell = locatie;
+                typeof(ListaAdrese).GetMethod("dgvAdrese_CellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(la, new object[] { dgv, new DataGridViewCellEventArgs(locatie.ColumnIndex, locatie.RowIndex) });
+                tipuri = la.TipAdrese;
+                adrese = la.Adrese;
+            });
+
+            // A company's address is its registered office unless the user picks another type.
+            Assert.Equal(Persoana.EnumTipAdresa.SediuSocial, tipuri.Single());
+            Assert.Equal("Via Roma 12, 20121 Milano, Italia", adrese.Single().Extra);
+        }
+
         /// <summary>The edit button the address box puts inside its text box.</summary>
         static void ClicEditare(TextBoxAdresa tba)
         {
