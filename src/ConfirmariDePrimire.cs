@@ -46,7 +46,9 @@ namespace BravaZo
             }
             IncarcaAdresePractician();
             tbExpeditor.Text = confirmare_curenta.NumeExpeditor;
-            cbAdresaExpeditor.SelectedItem = confirmare_curenta.AdresaExpeditor;
+            // An address not in the list leaves the first one selected (Mono would clear the selection).
+            if (cbAdresaExpeditor.Items.Contains(confirmare_curenta.AdresaExpeditor))
+                cbAdresaExpeditor.SelectedItem = confirmare_curenta.AdresaExpeditor;
             if (confirmare_curenta.AdresaExpeditor.IsOldFormat)
                 ep1.SetError(cbAdresaExpeditor, $"Adresa nu are formatul corespunzător pentru a putea fi folosită în confirmare.{Environment.NewLine}" + "Problema se poate corecta prin modificarea adresei din meniul Utilitare - Preferințe.");
 

@@ -137,9 +137,6 @@ namespace BravaZo.Tests
 
         static void AdaugaConfirmare(Form f, string destinatar, string document)
         {
-            // Under Mono the form's opening leaves no sender address selected (ComboBox.SelectedItem
-            // set to an address not in the list clears the selection), so it is picked as a user would.
-            Ui.Camp<ComboBox>(f, "cbAdresaExpeditor").SelectedItem = Societate.AdresaDeCorespondenta;
             Utilizator.Alege(Ui.Camp<CautaEntitate>(f, "ceDestinatar"), destinatar);
             Ui.Camp<TextBox>(f, "tbDocument").Text = document;
             Ui.Camp<Button>(f, "btnAcceptaAdaugareModificare").PerformClick();
