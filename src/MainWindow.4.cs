@@ -55,6 +55,11 @@ namespace BravaZo
         /// </summary>
         private void IncarcaTaskuri(string sortString = " ORDER BY T.data_efectuare ASC")
         {
+            // The order comes from the query alone, as for the appeals: Mono's grid sorts an Automatic
+            // column itself before ColumnHeaderMouseClick and would move the glyph the handler cycles.
+            foreach (DataGridViewColumn column in dgvTaskuri.Columns)
+                column.SortMode = DataGridViewColumnSortMode.Programmatic;
+
             dt_taskuri.Rows.Clear();
             dt_taskuri.Columns.Clear();
 

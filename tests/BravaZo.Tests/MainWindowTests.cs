@@ -165,7 +165,7 @@ namespace BravaZo.Tests
         [Fact]
         public void TaskulAlocatUneiPersoaneApareLaFiltrulEi()
         {
-            string[] toate = null, pentruIoana = null, pentruMihai = null;
+            string[] toate = null, pentruIoana = null, pentruMihai = null, crescator = null, descrescator = null;
             BazaDeDate.Conecteaza();
             Ui.Run(() =>
             {
@@ -191,6 +191,24 @@ namespace BravaZo.Tests
                 Ui.Camp<Button>(w, "buttonAdaugaTask").PerformClick();
                 toate = Taskuri(w);
 
+                // A second task; a click on the description header sorts ascending, the next one descending.
+                LaDeschidere<TaskAdaugaModifica>(f =>
+                {
+                    Ui.Camp<TextBox>(f, "tbDescriere").Text = "Convocarea adunării creditorilor";
+                    Ui.Camp<DateTimePicker>(f, "dtpData").Value = Azi.AddDays(5);
+                    Ui.Camp<RadioButton>(f, "rbPanaLa").Checked = true;
+                    Ui.Camp<ComboBox>(f, "cbAlocatDe").SelectedItem = "Ioana Marinescu";
+                    CheckedListBox pentru = Ui.Camp<CheckedListBox>(f, "clbAlocatPentru");
+                    pentru.SetItemChecked(pentru.Items.IndexOf("Mihai Georgescu"), true);
+                    Ui.Camp<Button>(f, "btnAccepta").PerformClick();
+                });
+                Ui.Camp<Button>(w, "buttonAdaugaTask").PerformClick();
+                DataGridView grid = Ui.Camp<DataGridView>(w, "dgvTaskuri");
+                ClicAntet(grid, "dgvcDescriere");
+                crescator = Taskuri(w).Select(t => t.Split('|')[0].Trim()).ToArray();
+                ClicAntet(grid, "dgvcDescriere");
+                descrescator = Taskuri(w).Select(t => t.Split('|')[0].Trim()).ToArray();
+
                 ComboBox alocatPentru = Ui.Camp<ComboBox>(w, "comboBoxAlocatPentru");
                 alocatPentru.SelectedItem = "Ioana Marinescu";
                 pentruIoana = Taskuri(w);
@@ -202,6 +220,8 @@ namespace BravaZo.Tests
             Assert.Contains(task, toate);
             Assert.Contains(task, pentruIoana);
             Assert.DoesNotContain(pentruMihai, t => t.StartsWith("Inventarierea bunurilor debitorului"));
+            Assert.Equal(new[] { "Convocarea adunării creditorilor", "Inventarierea bunurilor debitorului" }, crescator);
+            Assert.Equal(new[] { "Inventarierea bunurilor debitorului", "Convocarea adunării creditorilor" }, descrescator);
         }
 
         [Fact]
