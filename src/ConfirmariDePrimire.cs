@@ -30,6 +30,10 @@ namespace BravaZo
         public ConfirmariDePrimire()
         {
             InitializeComponent();
+            // The order comes from the query alone: Mono's grid sorts an Automatic column itself before
+            // ColumnHeaderMouseClick and would move the glyph the handler cycles.
+            foreach (DataGridViewColumn column in dgvConfirmari.Columns)
+                column.SortMode = DataGridViewColumnSortMode.Programmatic;
 
             // DoubleBuffered is not public on DataGridView, so it is set by reflection. Double
             // buffering reduces flicker when the virtual grid repaints.

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -88,15 +89,25 @@ namespace BravaZo.Tests
             Assert.Contains("\n" + Ionescu + "\n" + "Municipiul Ploiești, str. Gheorghe Doja, nr. 17, bl. A3, ap. 12, jud. Prahova" + "\n" + Notificare + "\nALFA CONSTRUCT SRL\n", text);
             Assert.Contains("Total trimiteri: 2", text);
 
-            // The register does not mark them listed: the form opens with them still waiting.
+            // The register does not mark them listed: the form opens with them still waiting. A click on
+            // the recipient header sorts them ascending, the next one descending.
+            string[] crescator = null, descrescator = null;
             Ui.Run(() => Utilizator.Arata(new ConfirmariDePrimire(), f =>
             {
+                DataGridView grid = Ui.Camp<DataGridView>(f, "dgvConfirmari");
+                Func<string[]> nume = () => grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["dgvcNumeDestinatar"].Value).Where(n => n == Ionescu || n == Delta).ToArray();
+                MainWindowTests.ClicAntet(grid, "dgvcNumeDestinatar");
+                crescator = nume();
+                MainWindowTests.ClicAntet(grid, "dgvcNumeDestinatar");
+                descrescator = nume();
                 Assert.Equal(2, Selecteaza(f, Notificare));
                 ComboBox format = Ui.Camp<ComboBox>(f, "cbFormat");
                 format.SelectedItem = format.Items.Cast<Plic>().Single(p => p.Format == "DL");
                 Genereaza(f, plicuri: true);
             }), plicuri);
 
+            Assert.Equal(new[] { Delta, Ionescu }, crescator);
+            Assert.Equal(new[] { Ionescu, Delta }, descrescator);
             List<string[]> destinatari = Casete(plicuri, "Destinatar:");
             Assert.Equal(2, destinatari.Count);
             Assert.Contains(destinatari, d => d.SequenceEqual(new[] { "Destinatar:", Ionescu }.Concat(AdresaIonescu)));

@@ -425,7 +425,7 @@ namespace BravaZo.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
 
-        static void ClicAntet(DataGridView grid, string coloana)
+        internal static void ClicAntet(DataGridView grid, string coloana)
         {
             DataGridViewCellMouseEventArgs e = new DataGridViewCellMouseEventArgs(grid.Columns[coloana].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { e });
