@@ -400,22 +400,22 @@ namespace BravaZo
                                 // claim.
                                 tc = new TableCell(
                                     new TableCellProperties(new TableCellWidth() { Width = "499", Type = TableWidthUnitValues.Dxa, }
-                                        , new VerticalMerge() { Val = MergedCellValues.Continue }));
+                                        , new VerticalMerge() { Val = MergedCellValues.Continue }), new Paragraph());
                                 tr.Append(tc);
 
                                 tc = new TableCell(
                                     new TableCellProperties(new TableCellWidth() { Width = "1939", Type = TableWidthUnitValues.Dxa, }
-                                        , new VerticalMerge() { Val = MergedCellValues.Continue }));
+                                        , new VerticalMerge() { Val = MergedCellValues.Continue }), new Paragraph());
                                 tr.Append(tc);
 
                                 tc = new TableCell(
                                     new TableCellProperties(new TableCellWidth() { Width = "1972", Type = TableWidthUnitValues.Dxa, }
-                                        , new VerticalMerge() { Val = MergedCellValues.Continue }));
+                                        , new VerticalMerge() { Val = MergedCellValues.Continue }), new Paragraph());
                                 tr.Append(tc);
 
                                 tc = new TableCell(
                                     new TableCellProperties(new TableCellWidth() { Width = "1260", Type = TableWidthUnitValues.Dxa, }
-                                        , new VerticalMerge() { Val = MergedCellValues.Continue }));
+                                        , new VerticalMerge() { Val = MergedCellValues.Continue }), new Paragraph());
                                 tr.Append(tc);
 
                                 // These merged cells still get an empty paragraph because a Word
