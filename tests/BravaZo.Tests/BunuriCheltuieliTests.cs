@@ -52,17 +52,7 @@ namespace BravaZo.Tests
         /// <summary>Runs faCeva on the next dialog of type T once the form opens it.</summary>
         public static void LaDeschidere<T>(Action<T> faCeva) where T : Form
         {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (f == null)
-                    return;
-                timer.Stop();
-                timer.Dispose();
-                Incearca(f, () => faCeva(f));
-            };
-            timer.Start();
+            Ui.LaDeschidere(faCeva, e => eroare = eroare ?? e);
         }
 
         static void Incearca(Form f, Action faCeva)

@@ -178,31 +178,11 @@ namespace BravaZo.Tests
             InFereastra(w =>
             {
                 Ui.Camp<TabControl>(w, "tabControl1").SelectedTab = Ui.Camp<TabPage>(w, "tabPageTaskuri");
-                LaDeschidere<TaskAdaugaModifica>(f =>
-                {
-                    Ui.Camp<TextBox>(f, "tbDescriere").Text = "Inventarierea bunurilor debitorului";
-                    Ui.Camp<DateTimePicker>(f, "dtpData").Value = Azi.AddDays(20);
-                    Ui.Camp<RadioButton>(f, "rbPanaLa").Checked = true;
-                    Ui.Camp<ComboBox>(f, "cbAlocatDe").SelectedItem = "Mihai Georgescu";
-                    CheckedListBox pentru = Ui.Camp<CheckedListBox>(f, "clbAlocatPentru");
-                    pentru.SetItemChecked(pentru.Items.IndexOf("Ioana Marinescu"), true);
-                    Ui.Camp<Button>(f, "btnAccepta").PerformClick();
-                });
-                Ui.Camp<Button>(w, "buttonAdaugaTask").PerformClick();
+                AdaugaTask(w, "Inventarierea bunurilor debitorului", 20, "Mihai Georgescu", "Ioana Marinescu");
                 toate = Taskuri(w);
 
                 // A second task; a click on the description header sorts ascending, the next one descending.
-                LaDeschidere<TaskAdaugaModifica>(f =>
-                {
-                    Ui.Camp<TextBox>(f, "tbDescriere").Text = "Convocarea adunării creditorilor";
-                    Ui.Camp<DateTimePicker>(f, "dtpData").Value = Azi.AddDays(5);
-                    Ui.Camp<RadioButton>(f, "rbPanaLa").Checked = true;
-                    Ui.Camp<ComboBox>(f, "cbAlocatDe").SelectedItem = "Ioana Marinescu";
-                    CheckedListBox pentru = Ui.Camp<CheckedListBox>(f, "clbAlocatPentru");
-                    pentru.SetItemChecked(pentru.Items.IndexOf("Mihai Georgescu"), true);
-                    Ui.Camp<Button>(f, "btnAccepta").PerformClick();
-                });
-                Ui.Camp<Button>(w, "buttonAdaugaTask").PerformClick();
+                AdaugaTask(w, "Convocarea adunării creditorilor", 5, "Ioana Marinescu", "Mihai Georgescu");
                 DataGridView grid = Ui.Camp<DataGridView>(w, "dgvTaskuri");
                 ClicAntet(grid, "dgvcDescriere");
                 crescator = Taskuri(w).Select(t => t.Split('|')[0].Trim()).ToArray();
@@ -353,18 +333,7 @@ namespace BravaZo.Tests
         /// <summary>Runs faCeva on the dialog of type T once the program shows it.</summary>
         static void LaDeschidere<T>(Action<T> faCeva) where T : Form
         {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (f == null)
-                    return;
-                timer.Dispose();
-                try { faCeva(f); }
-                catch (Exception ex) { eroare = eroare ?? ex; }
-                if (!f.IsDisposed) f.Close();
-            };
-            timer.Start();
+            Ui.LaDeschidere(faCeva, ex => eroare = eroare ?? ex);
         }
 
         /// <summary>"Adaugă" on the Termene tab, filling AdaugaTermen as the user does.</summary>
@@ -411,6 +380,22 @@ namespace BravaZo.Tests
             return grid.Rows.Cast<DataGridViewRow>()
                 .Where(r => parti.Contains(r.Cells["dgvcParteDeclarantaCA"].Value as string))
                 .Select(r => r.Cells["dgvcParteDeclarantaCA"].Value + " " + r.Cells["dgvcDataDeclarareCA"].Value + " " + r.Cells["dgvcTipCA"].Value).ToArray();
+        }
+
+        /// <summary>"Adaugă" on the Taskuri tab, filling TaskAdaugaModifica as the user does.</summary>
+        static void AdaugaTask(MainWindow w, string descriere, int peste, string alocatDe, string alocatPentru)
+        {
+            LaDeschidere<TaskAdaugaModifica>(f =>
+            {
+                Ui.Camp<TextBox>(f, "tbDescriere").Text = descriere;
+                Ui.Camp<DateTimePicker>(f, "dtpData").Value = Azi.AddDays(peste);
+                Ui.Camp<RadioButton>(f, "rbPanaLa").Checked = true;
+                Ui.Camp<ComboBox>(f, "cbAlocatDe").SelectedItem = alocatDe;
+                CheckedListBox pentru = Ui.Camp<CheckedListBox>(f, "clbAlocatPentru");
+                pentru.SetItemChecked(pentru.Items.IndexOf(alocatPentru), true);
+                Ui.Camp<Button>(f, "btnAccepta").PerformClick();
+            });
+            Ui.Camp<Button>(w, "buttonAdaugaTask").PerformClick();
         }
 
         static string[] Taskuri(MainWindow w)

@@ -45,18 +45,7 @@ namespace BravaZo.Tests
         /// <summary>Runs faCeva on the next dialog of type T once it is on screen, then closes it.</summary>
         public static void LaDeschidere<T>(Action<T> faCeva) where T : Form
         {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (f == null)
-                    return;
-                timer.Stop();
-                timer.Dispose();
-                try { faCeva(f); }
-                finally { if (!f.IsDisposed) f.Close(); }
-            };
-            timer.Start();
+            Ui.LaDeschidere(faCeva);
         }
 
         /// <summary>

@@ -61,6 +61,27 @@ namespace BravaZo.Tests
                 throw new Exception("Failed on the UI thread: " + eroare.Message, eroare);
         }
 
+        /// <summary>
+        /// Runs faCeva on the next dialog of type T once it is on screen, then closes it. What faCeva
+        /// throws goes to laEroare; without one it is thrown on the UI thread.
+        /// </summary>
+        public static void LaDeschidere<T>(Action<T> faCeva, Action<Exception> laEroare = null) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null)
+                    return;
+                timer.Stop();
+                timer.Dispose();
+                try { faCeva(f); }
+                catch (Exception ex) when (laEroare != null) { laEroare(ex); }
+                finally { if (!f.IsDisposed) f.Close(); }
+            };
+            timer.Start();
+        }
+
         /// <summary>Shows the form modally and runs faCeva once it is on screen.</summary>
         public static void Arata(Form form, Action<Form> faCeva)
         {
