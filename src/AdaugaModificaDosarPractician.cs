@@ -165,7 +165,7 @@ namespace BravaZo
 
 				cbVerificaTermene.Checked = Globals.DosarPracticianCurent.DosarInstanta.VerificaTermene;
 
-				cbTipHotarareProcedura.SelectedItem = Globals.DosarPracticianCurent.ProceduraCurenta.TipHotarare;
+				cbTipHotarareProcedura.SelectedItem = Globals.DosarPracticianCurent.ProceduraCurenta.TipHotarare.GetDescription();
 				tbNrHotarareProcedura.Text = Globals.DosarPracticianCurent.ProceduraCurenta.NrHotarare;
 				dtpDataHotarareProcedura.Value = Globals.DosarPracticianCurent.ProceduraCurenta.DataHotarare;
 
@@ -175,7 +175,7 @@ namespace BravaZo
 				if (Globals.DosarPracticianCurent.HotarareNumire.IsNotNull() && Globals.DosarPracticianCurent.HotarareNumire.Procedura == StadiuDosar.EnumTipProcedura.NumirePractician)
 				{
 					cbDosarPreluat.Checked = true;
-					cbTipHotarareNumire.SelectedItem = Globals.DosarPracticianCurent.HotarareNumire.TipHotarare;
+					cbTipHotarareNumire.SelectedItem = Globals.DosarPracticianCurent.HotarareNumire.TipHotarare.GetDescription();
 					tbNrHotarareNumire.Text = Globals.DosarPracticianCurent.HotarareNumire.NrHotarare;
 					dtpDataHotarareNumire.Value = Globals.DosarPracticianCurent.HotarareNumire.DataHotarare;
 				}
@@ -290,10 +290,10 @@ namespace BravaZo
 						case "sediul lichidatorului judiciar":
 							rbLichidator.Checked = true;
 							break;
-						case "debitor":
+						case "sediul debitorului":
 							rbDebitor.Checked = true;
 							break;
-						case "tribunal":
+						case "sediul tribunalului":
 							rbTribunal.Checked = true;
 							break;
 					}

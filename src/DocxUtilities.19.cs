@@ -347,13 +347,13 @@ namespace BravaZo
                             tr.Append(new OpenXmlElement[] { tc });
 
 
-                            // The address is shown only for creditors that are neither legal
+                            // The address is shown only for creditors that are neither natural
                             // persons nor foreign natural persons; for those two types the cell is
                             // left empty.
                             tc = new TableCell(new TableCellProperties(
                                     new TableCellWidth { Width = "2086", Type = TableWidthUnitValues.Dxa },
                                     new TableCellMargin { LeftMargin = new LeftMargin() { Width = "80", Type = TableWidthUnitValues.Dxa }, RightMargin = new RightMargin() { Width = "80", Type = TableWidthUnitValues.Dxa } },
-                                            new TableCellVerticalAlignment { Val = TableVerticalAlignmentValues.Center }), new Paragraph(new ParagraphProperties(new Justification() { Val = JustificationValues.Left }), new Run(new Text(cer.Creditor.TipPersoana != Persoana.EnumTipPersoana.PersoanaJuridica && cer.Creditor.TipPersoana != Persoana.EnumTipPersoana.PersoanaFizicaStraina ? cer.Creditor.AdresaPrincipala : ""))));
+                                            new TableCellVerticalAlignment { Val = TableVerticalAlignmentValues.Center }), new Paragraph(new ParagraphProperties(new Justification() { Val = JustificationValues.Left }), new Run(new Text(cer.Creditor.TipPersoana != Persoana.EnumTipPersoana.PersoanaFizica && cer.Creditor.TipPersoana != Persoana.EnumTipPersoana.PersoanaFizicaStraina ? cer.Creditor.AdresaPrincipala : ""))));
 
                             tr.Append(new OpenXmlElement[] { tc });
 

@@ -110,7 +110,7 @@ namespace BravaZo
                             sqlCommand.Parameters.AddWithValue("@weekFrom", DateTime.Now.Date);
                             sqlCommand.Parameters.AddWithValue("@weekTo", DateTime.Now.Date.AddDays(7));
                             sqlCommand.Parameters.AddWithValue("@tip1", Task.EnumTipData.In.ToString());
-                            sqlCommand.Parameters.AddWithValue("@tip2", "PinaLa");
+                            sqlCommand.Parameters.AddWithValue("@tip2", Task.EnumTipData.PanaLa.ToString());
                             sqlCommand.Parameters.AddWithValue("@tip3", Task.EnumTipData.DeLa.ToString());
                         }
                         if (radioButtonLuna.Checked)

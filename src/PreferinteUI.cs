@@ -205,6 +205,7 @@ namespace BravaZo
                 this.tabControlPreferinte.TabPages.Remove(this.tabPagePersoaneTaskuri);
             }
 
+            this.cbTipSP.SelectedIndex = 0;
             // This choice only affects the initial selection. Any other TabPreferinte value keeps
             // the designer's default tab.
             switch (tabSelectat)
@@ -236,7 +237,6 @@ namespace BravaZo
             // before any control gets focus, because unboxing null throws. Modifica means normal
             // mode; any other value means a merge is in progress.
             this.btnMergeComplet.Tag = TipOperatii.Modifica;
-            this.cbTipSP.SelectedIndex = 0;
         }
 
         private void tabControlPreferinte_SelectedIndexChanged(object sender, System.EventArgs e)

@@ -154,8 +154,9 @@ namespace BravaZo
                 for (int i = 0; i < clbAlocatPentru.Items.Count; i++)
                     if (clbAlocatPentru.GetItemChecked(i))
                     {
-                        Task task1 = new Task(null, null);
-                        task1 = task;
+                        // The first person keeps the task being edited; each other one gets a
+                        // task of their own, with the same details.
+                        Task task1 = task.AlocatPentru.Count == 0 ? task : new Task(null, null) { Descriere = task.Descriere, Stadiu = task.Stadiu, AlocatDe = task.AlocatDe, DataAdaugare = task.DataAdaugare, DataEfectuare = task.DataEfectuare, TipData = task.TipData, DosarPracticianId = task.DosarPracticianId };
                         task1.AlocatPentru.Add(clbAlocatPentru.Items[i].ToString());
                         task1.Update();
                     }

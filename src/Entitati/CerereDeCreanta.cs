@@ -349,8 +349,9 @@ namespace BravaZo.Entitati
         }
 
         /// <summary>
-        /// True when the accepted amounts for the chosen table sum to a nonzero value.
-        /// DefinitivConsolidat adds Definitiv and Suplimentar amounts together. For example, 1000
+        /// True when the accepted amounts for the chosen table sum to a nonzero value. The Definitiv
+        /// amounts are the CreanteTD entries of each accepted amount; DefinitivConsolidat adds
+        /// Definitiv and Suplimentar amounts together. For example, 1000
         /// Definitiv plus 500 Suplimentar gives 1500, so the result is true. Amounts that cancel to
         /// 0 give false.
         /// </summary>
@@ -366,11 +367,11 @@ namespace BravaZo.Entitati
                             suma += creanta_acceptata.SumaAcceptata;
                         break;
                     case CreantaAcceptata.EnumTabel.Definitiv:
-                        if (creanta_acceptata.Tabel == CreantaAcceptata.EnumTabel.Definitiv)
-                            suma += creanta_acceptata.SumaAcceptata;
+                        suma += creanta_acceptata.CreanteTD.Sum(td => td.SumaAcceptata);
                         break;
                     case CreantaAcceptata.EnumTabel.DefinitivConsolidat:
-                        if (creanta_acceptata.Tabel == CreantaAcceptata.EnumTabel.Definitiv || creanta_acceptata.Tabel == CreantaAcceptata.EnumTabel.Suplimentar)
+                        suma += creanta_acceptata.CreanteTD.Sum(td => td.SumaAcceptata);
+                        if (creanta_acceptata.Tabel == CreantaAcceptata.EnumTabel.Suplimentar)
                             suma += creanta_acceptata.SumaAcceptata;
                         break;
                 }

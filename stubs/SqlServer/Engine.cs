@@ -655,7 +655,7 @@ public class Session
         var name = pr.ProcedureReference.ProcedureReference.Name.BaseIdentifier.Value.ToLowerInvariant();
         var args = new List<(string name, string value)>();
         foreach (var p in pr.Parameters)
-            args.Add((p.Variable?.Name, p.ParameterValue is ColumnReferenceExpression cr ? cr.MultiPartIdentifier.Identifiers.Last().Value : Fn.Str(Eval(p.ParameterValue).v)));
+            args.Add((p.Variable?.Name, p.ParameterValue is ColumnReferenceExpression cr ? cr.MultiPartIdentifier.Identifiers.Last().Value : p.ParameterValue is IdentifierLiteral il ? il.Value : Fn.Str(Eval(p.ParameterValue).v)));
         string Arg(int i, string n) => args.FirstOrDefault(a => a.name != null && a.name.Equals(n, StringComparison.OrdinalIgnoreCase)).value ?? (i < args.Count && args[i].name == null ? args[i].value : null);
         switch (name)
         {

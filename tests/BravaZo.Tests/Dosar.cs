@@ -31,7 +31,8 @@ namespace BravaZo.Tests
         static object Creeaza()
         {
             Societate.Initialize();
-            Societate.Tip = "societate profesională";
+            // As Preferinte stores a firm of practitioners.
+            Societate.Tip = "S.P.";
             Societate.Denumire = "Lichidator Expert IPURL";
             Societate.CIF_C.Cod = "31726489";
             Societate.NrInregistrare = "RFO II-0001";

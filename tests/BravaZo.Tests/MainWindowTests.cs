@@ -165,7 +165,7 @@ namespace BravaZo.Tests
         [Fact]
         public void TaskulAlocatUneiPersoaneApareLaFiltrulEi()
         {
-            string[] toate = null, pentruIoana = null, pentruMihai = null, crescator = null, descrescator = null;
+            string[] toate = null, individuale = null, saptamana = null, pentruIoana = null, pentruMihai = null, crescator = null, descrescator = null;
             BazaDeDate.Conecteaza();
             Ui.Run(() =>
             {
@@ -181,13 +181,18 @@ namespace BravaZo.Tests
                 AdaugaTask(w, "Inventarierea bunurilor debitorului", 20, "Mihai Georgescu", "Ioana Marinescu");
                 toate = Taskuri(w);
 
-                // A second task; a click on the description header sorts ascending, the next one descending.
-                AdaugaTask(w, "Convocarea adunării creditorilor", 5, "Ioana Marinescu", "Mihai Georgescu");
+                // A second one, "individual" for two people: each gets a task of their own. A click on
+                // the description header sorts ascending, the next one descending.
+                AdaugaTask(w, "Convocarea adunării creditorilor", 5, "Ioana Marinescu", "Mihai Georgescu", "Ioana Marinescu");
+                individuale = Taskuri(w).Where(t => t.StartsWith("Convocarea")).OrderBy(t => t).ToArray();
                 DataGridView grid = Ui.Camp<DataGridView>(w, "dgvTaskuri");
                 ClicAntet(grid, "dgvcDescriere");
                 crescator = Taskuri(w).Select(t => t.Split('|')[0].Trim()).ToArray();
                 ClicAntet(grid, "dgvcDescriere");
                 descrescator = Taskuri(w).Select(t => t.Split('|')[0].Trim()).ToArray();
+                Ui.Camp<RadioButton>(w, "radioButtonSaptamana").Checked = true;
+                saptamana = Taskuri(w).Select(t => t.Split('|')[0].Trim()).ToArray();
+                Ui.Camp<RadioButton>(w, "radioButtonToate").Checked = true;
 
                 ComboBox alocatPentru = Ui.Camp<ComboBox>(w, "comboBoxAlocatPentru");
                 alocatPentru.SelectedItem = "Ioana Marinescu";
@@ -200,15 +205,19 @@ namespace BravaZo.Tests
             Assert.Contains(task, toate);
             Assert.Contains(task, pentruIoana);
             Assert.DoesNotContain(pentruMihai, t => t.StartsWith("Inventarierea bunurilor debitorului"));
-            Assert.Equal(new[] { "Convocarea adunării creditorilor", "Inventarierea bunurilor debitorului" }, crescator);
-            Assert.Equal(new[] { "Inventarierea bunurilor debitorului", "Convocarea adunării creditorilor" }, descrescator);
+            string convocare = "Convocarea adunării creditorilor | Până la " + Azi.AddDays(5).ToString("dd.MM.yyyy") + " | Ioana Marinescu | ";
+            Assert.Equal(new[] { convocare + "Ioana Marinescu | ALFA CONSTRUCT SRL", convocare + "Mihai Georgescu | ALFA CONSTRUCT SRL" }, individuale);
+            Assert.Equal(new[] { "Convocarea adunării creditorilor", "Convocarea adunării creditorilor", "Inventarierea bunurilor debitorului" }, crescator);
+            Assert.Equal(new[] { "Inventarierea bunurilor debitorului", "Convocarea adunării creditorilor", "Convocarea adunării creditorilor" }, descrescator);
+            Assert.Equal(new[] { "Convocarea adunării creditorilor", "Convocarea adunării creditorilor" }, saptamana);
         }
 
         [Fact]
         public void DosarulAdaugatDinMeniuSeDeschideSiSeInchide()
         {
-            string debitorAdaugat = null, hotarareAdaugata = null, titluInchis = null, titluDeschis = null, nrDosarDeschis = null, proceduraDeschisa = null, hotarareDeschisa = null;
-            bool salvat = false, inchis = false, panouInchis = true, iesire = false;
+            string debitorAdaugat = null, hotarareAdaugata = null, titluInchis = null, titluDeschis = null, nrDosarDeschis = null, proceduraDeschisa = null, hotarareDeschisa = null, hotarareLaModificare = null, locatieDupaModificare = null;
+            bool salvat = false, inchis = false, panouInchis = true, iesire = false, tribunalLaModificare = false;
+            List<string> mesajeModificare = null;
             List<string> debitoriDeDeschis = null;
             BazaDeDate.Conecteaza();
             Ui.Run(() =>
@@ -223,8 +232,6 @@ namespace BravaZo.Tests
                     practician.Statut = "Practician în insolvență";
                     practician.Update();
                 }
-                Societate.Tip = "S.P.";
-                Societate.Update();
             });
             Assert.Empty(Ui.Mesaje);
 
@@ -245,7 +252,10 @@ namespace BravaZo.Tests
                     ListaAdrese adrese = Ui.Camp<ListaAdrese>(f, "listaAdrese");
                     adrese.TipAdrese = new List<Persoana.EnumTipAdresa> { Persoana.EnumTipAdresa.SediuSocial };
                     adrese.Adrese = new List<Adresa> { new Adresa { Judet = "București", Localitate = "București", Artera = "Str. Fabricii", Numar = "12" } };
-                    Ui.Camp<DateTimePicker>(f, "dtpAC").Checked = false;
+                    // The creditors' meeting at the court.
+                    Ui.Camp<DateTimePicker>(f, "dtpAC").Value = new DateTime(2026, 11, 10, 10, 0, 0);
+                    Ui.Camp<DateTimePicker>(f, "dtpAC").Checked = true;
+                    Ui.Camp<RadioButton>(f, "rbTribunal").Checked = true;
                     Ui.Camp<Button>(f, "btnAcceptaAMDosar").PerformClick();
                 });
                 Ui.Camp<ToolStripMenuItem>(w, "adaugareDosarToolStripMenuItem").PerformClick();
@@ -283,6 +293,18 @@ namespace BravaZo.Tests
                 proceduraDeschisa = Ui.Camp<Label>(w, "labelProcedura").Text;
                 hotarareDeschisa = Ui.Camp<Label>(w, "labelSentinta").Text;
 
+                // "Modifică dosar" opens on what was saved, and accepted as it is keeps it.
+                LaDeschidere<AdaugaModificaDosarPractician>(f =>
+                {
+                    hotarareLaModificare = Ui.Camp<ComboBox>(f, "cbTipHotarareProcedura").SelectedItem as string;
+                    tribunalLaModificare = Ui.Camp<RadioButton>(f, "rbTribunal").Checked;
+                    int inainte = Ui.Mesaje.Count;
+                    Ui.Camp<Button>(f, "btnAcceptaAMDosar").PerformClick();
+                    mesajeModificare = Ui.Mesaje.Skip(inainte).ToList();
+                });
+                Ui.Camp<ToolStripMenuItem>(w, "editareSocietateToolStripMenuItem").PerformClick();
+                locatieDupaModificare = new DosarPractician(Globals.DosarPracticianCurent.Id).DosarInstanta.Termene.Single(t => t.Tip == Termen.EnumTipTermen.AdunareInitialaCreditori).Locatie;
+
                 Ui.Camp<ToolStripMenuItem>(w, "exitToolStripMenuItem").PerformClick();
                 iesire = !w.Visible;
             });
@@ -298,6 +320,10 @@ namespace BravaZo.Tests
             Assert.Equal("2468/3/2026", nrDosarDeschis);
             Assert.Equal("generală de insolvență", proceduraDeschisa);
             Assert.Equal("sentința nr. 78/06.10.2026", hotarareDeschisa);
+            Assert.Equal(StadiuDosar.EnumTipHotarare.Sentinta.GetDescription(), hotarareLaModificare);
+            Assert.True(tribunalLaModificare);
+            Assert.Empty(mesajeModificare);
+            Assert.Equal("sediul tribunalului", locatieDupaModificare);
             Assert.True(iesire);
         }
 
@@ -383,7 +409,7 @@ namespace BravaZo.Tests
         }
 
         /// <summary>"Adaugă" on the Taskuri tab, filling TaskAdaugaModifica as the user does.</summary>
-        static void AdaugaTask(MainWindow w, string descriere, int peste, string alocatDe, string alocatPentru)
+        static void AdaugaTask(MainWindow w, string descriere, int peste, string alocatDe, params string[] alocatPentru)
         {
             LaDeschidere<TaskAdaugaModifica>(f =>
             {
@@ -392,7 +418,8 @@ namespace BravaZo.Tests
                 Ui.Camp<RadioButton>(f, "rbPanaLa").Checked = true;
                 Ui.Camp<ComboBox>(f, "cbAlocatDe").SelectedItem = alocatDe;
                 CheckedListBox pentru = Ui.Camp<CheckedListBox>(f, "clbAlocatPentru");
-                pentru.SetItemChecked(pentru.Items.IndexOf(alocatPentru), true);
+                foreach (string nume in alocatPentru)
+                    pentru.SetItemChecked(pentru.Items.IndexOf(nume), true);
                 Ui.Camp<Button>(f, "btnAccepta").PerformClick();
             });
             Ui.Camp<Button>(w, "buttonAdaugaTask").PerformClick();

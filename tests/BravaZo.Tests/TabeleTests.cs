@@ -38,12 +38,12 @@ namespace BravaZo.Tests
                 return;
             adaugate = true;
             Dosar.Deschide();
-            Persoana furnizor = Creditor(Furnizor, Persoana.EnumTipPersoana.PersoanaJuridica, "RO18273645");
+            Persoana furnizor = Creditor(Furnizor, Persoana.EnumTipPersoana.PersoanaJuridica, "RO18273645", Utilizator.Adresa("Ilfov", "Oraș", "Voluntari", "Strada Fabricii", "3", "077190"));
             Cerere(Creditor(Buget, Persoana.EnumTipPersoana.PersoanaJuridica, "4267117"), CerereDeCreanta.EnumTabel.Preliminar, CerereDeCreanta.EnumCaracteristica.Bugetara,
                 18400, CreantaAcceptata.EnumCaracteristica.Bugetara, "art. 161 pct. 5", 18400);
             Cerere(Creditor(Banca, Persoana.EnumTipPersoana.PersoanaJuridica, "5022670"), CerereDeCreanta.EnumTabel.Preliminar, CerereDeCreanta.EnumCaracteristica.CuDreptDePreferinta,
                 120000, CreantaAcceptata.EnumCaracteristica.CuDreptDePreferinta, "art. 159", 120000);
-            Cerere(Creditor(Salariat, Persoana.EnumTipPersoana.PersoanaFizica, "2800312400017"), CerereDeCreanta.EnumTabel.Preliminar, CerereDeCreanta.EnumCaracteristica.Salariala,
+            Cerere(Creditor(Salariat, Persoana.EnumTipPersoana.PersoanaFizica, "2800312400017", Utilizator.Adresa("Ilfov", "Oraș", "Voluntari", "Strada Morilor", "9", "077190")), CerereDeCreanta.EnumTabel.Preliminar, CerereDeCreanta.EnumCaracteristica.Salariala,
                 6500, CreantaAcceptata.EnumCaracteristica.Salariala, "art. 161 pct. 3", 6500);
             Cerere(furnizor, CerereDeCreanta.EnumTabel.Preliminar, CerereDeCreanta.EnumCaracteristica.Chirografara,
                 45100, CreantaAcceptata.EnumCaracteristica.Chirografara, "art. 161 pct. 8", 40000);
@@ -53,13 +53,18 @@ namespace BravaZo.Tests
                 2500, CreantaAcceptata.EnumCaracteristica.Chirografara, "art. 161 pct. 8", null);
         }
 
-        static Persoana Creditor(string denumire, Persoana.EnumTipPersoana tip, string identificator)
+        static Persoana Creditor(string denumire, Persoana.EnumTipPersoana tip, string identificator, Adresa adresa = null)
         {
             Persoana p = new Persoana(null, null);
             p.TipPersoana = tip;
             p.Denumire = denumire;
             p.TipIdentificator = tip == Persoana.EnumTipPersoana.PersoanaFizica ? Persoana.EnumTipIdentificator.CNP : Persoana.EnumTipIdentificator.CUI;
             p.Identificator = identificator;
+            if (adresa != null)
+            {
+                p.Adresa.Add(adresa);
+                p.TipAdresa.Add(tip == Persoana.EnumTipPersoana.PersoanaFizica ? Persoana.EnumTipAdresa.Domiciliu : Persoana.EnumTipAdresa.SediuSocial);
+            }
             p.Update();
             return p;
         }
@@ -217,12 +222,49 @@ namespace BravaZo.Tests
             Assert.Equal("Chirografară", furnizor[6]);
             Assert.Equal(CreanteDosar.Pondere(40000, total), furnizor[9]);
             Assert.Equal(CreanteDosar.Pondere(40000, chirografare), furnizor[10]);
+            // The address column holds a company's seat, never a private person's home.
+            Assert.Contains("str. Fabricii", furnizor[2]);
+            Assert.Equal("", randuri.Single(r => r[1] == CreanteDosar.Salariat)[2]);
             decimal preferinta = CreanteDosar.TotalCategorie(CreantaAcceptata.EnumCaracteristica.CuDreptDePreferinta, CreantaAcceptata.EnumTabel.Definitiv);
             Assert.Equal(CreanteDosar.Pondere(120000, preferinta), randuri.Single(r => r[1] == CreanteDosar.Banca)[10]);
             Assert.DoesNotContain(randuri, r => r[1] == CreanteDosar.Suplimentar);
             Assert.Contains("TOTAL: " + total.ToRomanianNumber() + " lei", text);
             Assert.Contains("TOTAL creanțe chirografare: " + chirografare.ToRomanianNumber() + " lei", text);
             Assert.Contains("TOTAL creanțe cu drept de preferință: " + preferinta.ToRomanianNumber() + " lei", text);
+        }
+
+        [Fact]
+        public void ComitetulSeAlegeDintreCreditoriiTabeluluiAles()
+        {
+            List<string> preliminar = null, definitiv = null, consolidat = null, membri = null;
+            BazaDeDate.Conecteaza();
+            ServiciiWeb.Arata(() => { CreanteDosar.Adauga(); Dosar.Deschide(); return new ComitetulCreditorilor(); }, f =>
+            {
+                Func<ListBox, List<string>> nume = l => l.Items.Cast<object>().Select(o => o.ToString()).OrderBy(x => x).ToList();
+                ListBox lista = Ui.Camp<ListBox>(f, "lbCreditori");
+                Ui.Camp<RadioButton>(f, "rbTP").Checked = true;
+                preliminar = nume(lista);
+                Ui.Camp<RadioButton>(f, "rbTD").Checked = true;
+                definitiv = nume(lista);
+                Ui.Camp<RadioButton>(f, "rbTDC").Checked = true;
+                consolidat = nume(lista);
+                // Three members, saved on their claims.
+                for (int i = 0; i < 3; i++)
+                {
+                    lista.SelectedIndex = i;
+                    Ui.Camp<Button>(f, "btndaugaCreditor").PerformClick();
+                }
+                membri = nume(Ui.Camp<ListBox>(f, "lbCC"));
+                Ui.Camp<Button>(f, "btnAccepta").PerformClick();
+            });
+            Assert.Empty(Ui.Mesaje);
+
+            string[] tabelPreliminar = new[] { CreanteDosar.Buget, CreanteDosar.Banca, CreanteDosar.Salariat, CreanteDosar.Furnizor }.OrderBy(x => x).ToArray();
+            Assert.Equal(tabelPreliminar, preliminar);
+            Assert.Equal(tabelPreliminar, definitiv);
+            Assert.Equal(tabelPreliminar.Concat(new[] { CreanteDosar.Suplimentar }).OrderBy(x => x), consolidat);
+            Assert.Equal(3, membri.Count);
+            Assert.Equal(membri, Dosar.Deschide().CereriDeCreante.Where(c => c.InComitet).Select(c => c.Creditor.Denumire).Distinct().OrderBy(x => x));
         }
 
         [Fact]

@@ -284,11 +284,14 @@ namespace BravaZo.Tests
         [Fact]
         public void UtilizatorulAdaugatInPreferinteSePoateAutentifica()
         {
-            const string nume = "ana.popescu", parola = "Parola.Ana.2027";
-            List<string> dupaConfirmareGresita = null, dupaAdaugare = null, dupaEliminare = null, mesajeEliminare = null;
+            const string nume = "ana.popescu", parola = "Parola.Ana.2027", numeNou = "ana.ionescu", parolaNoua = "Parola.Ana.2028";
+            List<string> dupaConfirmareGresita = null, dupaAdaugare = null, persoaneDupaAdaugare = null, mesajeAdaugare = null, dupaModificare = null, persoaneDupaModificare = null, dupaEliminare = null, mesajeEliminare = null;
             bool autentificatCaUtilizator = false, autentificatDupaEliminare = true;
-            string utilizator = null;
+            string utilizator = null, cabinet = null;
 
+            // The office is a firm of the SPRL form: opening Preferinte and changing its tab keep it so.
+            BazaDeDate.Conecteaza();
+            ServiciiWeb.Executa(() => { Dosar.Deschide(); Societate.Denumire = "Lichidator Expert SPRL"; Societate.Update(); });
             Action<Action<Form>> inPreferinte = faCeva =>
             {
                 // The users' tab is the superuser's, as the shared login is.
@@ -304,6 +307,12 @@ namespace BravaZo.Tests
                 }, null, "Yes");
             };
             Func<Form, List<string>> utilizatori = f => Ui.Camp<ListBox>(f, "lbUtilizatori").Items.Cast<object>().Select(o => o.ToString()).ToList();
+            // The people tasks can be given to, on their own tab.
+            Func<Form, List<string>> persoane = f =>
+            {
+                Ui.Camp<TabControl>(f, "tabControlPreferinte").SelectedTab = Ui.Camp<TabPage>(f, "tabPagePersoaneTaskuri");
+                return Ui.Camp<ListBox>(f, "lbPersoane").Items.Cast<object>().Select(o => o.ToString()).ToList();
+            };
 
             inPreferinte(f =>
             {
@@ -316,8 +325,24 @@ namespace BravaZo.Tests
                 Ui.Camp<TextBox>(f, "tbParolaConfirmataUtilizator").Text = parola;
                 Ui.Camp<Button>(f, "btnAcceptaAMUtilizator").PerformClick();
                 dupaAdaugare = utilizatori(f);
+                mesajeAdaugare = Ui.Mesaje.ToList();
+                persoaneDupaAdaugare = persoane(f);
             });
-            BazaDeDate.Autentifica(BazaDeDate.Server.Server, nume, parola);
+            cabinet = Societate.Denumire;
+
+            // "Modifică" renames her and sets a new password.
+            inPreferinte(f =>
+            {
+                Ui.Camp<ListBox>(f, "lbUtilizatori").SelectedItem = Ui.Camp<ListBox>(f, "lbUtilizatori").Items.Cast<object>().Single(o => o.ToString() == nume);
+                Ui.Camp<Button>(f, "btnModificaUtilizator").PerformClick();
+                Ui.Camp<TextBox>(f, "tbNumeUtilizator").Text = numeNou;
+                Ui.Camp<TextBox>(f, "tbParolaUtilizator").Text = parolaNoua;
+                Ui.Camp<TextBox>(f, "tbParolaConfirmataUtilizator").Text = parolaNoua;
+                Ui.Camp<Button>(f, "btnAcceptaAMUtilizator").PerformClick();
+                dupaModificare = utilizatori(f);
+                persoaneDupaModificare = persoane(f);
+            });
+            BazaDeDate.Autentifica(BazaDeDate.Server.Server, numeNou, parolaNoua);
             autentificatCaUtilizator = Autentificare.autentificat;
             utilizator = Globals.currentUser;
             // Her program closes (SQL Server refuses to drop a login that is connected).
@@ -325,21 +350,26 @@ namespace BravaZo.Tests
 
             inPreferinte(f =>
             {
-                Ui.Camp<ListBox>(f, "lbUtilizatori").SelectedItem = Ui.Camp<ListBox>(f, "lbUtilizatori").Items.Cast<object>().Single(o => o.ToString() == nume);
+                Ui.Camp<ListBox>(f, "lbUtilizatori").SelectedItem = Ui.Camp<ListBox>(f, "lbUtilizatori").Items.Cast<object>().Single(o => o.ToString() == numeNou);
                 Ui.Camp<Button>(f, "btnEliminaUtilizator").PerformClick();
                 dupaEliminare = utilizatori(f);
                 mesajeEliminare = Ui.Mesaje.ToList();
             });
-            BazaDeDate.Autentifica(BazaDeDate.Server.Server, nume, parola);
+            BazaDeDate.Autentifica(BazaDeDate.Server.Server, numeNou, parolaNoua);
             autentificatDupaEliminare = Autentificare.autentificat;
             BazaDeDate.Conecteaza();
             Globals.currentUser = "superuser";
 
+            Assert.Equal("Lichidator Expert SPRL", cabinet);
             Assert.DoesNotContain(nume, dupaConfirmareGresita);
             Assert.Contains(nume, dupaAdaugare);
+            Assert.Empty(mesajeAdaugare);
+            Assert.Contains(nume, persoaneDupaAdaugare);
+            Assert.Equal(new[] { numeNou }, dupaModificare.Intersect(new[] { nume, numeNou }));
+            Assert.Equal(new[] { numeNou }, persoaneDupaModificare.Intersect(new[] { nume, numeNou }));
             Assert.True(autentificatCaUtilizator);
-            Assert.Equal(nume, utilizator);
-            Assert.DoesNotContain(nume, dupaEliminare);
+            Assert.Equal(numeNou, utilizator);
+            Assert.DoesNotContain(numeNou, dupaEliminare);
             Assert.Contains("vor fi eliminate și taskurile", mesajeEliminare.Single());
             Assert.False(autentificatDupaEliminare);
         }
