@@ -40,9 +40,9 @@ namespace BravaZo
             // type. The AdunareInitialaCreditori term is read here no matter which branch runs.
             informatii_AIC = " la " + Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.AdunareInitialaCreditori, true).Locatie;
             // When the location names the court's premises, the court name without its type is
-            // appended. The result reads " la sediul Tribunalului X" instead of stopping at the
+            // appended. The result reads " la sediul tribunalului X" instead of stopping at the
             // bare premises. The check is a case-sensitive substring match on that exact phrase.
-            informatii_AIC = informatii_AIC + (informatii_AIC.Contains("sediul Tribunalului") ? " " + Globals.DosarPracticianCurent.DosarInstanta.Instanta.DenumireFaraTip : "");
+            informatii_AIC = informatii_AIC + (informatii_AIC.Contains("sediul tribunalului") ? " " + Globals.DosarPracticianCurent.DosarInstanta.Instanta.DenumireFaraTip : "");
 
             // en-US title casing is used only to reformat the debtor name for BPI output. The name
             // is lowercased first because ToTitleCase leaves words that are already all uppercase
@@ -756,15 +756,12 @@ namespace BravaZo
                         Text subsectionTextPart2 = new Text();
                         subsectionTextPart2.Text = (string)(Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.TabelSuplimentar, true));
                         Text subsectionTextPart3 = new Text();
-                        // Under L852006 the contest deadline is placed both in this sentence and
-                        // in the separate subpoint that follows. When the term exists, it
-                        // therefore appears twice. Under the other law this sentence gives the
-                        // fixed 7-day period instead.
+                        // Under L852006 this sentence ends here; the contest deadline is stated
+                        // once, in the separate subpoint that follows. Under the other law this
+                        // sentence gives the fixed 7-day period instead.
                         if (Globals.DosarPracticianCurent.LegeAplicata == DosarPractician.EnumLege.L852006)
                         {
                             subsectionTextPart3.Text = ".";
-                            if (Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.DepunereContestatii, true).IsNotNull())
-                                subsectionTextPart3.Text = ". Termenul limită pentru depunerea eventualelor contestații la creanțele trecute în tabelul suplimentar este " + (string)Globals.DosarPracticianCurent.DosarInstanta.GetTermen(Termen.EnumTipTermen.DepunereContestatii, true) + ".";
                         }
                         else
                             subsectionTextPart3.Text = ". Termenul de depunere a contestațiilor la creanțe este de 7 zile de la publicarea tabelului suplimentar în BPI.";

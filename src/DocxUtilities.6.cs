@@ -30,7 +30,7 @@ namespace BravaZo
             // A location given only as the court's seat is completed with the court name without
             // its type, so the text names a specific tribunal. The check is a plain case-sensitive
             // substring match on the stored location text.
-            if (tmp_locatie.Contains("sediul Tribunalului")) tmp_locatie = tmp_locatie + " " + Globals.DosarPracticianCurent.DosarInstanta.Instanta.DenumireFaraTip;
+            if (tmp_locatie.Contains("sediul tribunalului")) tmp_locatie = tmp_locatie + " " + Globals.DosarPracticianCurent.DosarInstanta.Instanta.DenumireFaraTip;
 
             // General insolvency: opening notice, optional opposition line, claim deadlines,
             // contestation period, final table and the first creditors' meeting led by the

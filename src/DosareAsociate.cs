@@ -310,7 +310,7 @@ namespace BravaZo
                 gbAMDosar.Text = "Modifică dosar asociat/conex";
                 gbAMDosar.Tag = TipOperatii.Modifica;
                 DosarInstanta d = (DosarInstanta)dgvDosare.SelectedRows[0].Cells["dgvcDosar"].Value;
-                if (d.TipDosar == DosarInstanta.EnumTipDosar.Conex) rbConex.Checked = true;
+                (d.TipDosar == DosarInstanta.EnumTipDosar.Conex ? rbConex : rbAsociat).Checked = true;
                 tbNrDosar.TextChanged -= tbNrDosar_TextChanged;
                 tbNrDosar.Text = d.NrDosar;
                 tbNrDosar.TextChanged += tbNrDosar_TextChanged;

@@ -364,8 +364,10 @@ namespace BravaZo
 
             // ShowDialog blocks until the preferences window closes, so the task list is only
             // reloaded once. It is reloaded after the new preferences are saved, sorted by
-            // completion date in ascending order. The people list for tasks is reloaded after it.
+            // completion date in ascending order. The people list for tasks is reloaded after it,
+            // from the office data read again, since Preferinte may have changed the people.
             IncarcaTaskuri(" ORDER BY T.data_efectuare ASC");
+            Entitati.Societate.Initialize();
             TaskuriIncarcaPersoane();
         }
 

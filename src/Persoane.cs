@@ -371,7 +371,7 @@ namespace BravaZo
                                             SELECT DISTINCT P.denumire
                                             FROM   cereri_de_plata AS CP
                                                    JOIN dosare_practician AS DP
-                                                     ON CP.dosar_practician_id = DP.debitor_id
+                                                     ON CP.dosar_practician_id = DP.id
                                                    JOIN persoane AS P
                                                      ON DP.debitor_id = P.id
                                             WHERE  CP.creditor_id = @id

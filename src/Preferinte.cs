@@ -96,7 +96,12 @@ namespace BravaZo
                 // the user is asked first. Cancel leaves everything unchanged.
                 if (DialogResult.OK == MessageBox.Show("Înregistrarea selectată va fi eliminată din lista sediilor procesuale disponibile dar și din cadrul dosarelor care aveau setat acest sediu procesual. Confirmați acțiunea?", "Info", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk))
                 {
-                    ((Adresa)lbSediiProcesuale.SelectedItem).Delete(Adresa.EnumTipAdresa.AdresaSimpla);
+                    // The seat leaves the office's list first (sedii_procesuale points at the
+                    // address), then the address is deleted as a seat, which detaches the cases.
+                    Adresa sediu = (Adresa)lbSediiProcesuale.SelectedItem;
+                    Societate.SediiProcesuale.Remove(sediu);
+                    Societate.Update();
+                    sediu.Delete(Adresa.EnumTipAdresa.SediuProcesual);
                     Societate.Initialize();
                     IncarcaSediiProcesuale();
                 }

@@ -586,7 +586,7 @@ namespace BravaZo
             this.tbNumePractician.Clear();
             // Index -1 leaves the status empty for a new entry.
             this.cbStatutPractician.SelectedIndex = -1;
-            this.btnAcceptaAMPractician.Tag = TipOperatii.Adauga;
+            this.btnAdaugaPractician.Tag = TipOperatii.Adauga;
 
             this.lblNumePractician.Visible = this.tbNumePractician.Visible = this.cbStatutPractician.Visible =
                 this.btnAcceptaAMPractician.Visible = this.btnRenuntaAMPractician.Visible = true;

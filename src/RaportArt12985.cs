@@ -169,8 +169,7 @@ namespace BravaZo
                 onorariuL = textBoxS35A1.Text.Equals(string.Empty) ? "0" : textBoxS35A1.Text;
                 onorariuL = (double.Parse(onorariuL, culture) * Globals.TVA).ToString("0.##", culture);
                 
-                // The month count is used only in monthly mode. In lump-sum mode, luniL keeps its
-                // previous value, or "-1" if it was never set.
+                // The month count is used only in monthly mode. In lump-sum mode, luniL is "-1".
                 luni = Math.Round(XmlConvert.ToDouble(t.Days.ToString()) / 30.5, 1, MidpointRounding.AwayFromZero);
                 luniL = luni.ToString("0.#", culture);
 
@@ -183,6 +182,7 @@ namespace BravaZo
                 // by months.
                 onorariuL = textBoxS35A2.Text.Equals(string.Empty) ? "0" : textBoxS35A2.Text;
                 onorariuL = (double.Parse(onorariuL, culture) * Globals.TVA).ToString("0.##", culture);
+                luniL = "-1";
 
                 sume["s35a"] = onorariuL;
                 tipS35a = 2;

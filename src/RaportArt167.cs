@@ -166,7 +166,8 @@ namespace BravaZo
                 onorariuL = textBoxS35A2.Text.Equals(string.Empty) ? "0" : textBoxS35A2.Text;
                 onorariuL = (double.Parse(onorariuL, ci) * Globals.TVA).ToString("0.##", ci);
                 // In whole-procedure mode the fee is taken as a single amount, with no month
-                // count. luniL keeps its previous value.
+                // count; luniL goes back to "-1", which the document reads as lump sum.
+                luniL = "-1";
                 sume["s35a"] = onorariuL;
                 tipS35a = 2;
             }

@@ -236,7 +236,7 @@ namespace BravaZo.Entitati
             }
         }
         /// <summary>
-        /// Has no setter; the list is filled by Initialize and is only appended to.
+        /// Has no setter; the list is filled by Initialize.
         /// </summary>
         private static List<string> utilizatori = new List<string>();
         public static List<string> Utilizatori
@@ -305,6 +305,7 @@ namespace BravaZo.Entitati
             reprezentantiBPI.Clear();
             reprezentantiSJAN.Clear();
             comisie_licitatie.Clear();
+            utilizatori.Clear();
 
             using (System.Data.SqlClient.SqlConnection connection = new System.Data.SqlClient.SqlConnection(Globals.connectionString))
             {
@@ -446,8 +447,6 @@ namespace BravaZo.Entitati
                         foreach (object comisie_id in comisie_licitatie_ids)
                             comisie_licitatie.Add(new ComisieLicitatie(comisie_id, command));
 
-                        // The list is not cleared at the start of Initialize, so calling
-                        // Initialize again appends names to the ones already loaded.
                         command.CommandText = @"SELECT nume
                                                 FROM   utilizatori
                                                 ORDER  BY nume ASC";

@@ -41,7 +41,9 @@ namespace BravaZo.Tests
 
             // The newspaper is kept in setari and offered the next time; under Law 85/2006 the
             // general insolvency order is invoiced to the practitioner, the judicial administrator.
+            // The creditors' meeting at the court names the court.
             Dosar.Deschide(EnumTipProcedura.GeneralaDeInsolventa, EnumLege.L852006);
+            DateDosar.Termen(Termen.EnumTipTermen.AdunareInitialaCreditori, new DateTime(2027, 1, 20, 10, 0, 0), "sediul tribunalului");
             string cotidian = null, practician = null;
             string text85 = DateDosar.Genereaza(() =>
             {
@@ -59,6 +61,7 @@ namespace BravaZo.Tests
             Assert.Contains("pentru publicarea notificării privind deschiderea procedurii insolvenței", text85);
             Assert.Contains("în temeiul art. 61 din Legea nr. 85/2006", text85);
             Assert.Contains("în baza facturii emise pe numele " + Societate.Denumire + ", CIF " + Societate.CIF, text85);
+            Assert.Contains("la sediul tribunalului București cu ordinea de zi", text85);
         }
 
         [Fact]

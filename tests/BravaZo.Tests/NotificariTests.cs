@@ -15,8 +15,9 @@ namespace BravaZo.Tests
     public class NotificariTests
     {
         /// <summary>
-        /// Court dates of the opening that the notices state: the claims deadline and the first
-        /// creditors' meeting, added to the case as the case editor adds them (only once).
+        /// Court dates of the opening that the notices state: the claims deadline, the supplementary
+        /// table, the contests and the first creditors' meeting at the court, added to the case as
+        /// the case editor adds them (only once).
         /// </summary>
         static DosarPractician DeschideCuTermene(EnumTipProcedura procedura, EnumLege lege)
         {
@@ -24,7 +25,9 @@ namespace BravaZo.Tests
             if (d.DosarInstanta.GetTermen(Termen.EnumTipTermen.DepunereCreante, true).IsNull())
             {
                 DateDosar.Termen(Termen.EnumTipTermen.DepunereCreante, new DateTime(2027, 1, 11));
-                DateDosar.Termen(Termen.EnumTipTermen.AdunareInitialaCreditori, new DateTime(2027, 1, 20, 10, 0, 0), "sediul lichidatorului judiciar");
+                DateDosar.Termen(Termen.EnumTipTermen.TabelSuplimentar, new DateTime(2027, 1, 25));
+                DateDosar.Termen(Termen.EnumTipTermen.DepunereContestatii, new DateTime(2027, 2, 1));
+                DateDosar.Termen(Termen.EnumTipTermen.AdunareInitialaCreditori, new DateTime(2027, 1, 20, 10, 0, 0), "sediul tribunalului");
                 d = Dosar.Deschide(procedura, lege);
             }
             return d;
@@ -42,7 +45,7 @@ namespace BravaZo.Tests
             Assert.Contains("1234/3/2023", text);
             Assert.Contains("sentința nr. 512/20.11.2026", text);
             Assert.Contains("tabelul suplimentar al creanțelor este " + termen + ". În temeiul art. 117 din Legea 85/2014", text);
-            Assert.Contains("Adunarea creditorilor va avea loc la data de 20.01.2027 ora 10:00", text);
+            Assert.Contains("Adunarea creditorilor va avea loc la data de 20.01.2027 ora 10:00 la sediul tribunalului București având pe ordinea de zi", text);
             Assert.Contains("dovada achitării taxei judiciare de timbru", text);
 
             DeschideCuTermene(EnumTipProcedura.GeneralaDeFaliment, EnumLege.L852006);
@@ -72,6 +75,11 @@ namespace BravaZo.Tests
             Assert.Contains("(art. 36 din Legea nr. 85/2006", text85);
             Assert.Contains("preluată de lichidatorul judiciar", text85);
             Assert.DoesNotContain("Cererile de admitere a creanțelor", text85);
+
+            // In bankruptcy the contest deadline of the supplementary table is stated once.
+            DeschideCuTermene(EnumTipProcedura.GeneralaDeFaliment, EnumLege.L852006);
+            string faliment85 = DateDosar.Genereaza(() => new NotificareDebitorDPGFL85());
+            Assert.Single(faliment85.Split(new[] { "contestații la creanțele trecute în tabelul suplimentar este 01.02.2027" }, StringSplitOptions.None).Skip(1));
         }
 
         [Fact]

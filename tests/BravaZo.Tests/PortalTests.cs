@@ -321,13 +321,26 @@ namespace BravaZo.Tests
                 ""dataModificare"": ""2024-02-02"", ""categorieCaz"": ""Faliment"", ""stadiuProcesual"": ""Fond"",
                 ""sedinte"": [ { ""complet"": ""c11-f"", ""data"": ""2027-01-20"", ""ora"": ""12:00"" } ] } ] }";
             string[] dosare = null;
-            string complet = null;
+            string complet = null, conex = nr + "-conex";
+            bool asociatLaModificare = false;
             using (StandIn web = ServiciiWeb.Porneste(json))
             {
                 BazaDeDate.Conecteaza();
                 try
                 {
-                    ServiciiWeb.Arata(() => { Dosar.Deschide(); return new DosareAsociate(); }, f =>
+                    ServiciiWeb.Arata(() =>
+                    {
+                        DosarPractician dosar = Dosar.Deschide();
+                        DosarInstanta c = new DosarInstanta(null, null);
+                        c.DosarPracticianId = dosar.Id;
+                        c.NrDosar = conex;
+                        c.TipDosar = DosarInstanta.EnumTipDosar.Conex;
+                        c.Instanta = dosar.DosarInstanta.Instanta;
+                        c.Complet = dosar.DosarInstanta.Complet;
+                        c.Update();
+                        Dosar.Deschide();
+                        return new DosareAsociate();
+                    }, f =>
                     {
                         // The form starts the number with the main case's one and "/".
                         TextBox tb = Ui.Camp<TextBox>(f, "tbNrDosar");
@@ -336,7 +349,18 @@ namespace BravaZo.Tests
                         ServiciiWeb.Asteapta(() => cbComplet.SelectedItem is CompletDeJudecata && ((CompletDeJudecata)cbComplet.SelectedItem).Denumire == "c11-f", "the panel from the portal");
                         Ui.Camp<ComboBox>(f, "cbDetalii").Text = "contestație la tabel";
                         Ui.Camp<Button>(f, "btnAcceptaAMDosar").PerformClick();
-                        dosare = Ui.Camp<DataGridView>(f, "dgvDosare").Rows.Cast<DataGridViewRow>().Select(r => ((DosarInstanta)r.Cells["dgvcDosar"].Value).NrDosar).ToArray();
+                        DataGridView dgv = Ui.Camp<DataGridView>(f, "dgvDosare");
+                        dosare = dgv.Rows.Cast<DataGridViewRow>().Select(r => ((DosarInstanta)r.Cells["dgvcDosar"].Value).NrDosar).ToArray();
+
+                        // "Modifică" on the conex case, "Renunță", then "Modifică" on the associated one.
+                        foreach (string deModificat in new[] { conex, nr })
+                        {
+                            dgv.ClearSelection();
+                            dgv.Rows.Cast<DataGridViewRow>().Single(r => ((DosarInstanta)r.Cells["dgvcDosar"].Value).NrDosar == deModificat).Selected = true;
+                            Ui.Camp<Button>(f, "btnModifica").PerformClick();
+                            if (deModificat == conex) Ui.Camp<Button>(f, "btnRenuntaAMDosar").PerformClick();
+                        }
+                        asociatLaModificare = Ui.Camp<RadioButton>(f, "rbAsociat").Checked;
                     });
                     Ui.Run(() =>
                     {
@@ -349,7 +373,7 @@ namespace BravaZo.Tests
                     Ui.Run(() =>
                     {
                         DosarPractician dosar = Dosar.Deschide();
-                        foreach (DosarInstanta d in dosar.DosareAsociateConexe.Where(x => x.NrDosar == nr).ToList())
+                        foreach (DosarInstanta d in dosar.DosareAsociateConexe.Where(x => x.NrDosar == nr || x.NrDosar == conex).ToList())
                             d.Delete();
                     });
                 }
@@ -357,6 +381,7 @@ namespace BravaZo.Tests
 
             Assert.Contains(nr, dosare);
             Assert.Equal("Asociat Tribunalul București c11-f 12:00 contestație la tabel", complet);
+            Assert.True(asociatLaModificare);
         }
     }
 }

@@ -217,6 +217,7 @@ namespace BravaZo.Tests
         [Fact]
         public void RaportulArt167AreSumeleSiOnorariileIntroduse()
         {
+            string previzualizare = null;
             string fisier = Formular.Genereaza(() => Dosar.Deschide(), () => new RaportArt167(), f =>
             {
                 Ui.Camp<TextBox>(f, "textBoxSumaRamasa").Text = "2500";
@@ -230,8 +231,15 @@ namespace BravaZo.Tests
                 Ui.Camp<TextBox>(f, "textBoxS35A1").Text = "2000";
                 Ui.Camp<CheckBox>(f, "checkBoxS35").Checked = true;
                 Ui.Camp<TextBox>(f, "textBoxS35B").Text = "5";
+                // "Previzualizare" (the system has no Word to hand the .docx to), then the fee for
+                // the whole bankruptcy is chosen instead.
+                try { Ui.Camp<Button>(f, "btnPreview").PerformClick(); }
+                catch (System.ComponentModel.Win32Exception) { }
+                previzualizare = new System.IO.DirectoryInfo(System.IO.Path.GetTempPath()).GetFiles("Raport art. 167 *.docx").OrderBy(x => x.LastWriteTimeUtc).Last().FullName;
+                Ui.Camp<RadioButton>(f, "radioButtonS35B").Checked = true;
+                Ui.Camp<TextBox>(f, "textBoxS35A2").Text = "20000";
             });
-            string text = Dosar.Text(fisier);
+            string text = Dosar.Text(previzualizare);
             Assert.Empty(Ui.Mesaje);
             foreach (string suma in new[] { "150.000", "20.000", "5.000", "175.000", "3.000", "1.200" })
                 Assert.Contains(suma + " lei", text);
@@ -240,6 +248,7 @@ namespace BravaZo.Tests
             // 5% of the sums brought in, without the 20.000 lei of s22.
             Assert.Contains("onorariu procentual lichidator judiciar (5% din sumele atrase)7.750 lei", text);
             Assert.Contains("22.550 lei", text);
+            Assert.Contains("onorariu lichidator judiciar aferent perioadei 01.01.2027 - 01.07.2027 (20000 lei/faliment)20.000 lei", Dosar.Text(fisier));
         }
 
         [Fact]

@@ -202,7 +202,7 @@ namespace BravaZo.Tests
         {
             Persoana pastrata = null, dublura = null;
             object cerere = null;
-            string[] sus = null, jos = null;
+            string[] sus = null, jos = null, dosareCererePlata = null;
             string creditorDupa = null;
             Persoana[] gasiteDupa = null;
             BazaDeDate.Conecteaza();
@@ -213,9 +213,32 @@ namespace BravaZo.Tests
                     pastrata = PersoanaNoua("ROVINIETA TRANS SRL", "15926485");
                     dublura = PersoanaNoua("Rovinieta Trans S.R.L.", "RO15926485");
                     cerere = Cerere(Dosar.Deschide(), dublura);
+
+                    // A person whose only part in a case (a second one) is a payment request.
+                    DosarPractician beta = new DosarPractician();
+                    beta.Debitor.TipPersoana = Persoana.EnumTipPersoana.PersoanaJuridica;
+                    beta.Debitor.Denumire = "BETA DISTRIBUTIE SA";
+                    beta.Debitor.TipIdentificator = Persoana.EnumTipIdentificator.CUI;
+                    beta.Debitor.Identificator = "18547290";
+                    beta.DosarInstanta.NrDosar = "2345/3/2024";
+                    beta.DosarInstanta.TipDosar = DosarInstanta.EnumTipDosar.Principal;
+                    beta.DosarInstanta.Instanta = new Instanta("Tribunalul București");
+                    beta.Update();
+                    CerereDePlata plata = new CerereDePlata();
+                    plata.DosarPracticianID = beta.Id;
+                    plata.Creditor = PersoanaNoua("DELTA SERVICE SRL", "20458127");
+                    plata.DataCerere = new DateTime(2026, 12, 1);
+                    plata.Suma = 2500;
+                    plata.Update();
                     return new Persoane();
                 }, f =>
                 {
+                    // "Dosare în care persoana este parte", for the person selected above.
+                    Ui.Camp<TextBox>(f, "tbFiltruDenumire").Text = "delta service";
+                    DataGridView dgvPersoane = Ui.Camp<DataGridView>(f, "dgvPersoane");
+                    dgvPersoane.CurrentCell = dgvPersoane.Rows.Cast<DataGridViewRow>().Single().Cells["dgvcPersoanaRol"];
+                    dosareCererePlata = Ui.Camp<DataGridView>(f, "dgvPersoanaAdrese").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["dgvcDosar"].Value).ToArray();
+
                     Ui.Camp<TextBox>(f, "tbFiltruDenumire").Text = "rovinieta trans";
                     DataGridView dgvSus = Ui.Camp<DataGridView>(f, "dgvPersoane");
                     sus = dgvSus.Rows.Cast<DataGridViewRow>().Select(r => ((string)r.Cells["dgvcPersoanaDenumire"].Value).Trim() + " (" + r.Cells["dgvcPersoanaRol"].Value + ")").OrderBy(x => x, StringComparer.Ordinal).ToArray();
@@ -237,6 +260,7 @@ namespace BravaZo.Tests
                 ServiciiWeb.Executa(() => StergeCererea(cerere));
             }
 
+            Assert.Equal(new[] { "BETA DISTRIBUTIE SA" }, dosareCererePlata);
             Assert.Equal(new[] { "ROVINIETA TRANS SRL ()", "Rovinieta Trans S.R.L. (Creditor)" }, sus);
             Assert.Equal(new[] { "Rovinieta Trans S.R.L." }, jos.Select(x => x.Trim()).ToArray());
             Assert.Equal("ROVINIETA TRANS SRL", creditorDupa);
@@ -286,13 +310,30 @@ namespace BravaZo.Tests
         {
             const string nume = "ana.popescu", parola = "Parola.Ana.2027", numeNou = "ana.ionescu", parolaNoua = "Parola.Ana.2028";
             List<string> dupaConfirmareGresita = null, dupaAdaugare = null, persoaneDupaAdaugare = null, mesajeAdaugare = null, dupaModificare = null, persoaneDupaModificare = null, dupaEliminare = null, mesajeEliminare = null;
+            List<string> practicieni = null, sedii = null, mesajeSedii = null, alocatPentru = null;
+            bool sediuScosDinDosar = false;
             bool autentificatCaUtilizator = false, autentificatDupaEliminare = true;
             string utilizator = null, cabinet = null;
 
             // The office is a firm of the SPRL form: opening Preferinte and changing its tab keep it so.
+            // It has a practitioner and two procedural seats, the first one set on the case.
             BazaDeDate.Conecteaza();
-            ServiciiWeb.Executa(() => { Dosar.Deschide(); Societate.Denumire = "Lichidator Expert SPRL"; Societate.Update(); });
-            Action<Action<Form>> inPreferinte = faCeva =>
+            ServiciiWeb.Executa(() =>
+            {
+                DosarPractician dosar = Dosar.Deschide();
+                Societate.Denumire = "Lichidator Expert SPRL";
+                foreach (string sediu in new[] { "Sediul procesual 1", "Sediul procesual 2" })
+                {
+                    Adresa a = new Adresa(null, null) { Romania = false, Extra = sediu };
+                    a.Update();
+                    Societate.SediiProcesuale.Add(a);
+                }
+                Societate.Update();
+                dosar.SediuProcesual = Societate.SediiProcesuale[0];
+                dosar.Update();
+                new Practician(null, null) { Nume = "Mihai Georgescu", Statut = "Practician în insolvență" }.Update();
+            });
+            Action<Action<Form>, string> inPreferinte = (faCeva, buton) =>
             {
                 // The users' tab is the superuser's, as the shared login is.
                 Globals.currentUser = "superuser";
@@ -304,7 +345,8 @@ namespace BravaZo.Tests
                         faCeva(f);
                     });
                     Ui.Camp<ToolStripMenuItem>(w, "preferinteToolStripMenuItem").PerformClick();
-                }, null, "Yes");
+                    alocatPentru = Ui.Camp<ComboBox>(w, "comboBoxAlocatPentru").Items.Cast<object>().Select(o => o.ToString()).ToList();
+                }, null, buton);
             };
             Func<Form, List<string>> utilizatori = f => Ui.Camp<ListBox>(f, "lbUtilizatori").Items.Cast<object>().Select(o => o.ToString()).ToList();
             // The people tasks can be given to, on their own tab.
@@ -327,8 +369,31 @@ namespace BravaZo.Tests
                 dupaAdaugare = utilizatori(f);
                 mesajeAdaugare = Ui.Mesaje.ToList();
                 persoaneDupaAdaugare = persoane(f);
-            });
+
+                // Asociați/practicieni: "Modifică" on one, then "Adaugă" a new one.
+                Ui.Camp<TabControl>(f, "tabControlPreferinte").SelectedTab = Ui.Camp<TabPage>(f, "tabPageCabinetSocietate");
+                TabControl detalii = Ui.Camp<TabControl>(f, "tabControlDetaliiSocietate");
+                detalii.SelectedTab = Ui.Camp<TabPage>(f, "tabPageAsociatiPracticieni");
+                ListBox lbPracticieni = Ui.Camp<ListBox>(f, "lbPracticieni");
+                lbPracticieni.SelectedItem = lbPracticieni.Items.Cast<Practician>().Single(p => p.Nume == "Mihai Georgescu");
+                Ui.Camp<Button>(f, "btnModificaPractician").PerformClick();
+                Ui.Camp<Button>(f, "btnAdaugaPractician").PerformClick();
+                Ui.Camp<TextBox>(f, "tbNumePractician").Text = "Radu Stan";
+                Ui.Camp<ComboBox>(f, "cbStatutPractician").SelectedIndex = 0;
+                Ui.Camp<Button>(f, "btnAcceptaAMPractician").PerformClick();
+                practicieni = lbPracticieni.Items.Cast<Practician>().Select(p => p.Nume).ToList();
+
+                // Sedii procesuale: the first one is removed (OK on the confirmation).
+                detalii.SelectedTab = Ui.Camp<TabPage>(f, "tabPageSediiProcesuale");
+                ListBox lbSedii = Ui.Camp<ListBox>(f, "lbSediiProcesuale");
+                lbSedii.SelectedItem = lbSedii.Items.Cast<object>().Single(o => o.ToString() == "Sediul procesual 1");
+                Ui.Camp<Button>(f, "btnEliminaSediuProcesual").PerformClick();
+                sedii = lbSedii.Items.Cast<object>().Select(o => o.ToString()).ToList();
+                mesajeSedii = Ui.Mesaje.ToList();
+            }, "OK");
             cabinet = Societate.Denumire;
+            List<string> alocatDupaAdaugare = alocatPentru;
+            ServiciiWeb.Executa(() => sediuScosDinDosar = Dosar.Deschide().SediuProcesual.IsNullOrEmpty());
 
             // "Modifică" renames her and sets a new password.
             inPreferinte(f =>
@@ -341,7 +406,8 @@ namespace BravaZo.Tests
                 Ui.Camp<Button>(f, "btnAcceptaAMUtilizator").PerformClick();
                 dupaModificare = utilizatori(f);
                 persoaneDupaModificare = persoane(f);
-            });
+            }, "Yes");
+            List<string> alocatDupaModificare = alocatPentru;
             BazaDeDate.Autentifica(BazaDeDate.Server.Server, numeNou, parolaNoua);
             autentificatCaUtilizator = Autentificare.autentificat;
             utilizator = Globals.currentUser;
@@ -354,7 +420,7 @@ namespace BravaZo.Tests
                 Ui.Camp<Button>(f, "btnEliminaUtilizator").PerformClick();
                 dupaEliminare = utilizatori(f);
                 mesajeEliminare = Ui.Mesaje.ToList();
-            });
+            }, "Yes");
             BazaDeDate.Autentifica(BazaDeDate.Server.Server, numeNou, parolaNoua);
             autentificatDupaEliminare = Autentificare.autentificat;
             BazaDeDate.Conecteaza();
@@ -365,8 +431,17 @@ namespace BravaZo.Tests
             Assert.Contains(nume, dupaAdaugare);
             Assert.Empty(mesajeAdaugare);
             Assert.Contains(nume, persoaneDupaAdaugare);
+            // Once in the main window's task filter after Preferinte closes, as is everyone else.
+            Assert.Contains(nume, alocatDupaAdaugare);
+            Assert.Equal(alocatDupaAdaugare.Distinct(), alocatDupaAdaugare);
+            Assert.Contains("Mihai Georgescu", practicieni);
+            Assert.Contains("Radu Stan", practicieni);
+            Assert.Equal(new[] { "Sediul procesual 2" }, sedii);
+            Assert.Single(mesajeSedii);
+            Assert.True(sediuScosDinDosar);
             Assert.Equal(new[] { numeNou }, dupaModificare.Intersect(new[] { nume, numeNou }));
             Assert.Equal(new[] { numeNou }, persoaneDupaModificare.Intersect(new[] { nume, numeNou }));
+            Assert.Equal(new[] { numeNou }, alocatDupaModificare.Intersect(new[] { nume, numeNou }));
             Assert.True(autentificatCaUtilizator);
             Assert.Equal(numeNou, utilizator);
             Assert.DoesNotContain(numeNou, dupaEliminare);
