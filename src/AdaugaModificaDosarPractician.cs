@@ -1083,6 +1083,7 @@ namespace BravaZo
 			#endregion
 
 			dp.Practician = (Practician)cbPractician.SelectedItem;
+			dp.SediuProcesual = (Adresa)cbSediuProcesual.SelectedItem ?? new Adresa();
 			dp.DreptDeAdministrare = !cbFaraDreptDeAdministrare.Checked;
 
 			if (lblCreditoriCareAuDeschisProcedura.Tag != null)
@@ -1251,6 +1252,7 @@ namespace BravaZo
 			#endregion
 
 			dp.Practician = (Practician)cbPractician.SelectedItem;
+			dp.SediuProcesual = (Adresa)cbSediuProcesual.SelectedItem ?? new Adresa();
 			dp.DreptDeAdministrare = !cbFaraDreptDeAdministrare.Checked;
 
 			if (lblCreditoriCareAuDeschisProcedura.Tag != null)

@@ -215,7 +215,7 @@ namespace BravaZo.Tests
         [Fact]
         public void DosarulAdaugatDinMeniuSeDeschideSiSeInchide()
         {
-            string debitorAdaugat = null, hotarareAdaugata = null, titluInchis = null, titluDeschis = null, nrDosarDeschis = null, proceduraDeschisa = null, hotarareDeschisa = null, hotarareLaModificare = null, locatieDupaModificare = null;
+            string debitorAdaugat = null, hotarareAdaugata = null, titluInchis = null, titluDeschis = null, nrDosarDeschis = null, proceduraDeschisa = null, hotarareDeschisa = null, hotarareLaModificare = null, locatieDupaModificare = null, sediuLaModificare = null;
             bool salvat = false, inchis = false, panouInchis = true, iesire = false, tribunalLaModificare = false;
             List<string> mesajeModificare = null;
             List<string> debitoriDeDeschis = null;
@@ -223,7 +223,7 @@ namespace BravaZo.Tests
             Ui.Run(() =>
             {
                 // The office as Preferinte keeps a firm of practitioners ("S.P."): the new case's
-                // practitioner is picked from its list.
+                // practitioner and procedural seat are picked from its lists.
                 Dosar.Deschide();
                 if (Societate.Practicieni.Count == 0)
                 {
@@ -231,6 +231,13 @@ namespace BravaZo.Tests
                     practician.Nume = "Popescu Ion";
                     practician.Statut = "Practician în insolvență";
                     practician.Update();
+                }
+                if (Societate.SediiProcesuale.Count == 0)
+                {
+                    Adresa sediu = new Adresa { Romania = false, Extra = "Ploiești, Str. Scurtă nr. 2" };
+                    sediu.Update();
+                    Societate.SediiProcesuale.Add(sediu);
+                    Societate.Update();
                 }
             });
             Assert.Empty(Ui.Mesaje);
@@ -243,6 +250,7 @@ namespace BravaZo.Tests
                     Ui.Camp<TextBox>(f, "tbNrDosar").Text = "2468/3/2026";
                     Ui.Camp<ComboBox>(f, "cbComplet").SelectedIndex = 0;
                     Ui.Camp<ComboBox>(f, "cbPractician").SelectedIndex = 0;
+                    Ui.Camp<ComboBox>(f, "cbSediuProcesual").SelectedIndex = 0;
                     Ui.Camp<TextBox>(f, "tbNrHotarareProcedura").Text = "77";
                     Ui.Camp<DateTimePicker>(f, "dtpDataHotarareProcedura").Value = new DateTime(2026, 10, 5);
                     Ui.Camp<TextBox>(f, "tbIdentificator").Text = "24681350";
@@ -298,6 +306,7 @@ namespace BravaZo.Tests
                 {
                     hotarareLaModificare = Ui.Camp<ComboBox>(f, "cbTipHotarareProcedura").SelectedItem as string;
                     tribunalLaModificare = Ui.Camp<RadioButton>(f, "rbTribunal").Checked;
+                    sediuLaModificare = Ui.Camp<ComboBox>(f, "cbSediuProcesual").Text;
                     int inainte = Ui.Mesaje.Count;
                     Ui.Camp<Button>(f, "btnAcceptaAMDosar").PerformClick();
                     mesajeModificare = Ui.Mesaje.Skip(inainte).ToList();
@@ -322,6 +331,7 @@ namespace BravaZo.Tests
             Assert.Equal("sentința nr. 78/06.10.2026", hotarareDeschisa);
             Assert.Equal(StadiuDosar.EnumTipHotarare.Sentinta.GetDescription(), hotarareLaModificare);
             Assert.True(tribunalLaModificare);
+            Assert.Equal(Societate.SediiProcesuale[0].ToString(), sediuLaModificare);
             Assert.Empty(mesajeModificare);
             Assert.Equal("sediul tribunalului", locatieDupaModificare);
             Assert.True(iesire);
