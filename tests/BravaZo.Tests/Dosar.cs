@@ -40,14 +40,7 @@ namespace BravaZo.Tests
             Societate.Email = "office@lichidator.example";
             Societate.Update();
 
-            DosarPractician dosar = new DosarPractician();
-            dosar.Debitor.TipPersoana = Persoana.EnumTipPersoana.PersoanaJuridica;
-            dosar.Debitor.Denumire = "ALFA CONSTRUCT SRL";
-            dosar.Debitor.TipIdentificator = Persoana.EnumTipIdentificator.CUI;
-            dosar.Debitor.Identificator = "14593870";
-            dosar.DosarInstanta.NrDosar = "1234/3/2023";
-            dosar.DosarInstanta.TipDosar = DosarInstanta.EnumTipDosar.Principal;
-            dosar.DosarInstanta.Instanta = new Instanta("Tribunalul București");
+            DosarPractician dosar = Nou("ALFA CONSTRUCT SRL", "14593870", "1234/3/2023");
             CompletDeJudecata complet = new CompletDeJudecata();
             complet.InstantaId = dosar.DosarInstanta.Instanta.Id;
             complet.Denumire = "Complet 7 faliment";
@@ -65,6 +58,20 @@ namespace BravaZo.Tests
             dosar.StadiiDosar.Add(stadiu);
             dosar.Update();
             return dosar.Id;
+        }
+
+        /// <summary>A new, unsaved case of a company debtor before Tribunalul București.</summary>
+        public static DosarPractician Nou(string debitor, string cui, string nrDosar)
+        {
+            DosarPractician dosar = new DosarPractician();
+            dosar.Debitor.TipPersoana = Persoana.EnumTipPersoana.PersoanaJuridica;
+            dosar.Debitor.Denumire = debitor;
+            dosar.Debitor.TipIdentificator = Persoana.EnumTipIdentificator.CUI;
+            dosar.Debitor.Identificator = cui;
+            dosar.DosarInstanta.NrDosar = nrDosar;
+            dosar.DosarInstanta.TipDosar = DosarInstanta.EnumTipDosar.Principal;
+            dosar.DosarInstanta.Instanta = new Instanta("Tribunalul București");
+            return dosar;
         }
 
         /// <summary>The text of every paragraph of a .docx, one line each.</summary>

@@ -215,14 +215,7 @@ namespace BravaZo.Tests
                     cerere = Cerere(Dosar.Deschide(), dublura);
 
                     // A person whose only part in a case (a second one) is a payment request.
-                    DosarPractician beta = new DosarPractician();
-                    beta.Debitor.TipPersoana = Persoana.EnumTipPersoana.PersoanaJuridica;
-                    beta.Debitor.Denumire = "BETA DISTRIBUTIE SA";
-                    beta.Debitor.TipIdentificator = Persoana.EnumTipIdentificator.CUI;
-                    beta.Debitor.Identificator = "18547290";
-                    beta.DosarInstanta.NrDosar = "2345/3/2024";
-                    beta.DosarInstanta.TipDosar = DosarInstanta.EnumTipDosar.Principal;
-                    beta.DosarInstanta.Instanta = new Instanta("Tribunalul București");
+                    DosarPractician beta = Dosar.Nou("BETA DISTRIBUTIE SA", "18547290", "2345/3/2024");
                     beta.Update();
                     CerereDePlata plata = new CerereDePlata();
                     plata.DosarPracticianID = beta.Id;
