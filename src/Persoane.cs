@@ -277,6 +277,9 @@ namespace BravaZo
                         if ((TextBox)sender == tbFiltruDenumire)
                         {
                             dgvPersoane.ClearSelection();
+                            // No cell stays current either, so a click on any row, the first one
+                            // included, enters a cell and loads that person's cases.
+                            dgvPersoane.CurrentCell = null;
                             dgvPersoanaAdrese.ClearSelection();
                         }
                         else dgvPersoanaAdrese.ClearSelection();

@@ -183,6 +183,8 @@ namespace BravaZo
 
                 // Nothing stays selected after a reload, so the cases list is cleared to match.
                 dgvInstantaComplete.ClearSelection();
+                // Nor is a cell current, so a click on the first row also enters a cell and loads its cases.
+                dgvInstantaComplete.CurrentCell = null;
                 dgvCompletDosare.Rows.Clear();
 
                 // With no panels left, the add/edit box is closed.

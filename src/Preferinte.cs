@@ -102,6 +102,10 @@ namespace BravaZo
                     Societate.SediiProcesuale.Remove(sediu);
                     Societate.Update();
                     sediu.Delete(Adresa.EnumTipAdresa.SediuProcesual);
+                    // The case open in the main window loses the seat too, so its next save and
+                    // its documents no longer name the deleted address.
+                    if (Globals.DosarPracticianCurent != null && Equals(Globals.DosarPracticianCurent.SediuProcesual.Id, sediu.Id))
+                        Globals.DosarPracticianCurent.SediuProcesual = new Adresa();
                     Societate.Initialize();
                     IncarcaSediiProcesuale();
                 }

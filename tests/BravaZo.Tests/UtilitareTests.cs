@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using BravaZo.CustomControls;
 using BravaZo.Entitati;
 using BravaZo.Extensions;
 using Xunit;
@@ -229,7 +230,8 @@ namespace BravaZo.Tests
                     // "Dosare în care persoana este parte", for the person selected above.
                     Ui.Camp<TextBox>(f, "tbFiltruDenumire").Text = "delta service";
                     DataGridView dgvPersoane = Ui.Camp<DataGridView>(f, "dgvPersoane");
-                    dgvPersoane.CurrentCell = dgvPersoane.Rows.Cast<DataGridViewRow>().Single().Cells["dgvcPersoanaRol"];
+                    // A click on the name of the only row found enters its cell.
+                    dgvPersoane.CurrentCell = dgvPersoane.Rows.Cast<DataGridViewRow>().Single().Cells["dgvcPersoanaDenumire"];
                     dosareCererePlata = Ui.Camp<DataGridView>(f, "dgvPersoanaAdrese").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["dgvcDosar"].Value).ToArray();
 
                     Ui.Camp<TextBox>(f, "tbFiltruDenumire").Text = "rovinieta trans";
@@ -303,7 +305,7 @@ namespace BravaZo.Tests
         {
             const string nume = "ana.popescu", parola = "Parola.Ana.2027", numeNou = "ana.ionescu", parolaNoua = "Parola.Ana.2028";
             List<string> dupaConfirmareGresita = null, dupaAdaugare = null, persoaneDupaAdaugare = null, mesajeAdaugare = null, dupaModificare = null, persoaneDupaModificare = null, dupaEliminare = null, mesajeEliminare = null;
-            List<string> practicieni = null, sedii = null, mesajeSedii = null, alocatPentru = null;
+            List<string> practicieni = null, sedii = null, mesajeSedii = null, alocatPentru = null, dosareComplet = null;
             bool sediuScosDinDosar = false;
             bool autentificatCaUtilizator = false, autentificatDupaEliminare = true;
             string utilizator = null, cabinet = null;
@@ -383,9 +385,19 @@ namespace BravaZo.Tests
                 Ui.Camp<Button>(f, "btnEliminaSediuProcesual").PerformClick();
                 sedii = lbSedii.Items.Cast<object>().Select(o => o.ToString()).ToList();
                 mesajeSedii = Ui.Mesaje.ToList();
+
+                // Instanțe și judecători: a click on the first panel of the court lists its cases.
+                Ui.Camp<TabControl>(f, "tabControlPreferinte").SelectedTab = Ui.Camp<TabPage>(f, "tabPageInstanteJudecatori");
+                Utilizator.Alege(Ui.Camp<CautaEntitate>(f, "ceInstanta"), "Tribunalul București");
+                DataGridView dgvComplete = Ui.Camp<DataGridView>(f, "dgvInstantaComplete");
+                dgvComplete.CurrentCell = dgvComplete.Rows[0].Cells["dgvcCompletDenumire"];
+                dosareComplet = Ui.Camp<DataGridView>(f, "dgvCompletDosare").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToList();
             }, "OK");
             cabinet = Societate.Denumire;
             List<string> alocatDupaAdaugare = alocatPentru;
+            // The case open in the main window is saved again, as "Dosare asociate" saves it.
+            ServiciiWeb.Executa(() => Globals.DosarPracticianCurent.Update());
+            List<string> mesajeSalvareDosar = Ui.Mesaje.ToList();
             ServiciiWeb.Executa(() => sediuScosDinDosar = Dosar.Deschide().SediuProcesual.IsNullOrEmpty());
 
             // "Modifică" renames her and sets a new password.
@@ -432,6 +444,8 @@ namespace BravaZo.Tests
             Assert.Equal(new[] { "Sediul procesual 2" }, sedii);
             Assert.Single(mesajeSedii);
             Assert.True(sediuScosDinDosar);
+            Assert.Empty(mesajeSalvareDosar);
+            Assert.Contains("1234/3/2023 - ALFA CONSTRUCT SRL", dosareComplet);
             Assert.Equal(new[] { numeNou }, dupaModificare.Intersect(new[] { nume, numeNou }));
             Assert.Equal(new[] { numeNou }, persoaneDupaModificare.Intersect(new[] { nume, numeNou }));
             Assert.Equal(new[] { numeNou }, alocatDupaModificare.Intersect(new[] { nume, numeNou }));
