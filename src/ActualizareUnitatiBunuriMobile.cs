@@ -59,7 +59,7 @@ namespace BravaZo
                         {
                             while (reader.Read())
                             {
-                                string TipUnitatiInregistrareVeche = reader["tip_unitati"] as string;
+                                string TipUnitatiInregistrareVeche = reader["tip_unitati"] as string ?? "";
                                 dgvBunuri.Rows.Add();
                                 // Rows.Count - 1 is the row just added, because AllowUserToAddRows
                                 // is false and so there is no trailing new-row placeholder.
@@ -92,8 +92,8 @@ namespace BravaZo
                                 {
                                     stringNumar = TipUnitatiInregistrareVeche.Substring(0, startIndexNumar).Trim();
                                     tipUnitati = TipUnitatiInregistrareVeche.Substring(startIndexNumar).Trim();
-                                    stringNumar = stringNumar.Replace(',', '.');
                                 }
+                                stringNumar = stringNumar.Replace(',', '.');
                                 // Only digits and one '.' are accepted: AllowDecimalPoint with the
                                 // invariant culture rejects signs, thousands separators and ','. A
                                 // number that does not parse leaves both interpretation cells
