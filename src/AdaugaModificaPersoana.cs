@@ -78,6 +78,7 @@ namespace BravaZo
                 cbFormaOrganizare.SelectedItem = Persoana.FormaOrganizareString;
                 cbTipRegistru.SelectedItem = Persoana.TipRegistruString;
                 tbNrInreg.Text = Persoana.NumarInregistrareRegistru;
+                tbObiectDeActivitate.Text = Persoana.ObiectDeActivitate;
                 listaAdrese.TipPersoana = Persoana.TipPersoana;
                 listaAdrese.TipAdrese = Persoana.TipAdresa;
                 listaAdrese.Adrese = Persoana.Adresa;
@@ -172,9 +173,9 @@ namespace BravaZo
                     reader.MoveToContent();
                     string elementName = "";
 
-                    // If the root is not "info", both values stay empty, but the result still
-                    // holds two entries.
-                    if ((reader.NodeType == XmlNodeType.Element) && (reader.Name == "info"))
+                    // If the root is not "info", the result stays an empty list.
+                    bool esteInfo = (reader.NodeType == XmlNodeType.Element) && (reader.Name == "info");
+                    if (esteInfo)
                         while (reader.Read())
                         {
                             // elementName keeps the last element opened, so each text node is
@@ -194,8 +195,11 @@ namespace BravaZo
                                     }
                         }
 
-                    rezultat.Add(denumire);
-                    rezultat.Add(nr_inreg);
+                    if (esteInfo)
+                    {
+                        rezultat.Add(denumire);
+                        rezultat.Add(nr_inreg);
+                    }
                     args.Result = rezultat;
                 }
                 catch
