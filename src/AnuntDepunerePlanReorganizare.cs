@@ -93,10 +93,10 @@ namespace BravaZo
                 if (rbCreditor.Checked)
                 {
                     cine = "creditorul ";
-                    // Uses the highlighted item; with none selected the text stays "creditorul "
+                    // Uses the checked item; with none checked the text stays "creditorul "
                     // with no name.
-                    if (clbCreditori.Items.Count > 0 && clbCreditori.SelectedItem != null)
-                        cine += clbCreditori.SelectedItem.ToString();
+                    if (clbCreditori.Items.Count > 0 && clbCreditori.CheckedItems.Count > 0)
+                        cine += clbCreditori.CheckedItems[0].ToString();
                 }
 
                 AnuntDepunerePlanReorganizareDoc doc = new AnuntDepunerePlanReorganizareDoc(cine, durataPlan, dataAC, oraAC, locatie);

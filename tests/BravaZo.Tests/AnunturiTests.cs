@@ -95,7 +95,8 @@ namespace BravaZo.Tests
             string text = DateDosar.DinFormular(() => new AnuntDepunerePlanReorganizare(), f =>
             {
                 Ui.Camp<RadioButton>(f, "rbCreditor").Checked = true;
-                Ui.Camp<CheckedListBox>(f, "clbCreditori").SelectedItem = CreanteDosar.Banca;
+                CheckedListBox creditori = Ui.Camp<CheckedListBox>(f, "clbCreditori");
+                creditori.SetItemChecked(creditori.Items.IndexOf(CreanteDosar.Banca), true);
                 Ui.Camp<RadioButton>(f, "rb3ani").Checked = true;
                 Ui.Camp<RadioButton>(f, "rbLd").Checked = true;
                 Ui.Camp<DateTimePicker>(f, "dtpDataAC").Value = new DateTime(2027, 6, 21, 11, 0, 0);
