@@ -387,7 +387,7 @@ namespace BravaZo
                     try
                     {
                         c.QuickOpen();
-                        cmd.CommandText = "SELECT id\r\n                                            FROM   cai_de_atac\r\n                                            WHERE  dosar_practician_id = @dosar_practician_id\r\n                                            ORDER  BY data_declarare DESC";
+                        cmd.CommandText = "SELECT CA.id\r\n                                            FROM   cai_de_atac AS CA\r\n                                                   JOIN dosare_instanta AS DI\r\n                                                     ON DI.id = CA.dosar_instanta_id\r\n                                            WHERE  DI.dosar_practician_id = @dosar_practician_id\r\n                                            ORDER  BY CA.data_declarare DESC";
 
                         cmd.Parameters.Clear();
                         cmd.Parameters.AddWithValue("@dosar_practician_id", dp.Id);
