@@ -434,6 +434,7 @@ namespace BravaZo
         private void IncarcaAdresePractician()
         {
             cbAdresaExpeditor.Items.Clear();
+            dp = Globals.DosarPracticianCurent;
             if (dp != null)
             {
                 if (dp.SediuProcesual.IsNotNull())
