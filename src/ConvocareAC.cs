@@ -153,9 +153,9 @@ namespace BravaZo
                 if (checkBoxBPI.Checked)
                 {
                     ConvocareAC_BPIDoc d = new ConvocareAC_BPIDoc(data, ora, puncte_selectate, loc, textBoxInformatii.Text);
-                    // Overwrites the dosar result, so when both documents are requested the dialog
-                    // closes only if the bulletin document was generated.
-                    document_generat = d.DocumentGenerat;
+                    // Combined with the dosar result, so when both documents are requested the dialog
+                    // closes if either document was generated.
+                    document_generat = document_generat || d.DocumentGenerat;
                 }
 
                 // Refreshes the agenda whether or not a document was generated. If neither
