@@ -71,8 +71,9 @@ namespace BravaZo
             }
             if (!(Globals.DosarPracticianCurent.Procedura == StadiuDosar.EnumTipProcedura.Reorganizare))
                 checkBoxCC3.Enabled = false;
-            // CC6 stays available only while the procedure is the enum's default value.
-            if (Globals.DosarPracticianCurent.Procedura != default(StadiuDosar.EnumTipProcedura))
+            // CC6 stays available only in the simplified and general bankruptcy procedures.
+            if (!(Globals.DosarPracticianCurent.Procedura == StadiuDosar.EnumTipProcedura.SimplificataDeFaliment ||
+                Globals.DosarPracticianCurent.Procedura == StadiuDosar.EnumTipProcedura.GeneralaDeFaliment))
                 checkBoxCC6.Enabled = false;
 
             // With a committee in place, its group is hidden and everything below moves up 185 px.
