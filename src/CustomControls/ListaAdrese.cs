@@ -147,6 +147,8 @@ namespace BravaZo.CustomControls
                         dgvAdrese.Rows.Add();
                         dgvAdrese_DefaultValuesNeeded(dgvAdrese, new DataGridViewRowEventArgs(dgvAdrese.Rows[dgvAdrese.RowCount - 1]));
                     }
+                while (dgvAdrese.Rows.Count > adrese.Count)
+                    dgvAdrese.Rows.RemoveAt(dgvAdrese.Rows.Count - 1);
                 for (int i = 0; i < adrese.Count; i++)
                     dgvAdrese.Rows[i].Cells["dgvcLocatie"].Value = adrese[i];
                 dgvAdrese.AllowUserToAddRows = true;
