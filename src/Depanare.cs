@@ -455,8 +455,8 @@ namespace BravaZo
 
                 Process start = System.Diagnostics.Process.Start("net", "Start \"Sql Server (BRAVAZO)\"");
                 start.WaitForExit();               
+                this.reinitializareDB();
             }
-            this.reinitializareDB();
             return;
         }
         private void rescrieBravaZoSettings()
