@@ -97,6 +97,17 @@ namespace BravaZo
         }
 
         /// <summary>
+        /// The wheel filter is active only while the form is visible.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            Application.RemoveMessageFilter(this);
+            if (Visible)
+                Application.AddMessageFilter(this);
+        }
+
+        /// <summary>
         /// The filters are filled first because FiltreazaDosare reads their text.
         /// </summary>
         private void DeschideDosar_Load(object sender, EventArgs e)
@@ -460,6 +471,7 @@ namespace BravaZo
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            Application.RemoveMessageFilter(this);
             if (disposing && (components != null))
             {
                 components.Dispose();
