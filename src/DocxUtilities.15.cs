@@ -216,9 +216,12 @@ namespace BravaZo
                                             ORDER  BY CASE CA.caracteristici
                                                         WHEN 'Salariala' THEN 0
                                                         WHEN 'Garantata' THEN 1
+                                                        WHEN 'CuDreptDePreferinta' THEN 1
                                                         WHEN 'Bugetara' THEN 2
-                                                        WHEN 'Chirografara' THEN 3
-                                                        WHEN 'Subordonata' THEN 4
+                                                        WHEN 'ChirografaraIndispensabila' THEN 3
+                                                        WHEN 'Chirografara' THEN 4
+                                                        WHEN 'Subordonata' THEN 5
+                                                        WHEN 'ChirografaraSubordonata' THEN 5
                                                       END,
                                                       P.denumire ASC";
 
@@ -245,10 +248,12 @@ namespace BravaZo
                                                 ORDER  BY CASE CA.caracteristici
                                                             WHEN 'Salariala' THEN 0
                                                             WHEN 'CuDreptDePreferinta' THEN 1
+                                                            WHEN 'Garantata' THEN 1
                                                             WHEN 'Bugetara' THEN 2
                                                             WHEN 'ChirografaraIndispensabila' THEN 3
                                                             WHEN 'Chirografara' THEN 4
                                                             WHEN 'ChirografaraSubordonata' THEN 5
+                                                            WHEN 'Subordonata' THEN 5
                                                           END,
                                                           P.denumire ASC";
 
