@@ -254,12 +254,12 @@ namespace BravaZo
                             table.Rows[i]["cerere_id"] = table_reader.GetInt32(table_reader.GetOrdinal("cerere_id"));
                             table.Rows[i]["denumire"] = table_reader["denumire"] as string; ;
                             // GetDecimal and GetBoolean throw on NULL, so a final entry without a
-                            // referenced provisional claim fails here. The TP columns rely on that
-                            // reference being present.
-                            table.Rows[i]["suma_acceptata_TP"] = table_reader.GetDecimal(table_reader.GetOrdinal("suma_acceptata_TP"));
-                            table.Rows[i]["sub_conditie_TP"] = table_reader.GetBoolean(table_reader.GetOrdinal("sub_conditie_TP"));
-                            table.Rows[i]["nescadenta_TP"] = table_reader.GetBoolean(table_reader.GetOrdinal("nescadenta_TP"));
-                            table.Rows[i]["in_litigiu_TP"] = table_reader.GetBoolean(table_reader.GetOrdinal("in_litigiu_TP"));
+                            // referenced provisional claim gets a zero provisional amount and no
+                            // provisional status flags.
+                            table.Rows[i]["suma_acceptata_TP"] = table_reader.IsDBNull(table_reader.GetOrdinal("suma_acceptata_TP")) ? 0m : table_reader.GetDecimal(table_reader.GetOrdinal("suma_acceptata_TP"));
+                            table.Rows[i]["sub_conditie_TP"] = table_reader.IsDBNull(table_reader.GetOrdinal("sub_conditie_TP")) ? false : table_reader.GetBoolean(table_reader.GetOrdinal("sub_conditie_TP"));
+                            table.Rows[i]["nescadenta_TP"] = table_reader.IsDBNull(table_reader.GetOrdinal("nescadenta_TP")) ? false : table_reader.GetBoolean(table_reader.GetOrdinal("nescadenta_TP"));
+                            table.Rows[i]["in_litigiu_TP"] = table_reader.IsDBNull(table_reader.GetOrdinal("in_litigiu_TP")) ? false : table_reader.GetBoolean(table_reader.GetOrdinal("in_litigiu_TP"));
                             table.Rows[i]["suma_acceptata_TD"] = table_reader.GetDecimal(table_reader.GetOrdinal("suma_acceptata_TD"));
                             table.Rows[i]["contestata_TD"] = table_reader.GetBoolean(table_reader.GetOrdinal("contestata_TD"));
                             table.Rows[i]["sub_conditie_TD"] = table_reader.GetBoolean(table_reader.GetOrdinal("sub_conditie_TD"));
