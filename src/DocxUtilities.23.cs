@@ -116,15 +116,15 @@ namespace BravaZo
                 );
                 // Each cell gets its own properties object. An element added to one parent cannot
                 // also be added to another, so the properties are not shared between cells.
-                tabcell1.Append(tabcellprop1);
+                tabcell1.PrependChild(tabcellprop1);
                 // Cells are appended in column order, which decides their left-to-right position
                 // in the row.
                 tabrow.Append(tabcell1);
-                tabcell2.Append(tabcellprop2);
+                tabcell2.PrependChild(tabcellprop2);
                 tabrow.Append(tabcell2);
-                tabcell3.Append(tabcellprop3);
+                tabcell3.PrependChild(tabcellprop3);
                 tabrow.Append(tabcell3);
-                tabcell4.Append(tabcellprop4);
+                tabcell4.PrependChild(tabcellprop4);
                 tabrow.Append(tabcell4);
                 // The row is attached to the table only after all four cells are in place, so
                 // every row added here always has four cells.
