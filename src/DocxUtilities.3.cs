@@ -103,14 +103,14 @@ namespace BravaZo
 				// used. The text before the keyword stays in the plain opening run.
 				run8.Append(new RunProperties(new Bold()), new Text("Notifică"));
 				// 8 is the length of "notifică", so the tail starts right after the keyword.
-				run9.Append(new Text(temei.Substring(temei.ToLower().IndexOf("notifică") + 8)));
+				run9.Append(new Text(temei.Substring(temei.ToLower().IndexOf("notifică") + 8)) { Space = SpaceProcessingModeValues.Preserve });
 			}
 			else if (temei.ToLower().Contains("convoacă"))
 			{
 				textpar7.Text += temei.Substring(0, temei.ToLower().IndexOf("convoacă"));
 				run8.Append(new RunProperties(new Bold()), new Text("Convoacă"));
 				// "convoacă" also has 8 characters, so the same offset skips it.
-				run9.Append(new Text(temei.Substring(temei.ToLower().IndexOf("convoacă") + 8)));
+				run9.Append(new Text(temei.Substring(temei.ToLower().IndexOf("convoacă") + 8)) { Space = SpaceProcessingModeValues.Preserve });
 			}
 			else
 				textpar7.Text += temei;
