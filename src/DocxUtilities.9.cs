@@ -97,7 +97,7 @@ namespace BravaZo
                     // gets much more padding than the root relationships file.
                     sXML = "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + sXML + "                                                                        ";
                     xtreader.Close();
-                    xtwriter = new XmlTextWriter(package.GetPart(documentRelativeUri).GetStream(), System.Text.Encoding.UTF8);
+                    xtwriter = new XmlTextWriter(package.GetPart(documentRelativeUri).GetStream(FileMode.Create, FileAccess.Write), System.Text.Encoding.UTF8);
                     xtwriter.WriteRaw(sXML);
                     xtwriter.Flush();
                     xtwriter.Close();
