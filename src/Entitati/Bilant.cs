@@ -135,8 +135,8 @@ namespace BravaZo.Entitati
         }
         public decimal R4 //CapitalPropriuCuDatoriiLaTermenLung
         {
-            // Divides by Datorii, so a record with no debts throws DivideByZeroException.
-            get { return (decimal)CapitaluriTotal / (decimal)Datorii; } //Capitaluri Proprii / Datorii
+            // Divides by Datorii; a record with no debts gives 0.
+            get { return Datorii == 0 ? 0M : (decimal)CapitaluriTotal / (decimal)Datorii; } //Capitaluri Proprii / Datorii
         }
         public decimal R5 //Lichiditate
         {
@@ -144,8 +144,8 @@ namespace BravaZo.Entitati
         }
         public decimal Z  // 0,717R1 + 0,847R2 + 3,107R3 + 0,420R4 + 0,998R5
         {
-            // Weighted sum of R1 to R5. Because it reads every ratio, it throws if either total
-            // assets or debts is 0. For example, ratios of 0.5, 0.1, 0.1, 1 and 2 give 0.3585 +
+            // Weighted sum of R1 to R5. Because it reads every ratio, it throws if total
+            // assets is 0. For example, ratios of 0.5, 0.1, 0.1, 1 and 2 give 0.3585 +
             // 0.0847 + 0.3107 + 0.42 + 1.996, which is 3.1699.
             get { return 0.717M * R1 + 0.847M * R2 + 3.107M * R3 + 0.420M * R4 + 0.998M * R5; }
         }
