@@ -652,9 +652,8 @@ namespace BravaZo.Entitati {
                         connection.QuickOpen(pool: false);
 
                         command.CommandText = @"SELECT TOP 12 id
-                                                FROM   instante
+                                                FROM   bunuri_mobile
                                                 WHERE  denumire LIKE @criteriu
-                                                       OR identificator LIKE @criteriu
                                                 ORDER  BY denumire";
 
                         command.Parameters.Clear();
