@@ -144,10 +144,9 @@ namespace BravaZo.Entitati
                                                      @ora)";
 
                 command.Parameters.Clear();
-                // A null InstantaId makes AddWithValue produce a parameter with no value, and SQL
-                // Server then rejects the command as missing that parameter. DBNull.Value would be
-                // needed to store NULL.
-                command.Parameters.AddWithValue("@instanta_id", InstantaId);
+                // A null InstantaId is passed as DBNull.Value, since AddWithValue with null would
+                // produce a parameter with no value.
+                command.Parameters.AddWithValue("@instanta_id", InstantaId ?? DBNull.Value);
                 command.Parameters.AddWithValue("@denumire", denumire);
                 command.Parameters.AddWithValue("@judecator", judecator);
                 command.Parameters.AddWithValue("@ora", ora);
@@ -167,7 +166,7 @@ namespace BravaZo.Entitati
 
                 command.Parameters.Clear();
                 command.Parameters.AddWithValue("@id", id);
-                command.Parameters.AddWithValue("@instanta_id", InstantaId);
+                command.Parameters.AddWithValue("@instanta_id", InstantaId ?? DBNull.Value);
                 command.Parameters.AddWithValue("@denumire", denumire);
                 command.Parameters.AddWithValue("@judecator", judecator);
                 command.Parameters.AddWithValue("@ora", ora);
