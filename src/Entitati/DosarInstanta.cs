@@ -258,6 +258,7 @@ namespace BravaZo.Entitati
         /// </summary>
         public void Update()
         {
+            object id_initial = id;
             using (SqlConnection connection = new SqlConnection(Globals.connectionString))
             {
                 using (SqlCommand command = connection.CreateCommand())
@@ -272,10 +273,12 @@ namespace BravaZo.Entitati
                     }
                     catch (SqlException ex)
                     {
+                        id = id_initial;
                         ex.SolveSQL();
                     }
                     catch (Exception ex)
                     {
+                        id = id_initial;
                         ex.Solve();
                     }
                 }
@@ -425,8 +428,8 @@ namespace BravaZo.Entitati
                         command.CommandText = @"SELECT TOP 12 id
                                             FROM   dosare_instanta
                                             WHERE  nr_dosar LIKE @criteriu
-                                                   OR instanta LIKE @criteriu
-                                            ORDER  BY denumire";
+                                                   OR detalii LIKE @criteriu
+                                            ORDER  BY nr_dosar";
                         command.Parameters.Clear();
                         command.Parameters.AddWithValue("@criteriu", "%" + criteriu + "%");
                         List<object> dosarinstanta_ids = new List<object>();
