@@ -598,6 +598,7 @@ namespace BravaZo.Entitati
             {
                 using (SqlCommand command = connection.CreateCommand())
                 {
+                    object id_initial = this.id;
                     try
                     {
                         connection.QuickOpen();
@@ -606,8 +607,8 @@ namespace BravaZo.Entitati
                         command.Transaction.Commit();
                         connection.Close();
                     }
-                    catch (SqlException e) { e.SolveSQL(); }
-                    catch (Exception e) { e.Solve(); }
+                    catch (SqlException e) { this.id = id_initial; e.SolveSQL(); }
+                    catch (Exception e) { this.id = id_initial; e.Solve(); }
                 }
             }
         }
@@ -976,8 +977,11 @@ namespace BravaZo.Entitati
                 if (reprezentant.Asociat)
                 {
                     asociati++;
-                    if (reprezentant.ProcentePS == 0) nu_exista_procente = true;
-                    break;
+                    if (reprezentant.ProcentePS == 0)
+                    {
+                        nu_exista_procente = true;
+                        break;
+                    }
                 }
 
             if (asociati == 0)

@@ -217,6 +217,14 @@ namespace BravaZo.Tests
             Assert.Contains("desemnează în calitate de administrator special pe " + DateDosar.Asociat2 + ", care va reprezenta interesele debitorului", text);
             Assert.Contains("cu o remunerație de 3.000 lei lunar", text);
             Assert.Contains("încheiat în 3 exemplare", text);
+
+            // The menu opens these minutes only when every associate has a share; a missing one
+            // after the first associate is reported too.
+            Reprezentant ultimul = Globals.DosarPracticianCurent.Debitor.Reprezentanti.Last(r => r.Asociat);
+            decimal procent = ultimul.ProcentePS;
+            ultimul.ProcentePS = 0;
+            Assert.StartsWith("Nu au fost specificate procentele", Globals.DosarPracticianCurent.VerificareAGA());
+            ultimul.ProcentePS = procent;
         }
 
         [Fact]
