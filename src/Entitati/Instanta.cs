@@ -175,10 +175,13 @@ namespace BravaZo.Entitati
 
                 object adresa_id = null;
 
+                this.id = DBNull.Value;
+                denumire = string.Empty;
+
                 using (var reader = command.ExecuteReader())
                 {
                     // If several rows match (duplicate names), the last row read wins; if none
-                    // match, the fields keep whatever they held before and adresa_id stays null.
+                    // match, the id is DBNull, the name is empty and adresa_id stays null.
                     while (reader.Read())
                     {
                         this.id = reader.GetInt32(reader.GetOrdinal("id"));
