@@ -201,6 +201,7 @@ namespace BravaZo.Entitati
 
             if (!base.IsNull())
             {
+                if (this.id == DBNull.Value) this.id = base.Id;
                 // Este necesar pentru a preveni situatia cand "suprascriem" obiectul unei persoane
                 //  care nu exista in tabela de reprezentanti
 
@@ -370,8 +371,7 @@ namespace BravaZo.Entitati
         public override int GetHashCode()
         {
             int hash = 13;
-            hash = (hash * 7) + this.id.GetHashCode();
-            hash = (hash * 7) + this.persoana_juridica_id.GetHashCode();
+            hash = (hash * 7) + (this.id == DBNull.Value ? 0 : Convert.ToInt32(this.id).GetHashCode());
             return hash;
         }
     }
