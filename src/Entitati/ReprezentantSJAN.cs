@@ -78,8 +78,8 @@ namespace BravaZo.Entitati
                         command.Transaction.Commit();
                         conn.Close();
                     }
-                    catch (SqlException ex) { ex.SolveSQL(); }
-                    catch (Exception ex) { ex.Solve(); }
+                    catch (SqlException ex) { Reset(); ex.SolveSQL(); }
+                    catch (Exception ex) { Reset(); ex.Solve(); }
                 }
             }
         }
