@@ -101,11 +101,12 @@ namespace BravaZo.Entitati
                 if (antet == null)
                     return null;
                 // The stream is initialised over the bytes and then written again at position 0,
-                // which overwrites the same content and leaves the position at the end.
+                // which overwrites the same content; the position is then reset to the start.
                 // Image.FromStream reads from the start and needs the stream to stay open for the
                 // life of the image, so it is not disposed here.
                 System.IO.MemoryStream ms = new System.IO.MemoryStream(antet, 0, antet.Length);
                 ms.Write(antet, 0, antet.Length);
+                ms.Position = 0;
                 return System.Drawing.Image.FromStream(ms, true); 
             }
         }
@@ -139,6 +140,7 @@ namespace BravaZo.Entitati
                 // image depends on it.
                 System.IO.MemoryStream ms = new System.IO.MemoryStream(subsol, 0, subsol.Length);
                 ms.Write(subsol, 0, subsol.Length);
+                ms.Position = 0;
                 System.Drawing.Image image = System.Drawing.Image.FromStream(ms, true);
                 return image;
                 
@@ -171,6 +173,7 @@ namespace BravaZo.Entitati
                 // Same stream handling as AntetImage.
                 System.IO.MemoryStream ms = new System.IO.MemoryStream(logo, 0, logo.Length);
                 ms.Write(logo, 0, logo.Length);
+                ms.Position = 0;
                 return System.Drawing.Image.FromStream(ms, true); 
                 
             }
