@@ -460,6 +460,7 @@ namespace BravaZo.Entitati
 
         public void Update()
         {
+            Object idInitial = id;
             using (SqlConnection conn = new SqlConnection(Globals.connectionString))
             {
                 using (SqlCommand command = conn.CreateCommand())
@@ -479,10 +480,12 @@ namespace BravaZo.Entitati
                     }
                     catch (SqlException exSql)
                     {
+                        id = idInitial;
                         exSql.SolveSQL();
                     }
                     catch (Exception ex)
                     {
+                        id = idInitial;
                         ex.Solve();
                     }
                 }
