@@ -82,11 +82,16 @@ namespace BravaZo
             if (!Validators.eroriValidatori(ep1, ceDestinatar, cbAdresaDestinatar))
             {
                 Plic plic = (Plic)cbFormat.SelectedItem;
+                if (plic == null)
+                {
+                    MessageBox.Show("Nu a fost selectat niciun format de plic.", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
                 Record r = (Record)ceDestinatar.SelectedItem;
                 if (r.R3 == "Persoana")
                 {
                     Persoana p = new Persoana(r.ID);
-                    GenerarePlicuriDoc plicDoc = new GenerarePlicuriDoc(plic, p.Denumire, p.AdresaDeCorespondenta);
+                    GenerarePlicuriDoc plicDoc = new GenerarePlicuriDoc(plic, p.Denumire, (Adresa)cbAdresaDestinatar.SelectedItem);
                 }
                 if (r.R3 == "Instanta")
                 {
