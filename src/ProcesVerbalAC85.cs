@@ -129,12 +129,12 @@ namespace BravaZo
                                 // Share within the category, counting present creditors only. With
                                 // 30,000 and 10,000 present in a category, the first row gets
                                 // 75,00.
-                                tabel.ProcentCategorie = Math.Round(sume_categorii_ac[creditor_categorie] * 100 / total_creante_ac_categ[creditor_categorie.Item2], 2, MidpointRounding.AwayFromZero).ToRomanianNumber(true);
+                                tabel.ProcentCategorie = (total_creante_ac_categ[creditor_categorie.Item2] == 0 ? 0 : Math.Round(sume_categorii_ac[creditor_categorie] * 100 / total_creante_ac_categ[creditor_categorie.Item2], 2, MidpointRounding.AwayFromZero)).ToRomanianNumber(true);
                                 tabel.ProcentTabel = Math.Round(sume_categorii_tabel[creditor_categorie] * 100 / total_creante_tabel, 2, MidpointRounding.AwayFromZero).ToRomanianNumber(true);
                                 // Share of everything present at the meeting. With countable
                                 // amounts of 60,000 and 40,000 present, the rows show 60,00 and
                                 // 40,00.
-                                tabel.ProcentAC = Math.Round(sume_categorii_ac[creditor_categorie] * 100 / total_creante_ac, 2, MidpointRounding.AwayFromZero).ToRomanianNumber(true);
+                                tabel.ProcentAC = (total_creante_ac == 0 ? 0 : Math.Round(sume_categorii_ac[creditor_categorie] * 100 / total_creante_ac, 2, MidpointRounding.AwayFromZero)).ToRomanianNumber(true);
                                 tabel.Caracteristica = creditor_categorie.Item2.GetDescription();
                                 tabel_creditori.Add(tabel);
 
@@ -166,7 +166,7 @@ namespace BravaZo
                         tabel.Denumire = creditor.Denumire;
                         tabel.ProcentCategorie = "";
                         tabel.ProcentTabel = Math.Round(sume_tabel[creditor] * 100 / total_creante_tabel, 2, MidpointRounding.AwayFromZero).ToRomanianNumber(true);
-                        tabel.ProcentAC = Math.Round(sume_ac[creditor] * 100 / total_creante_ac, 2, MidpointRounding.AwayFromZero).ToRomanianNumber(true);
+                        tabel.ProcentAC = (total_creante_ac == 0 ? 0 : Math.Round(sume_ac[creditor] * 100 / total_creante_ac, 2, MidpointRounding.AwayFromZero)).ToRomanianNumber(true);
                         tabel.Caracteristica = "";
                         tabel_creditori.Add(tabel);
 
@@ -292,9 +292,9 @@ namespace BravaZo
                                         {
                                             creditori.Add(cerere.Creditor);
                                             sume_tabel.Add(cerere.Creditor, td.SumaAcceptata);
-                                            // The flags tested here belong to the parent claim.
-                                            // CreantePeCategorii gets td and tests td's own flags.
-                                            if (!creanta.Contestata && !creanta.InLitigiu && !creanta.Nescadenta && !creanta.SubConditie)
+                                            // The flags tested here belong to td, as in
+                                            // CreantePeCategorii, which also tests td's own flags.
+                                            if (!td.Contestata && !td.InLitigiu && !td.Nescadenta && !td.SubConditie)
                                                 sume_ac.Add(cerere.Creditor, td.SumaAcceptata);
                                             else
                                                 sume_ac.Add(cerere.Creditor, 0);
@@ -302,7 +302,7 @@ namespace BravaZo
                                         else
                                         {
                                             sume_tabel[cerere.Creditor] += td.SumaAcceptata;
-                                            if (!creanta.Contestata && !creanta.InLitigiu && !creanta.Nescadenta && !creanta.SubConditie)
+                                            if (!td.Contestata && !td.InLitigiu && !td.Nescadenta && !td.SubConditie)
                                                 sume_ac[cerere.Creditor] += td.SumaAcceptata;
                                         }
                                         Tuple<Persoana, EnumCaracteristica> creditor_curent = new Tuple<Persoana, EnumCaracteristica>(cerere.Creditor, creanta.Caracteristica);
@@ -324,7 +324,7 @@ namespace BravaZo
                                         {
                                             creditori.Add(cerere.Creditor);
                                             sume_tabel.Add(cerere.Creditor, td.SumaAcceptata);
-                                            if (!creanta.Contestata && !creanta.InLitigiu && !creanta.Nescadenta && !creanta.SubConditie)
+                                            if (!td.Contestata && !td.InLitigiu && !td.Nescadenta && !td.SubConditie)
                                                 sume_ac.Add(cerere.Creditor, td.SumaAcceptata);
                                             else
                                                 sume_ac.Add(cerere.Creditor, 0);
@@ -332,7 +332,7 @@ namespace BravaZo
                                         else
                                         {
                                             sume_tabel[cerere.Creditor] += td.SumaAcceptata;
-                                            if (!creanta.Contestata && !creanta.InLitigiu && !creanta.Nescadenta && !creanta.SubConditie)
+                                            if (!td.Contestata && !td.InLitigiu && !td.Nescadenta && !td.SubConditie)
                                                 sume_ac[cerere.Creditor] += td.SumaAcceptata;
                                         }
                                         Tuple<Persoana, EnumCaracteristica> creditor_curent = new Tuple<Persoana, EnumCaracteristica>(cerere.Creditor, creanta.Caracteristica);
