@@ -1174,7 +1174,7 @@ namespace BravaZo
 
             sectionProperties2.Append(headerReference1);
             sectionProperties2.Append(headerReference2);
-            sectionProperties1.Append(footerReference1);
+            sectionProperties2.Append(footerReference1);
             sectionProperties2.Append(pageSize2);
             sectionProperties2.Append(pageMargin2);
             sectionProperties2.Append(columns2);
@@ -1203,13 +1203,12 @@ namespace BravaZo
 
             DocxUtilities.Semnatura(body1, false, false);
 
-            // The page break ends the cover letter, so the minutes start on a new page.
-            body1.Append(new Paragraph(new Run(new Break() { Type = BreakValues.Page })));
-            // These section properties carry the header references and TitlePage. With TitlePage
-            // set, the first page uses the "First" header instead of the default one.
-            body1.Append(sectionProperties2);
+            // The section break ends the cover letter, so the minutes start on a new page. These
+            // section properties carry the header references and TitlePage. With TitlePage set,
+            // the first page uses the "First" header instead of the default one.
+            body1.Append(new Paragraph(new ParagraphProperties(sectionProperties2)));
 
-            // Body order is cover letter, signature, page break, then the minutes. The paragraphs
+            // Body order is cover letter, signature, section break, then the minutes. The paragraphs
             // were built in a different order above, so only the Append sequence here decides the
             // layout.
             body1.Append(paragraph1); // Page 1 Paragraph 1
@@ -1270,6 +1269,7 @@ namespace BravaZo
 
             // The body ends with a plain paragraph, so it never ends directly on the annex table.
             body1.Append(new Paragraph());
+            body1.Append(sectionProperties1.CloneNode(true));
 
             Document document = document1;
             document.Append(body1);
