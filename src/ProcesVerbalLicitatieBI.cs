@@ -335,7 +335,7 @@ namespace BravaZo
 
         if (bunImobil.EvaluareLei != 0 || bunImobil.EvaluareEuro != 0)
         {
-          descriere += "valoare de evaluare ";
+          descriere += (descriere.Length > 0 && !descriere.EndsWith(", ") ? ", " : "") + "valoare de evaluare ";
           if (bunImobil.EvaluareLei != 0 && bunImobil.EvaluareEuro == 0)
             descriere = descriere + bunImobil.EvaluareLei.ToRomanianNumber(false) + " lei";
           if (bunImobil.EvaluareLei == 0 && bunImobil.EvaluareEuro != 0)
@@ -348,6 +348,8 @@ namespace BravaZo
         // For example "situat în X, compus din Y, " becomes "situat în X, compus din Y.".
         if (descriere.EndsWith(", "))
           descriere = descriere.Substring(0, descriere.Length - 2) + ".";
+        else if (descriere.Length > 0 && !descriere.EndsWith("."))
+          descriere += ".";
 
         // A starting price is required. Returning false stops the accept handler before any
         // document is generated.
