@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using BravaZo.Entitati;
 
@@ -122,7 +123,7 @@ namespace BravaZo
                     r.DataNastere = textBoxDataNastere.Text;
                     r.LocNastere = textBoxLocNastere.Text;
                     // An empty percentage is stored as 0.
-                    r.ProcentePS = textBoxProcentePS.Text.Length == 0 ? 0 : Convert.ToDecimal(textBoxProcentePS.Text);
+                    r.ProcentePS = textBoxProcentePS.Text.Length == 0 ? 0 : Convert.ToDecimal(textBoxProcentePS.Text, CultureInfo.InvariantCulture);
                     r.Asociat = cbAsociat.Checked;
                     r.AdministratorSocial = cbAdministratorSocial.Checked;
                     r.AdministratorSpecial = cbAdministratorSpecial.Checked;
@@ -138,7 +139,7 @@ namespace BravaZo
                     Reprezentant r = (Reprezentant)gbReprezentant.Tag;
                     r.DataNastere = textBoxDataNastere.Text;
                     r.LocNastere = textBoxLocNastere.Text;
-                    r.ProcentePS = textBoxProcentePS.Text.Length == 0 ? 0 : Convert.ToDecimal(textBoxProcentePS.Text);
+                    r.ProcentePS = textBoxProcentePS.Text.Length == 0 ? 0 : Convert.ToDecimal(textBoxProcentePS.Text, CultureInfo.InvariantCulture);
                     r.Asociat = cbAsociat.Checked;
                     r.AdministratorSocial = cbAdministratorSocial.Checked;
                     r.AdministratorSpecial = cbAdministratorSpecial.Checked;
