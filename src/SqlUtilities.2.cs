@@ -1243,12 +1243,14 @@ namespace BravaZo
                     catch (SqlException exceptionSQL)
                     {
                         // A failure in any query stops the remaining reads. The write phase below
-                        // still runs with whatever tables were filled up to that point.
+                        // is skipped, so the target file is left untouched.
                         exceptionSQL.SolveSQL();
+                        return;
                     }
                     catch (Exception exception)
                     {
                         exception.Solve();
+                        return;
                     }
                 }
             }
