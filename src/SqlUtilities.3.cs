@@ -1488,14 +1488,14 @@ namespace BravaZo
                     for (int i = 0; i < creanteAcceptateTable.Rows.Count; i++)
                         if (creanteAcceptateTable.Rows[i]["creanta_referita_id"].ToString().Length > 0)
                         {
-                            // The row is found by its claim request id, so every accepted claim
-                            // sharing that request gets the same link.
+                            // The row is found by its own new id, so only that accepted claim
+                            // gets the link.
                             cmd.CommandText = @"UPDATE creante_acceptate
                                                     SET    creanta_referita_id = @creanta_referita_id
-                                                    WHERE  cerere_id = @cerere_id";
+                                                    WHERE  id = @id";
                             cmd.Parameters.Clear();
                             cmd.Parameters.AddWithValue("@creanta_referita_id", creanteAcceptateDictionary[Convert.ToInt32(creanteAcceptateTable.Rows[i]["creanta_referita_id"])]);
-                            cmd.Parameters.AddWithValue("@cerere_id", cereriCreanteDictionary[Convert.ToInt32(creanteAcceptateTable.Rows[i]["cerere_id"])]);
+                            cmd.Parameters.AddWithValue("@id", creanteAcceptateDictionary[Convert.ToInt32(creanteAcceptateTable.Rows[i]["id"])]);
                             cmd.ExecuteNonQuery();
                         }
                     // Links are cleared on every claim in the preliminary table after remapping,
