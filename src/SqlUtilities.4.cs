@@ -368,9 +368,8 @@ namespace BravaZo
                             bulkCopy.ColumnMappings.Add("cod_fiscal_primarie", "cod_fiscal_primarie");
                             bulkCopy.ColumnMappings.Add("cod_politie_tata", "cod_politie_tata");
 
-                            // A failure during the copy is only written to the console. The method
-                            // returns normally and the caller's transaction is not rolled back
-                            // here.
+                            // A failure during the copy is written to the console and rethrown,
+                            // so the caller can roll back its transaction.
                             try
                             {
                                 // Write from the source to the destination.
@@ -379,6 +378,7 @@ namespace BravaZo
                             catch (Exception ex)
                             {
                                 Console.WriteLine(ex.Message);
+                                throw;
                             }
                         }
                     }
@@ -545,6 +545,7 @@ namespace BravaZo
                             catch (Exception ex)
                             {
                                 Console.WriteLine(ex.Message);
+                                throw;
                             }
                         }
                     }
@@ -704,6 +705,7 @@ namespace BravaZo
                             catch (Exception ex)
                             {
                                 Console.WriteLine(ex.Message);
+                                throw;
                             }
                         }
                     }
