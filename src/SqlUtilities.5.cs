@@ -93,9 +93,8 @@ namespace BravaZo
                             s.ColumnMappings.Add("sar_cod", "sar_cod");
                             s.ColumnMappings.Add("cod_politie_loc", "cod_politie_loc");
 
-                            // Bulk-copy errors are written to the console and swallowed, so the
-                            // caller's transaction can still commit with this table empty or
-                            // partly filled.
+                            // Bulk-copy errors are written to the console and rethrown, so the
+                            // caller does not commit with this table empty or partly filled.
                             try
                             {
                                 s.WriteToServer(Adrese);
@@ -103,6 +102,7 @@ namespace BravaZo
                             catch (Exception ex)
                             {
                                 Console.WriteLine(ex.Message);
+                                throw;
                             }
                         }
                     }
@@ -201,6 +201,7 @@ namespace BravaZo
                             catch (Exception ex)
                             {
                                 Console.WriteLine(ex.Message);
+                                throw;
                             }
                         }
                     }
@@ -265,6 +266,7 @@ namespace BravaZo
                             catch (Exception ex)
                             {
                                 Console.WriteLine(ex.Message);
+                                throw;
                             }
                         }
                     }
@@ -336,6 +338,7 @@ namespace BravaZo
                             catch (Exception ex)
                             {
                                 Console.WriteLine(ex.Message);
+                                throw;
                             }
                         }
                     }
