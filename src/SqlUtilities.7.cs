@@ -250,52 +250,52 @@ ALTER TABLE setari ADD CONSTRAINT setari_adresa_de_corespondenta_id_fk FOREIGN K
                             // "cereri_creante", "creditori_debitori", "societati", "sedii_procesuale" și "setari"
                             command.CommandText = @"
 INSERT INTO adrese (extra, numar) SELECT adresa, CAST(id AS NVARCHAR(MAX)) AS id FROM administratori_asociati WHERE LEN(adresa) > 0
-UPDATE AA SET AA.adresa_id = A.id FROM administratori_asociati AA INNER JOIN adrese A ON CAST(AA.id AS NVARCHAR(MAX)) = A.numar
+UPDATE AA SET AA.adresa_id = A.id FROM administratori_asociati AA INNER JOIN adrese A ON CAST(AA.id AS NVARCHAR(MAX)) = A.numar AND A.id > 41
 ALTER TABLE administratori_asociati DROP CONSTRAINT administratori_asociati_adresa_df
 ALTER TABLE administratori_asociati DROP COLUMN adresa
-UPDATE adrese SET numar = ''
+UPDATE adrese SET numar = '' WHERE id > 41
 
 INSERT INTO adrese (extra, numar) SELECT adresa, CAST(id AS NVARCHAR(MAX)) AS id FROM cereri_creante WHERE LEN(adresa) > 0
-UPDATE CC SET CC.adresa_id = A.id FROM cereri_creante CC INNER JOIN adrese A ON CAST(CC.id AS NVARCHAR(MAX)) = A.numar
+UPDATE CC SET CC.adresa_id = A.id FROM cereri_creante CC INNER JOIN adrese A ON CAST(CC.id AS NVARCHAR(MAX)) = A.numar AND A.id > 41
 ALTER TABLE cereri_creante DROP CONSTRAINT cereri_creante_adresa_df
 ALTER TABLE cereri_creante DROP COLUMN adresa
-UPDATE adrese SET numar = ''
+UPDATE adrese SET numar = '' WHERE id > 41
 
 INSERT INTO adrese (extra, numar) SELECT adresa, CAST(id AS NVARCHAR(MAX)) AS id FROM creditori_debitori WHERE LEN(adresa) > 0
-UPDATE CD SET CD.adresa_id = A.id FROM creditori_debitori CD INNER JOIN adrese A ON CAST(CD.id AS NVARCHAR(MAX)) = A.numar
+UPDATE CD SET CD.adresa_id = A.id FROM creditori_debitori CD INNER JOIN adrese A ON CAST(CD.id AS NVARCHAR(MAX)) = A.numar AND A.id > 41
 ALTER TABLE creditori_debitori DROP CONSTRAINT creditori_debitori_adresa_df
 ALTER TABLE creditori_debitori DROP COLUMN adresa
-UPDATE adrese SET numar = ''
+UPDATE adrese SET numar = '' WHERE id > 41
 
 INSERT INTO adrese (extra, numar) SELECT sediu, CAST(id AS NVARCHAR(MAX)) AS id FROM societati WHERE LEN(sediu) > 0
-UPDATE S SET S.sediu_id = A.id FROM societati S INNER JOIN adrese A ON CAST(S.id AS NVARCHAR(MAX)) = A.numar
+UPDATE S SET S.sediu_id = A.id FROM societati S INNER JOIN adrese A ON CAST(S.id AS NVARCHAR(MAX)) = A.numar AND A.id > 41
 ALTER TABLE societati DROP CONSTRAINT societati_sediu_df
 ALTER TABLE societati DROP COLUMN sediu
-UPDATE adrese SET numar = ''
+UPDATE adrese SET numar = '' WHERE id > 41
 
 INSERT INTO adrese (extra, numar) SELECT sediu_procesual, CAST(id AS NVARCHAR(MAX)) AS id FROM societati WHERE LEN(sediu_procesual) > 0
-UPDATE S SET S.sediu_procesual_id = A.id FROM societati S INNER JOIN adrese A ON CAST(S.id AS NVARCHAR(MAX)) = A.numar
+UPDATE S SET S.sediu_procesual_id = A.id FROM societati S INNER JOIN adrese A ON CAST(S.id AS NVARCHAR(MAX)) = A.numar AND A.id > 41
 ALTER TABLE societati DROP CONSTRAINT societati_sediu_procesual_df
 ALTER TABLE societati DROP COLUMN sediu_procesual
-UPDATE adrese SET numar = ''
+UPDATE adrese SET numar = '' WHERE id > 41
 
 INSERT INTO adrese (extra, numar) SELECT adresa, CAST(id AS NVARCHAR(MAX)) AS id FROM sedii_procesuale WHERE LEN(adresa) > 0
-UPDATE S SET S.adresa_id = A.id FROM sedii_procesuale S INNER JOIN adrese A ON CAST(S.id AS NVARCHAR(MAX)) = A.numar
+UPDATE S SET S.adresa_id = A.id FROM sedii_procesuale S INNER JOIN adrese A ON CAST(S.id AS NVARCHAR(MAX)) = A.numar AND A.id > 41
 ALTER TABLE sedii_procesuale DROP CONSTRAINT sedii_procesuale_adresa_df
 ALTER TABLE sedii_procesuale DROP COLUMN adresa
-UPDATE adrese SET numar = ''
+UPDATE adrese SET numar = '' WHERE id > 41
 
 INSERT INTO adrese (extra, numar) SELECT adresa, '1' AS id FROM setari WHERE LEN(adresa) > 0
-UPDATE S SET S.sediu_id = A.id FROM setari S INNER JOIN adrese A ON '1' = A.numar
+UPDATE S SET S.sediu_id = A.id FROM setari S INNER JOIN adrese A ON '1' = A.numar AND A.id > 41
 ALTER TABLE setari DROP CONSTRAINT setari_adresa_df
 ALTER TABLE setari DROP COLUMN adresa
-UPDATE adrese SET numar = ''
+UPDATE adrese SET numar = '' WHERE id > 41
 
 INSERT INTO adrese (extra, numar) SELECT adresa_de_corespondenta, '1' AS id FROM setari WHERE LEN(adresa_de_corespondenta) > 0
-UPDATE S SET S.adresa_de_corespondenta_id = A.id FROM setari S INNER JOIN adrese A ON '1' = A.numar
+UPDATE S SET S.adresa_de_corespondenta_id = A.id FROM setari S INNER JOIN adrese A ON '1' = A.numar AND A.id > 41
 ALTER TABLE setari DROP CONSTRAINT setari_adresa_de_corespondenta_df
 ALTER TABLE setari DROP COLUMN adresa_de_corespondenta
-UPDATE adrese SET numar = ''";
+UPDATE adrese SET numar = '' WHERE id > 41";
                             // Each block moves one free-text column into "adrese" by using "numar"
                             // as a temporary join key. The text goes into "extra", and the source
                             // row's id, cast to text, goes into "numar". The UPDATE then finds the
