@@ -1673,6 +1673,8 @@ namespace BravaZo
                             command.CommandText = @"ALTER TABLE adrese
                                                   ADD confirmare_id INTEGER";
 
+                            command.ExecuteNonQuery();
+
                             command.CommandText = @"INSERT INTO adrese
                                                             (confirmare_id,
                                                              romania,
@@ -1760,6 +1762,8 @@ namespace BravaZo
 
                                                 ALTER TABLE adrese
                                                   DROP COLUMN confirmare_id";
+
+                            command.ExecuteNonQuery();
 
                             #endregion
 
@@ -2199,8 +2203,8 @@ namespace BravaZo
 
                             // This joins all of a person's addresses into one text, one entry per
                             // map row, such as "cu sediul social în ...". The case-sensitive
-                            // collation keeps the nested replacements exact; 'SediuSocial' is
-                            // replaced before 'FostSediuSocial' is reached. The call goes through
+                            // collation keeps the nested replacements exact; 'FostSediuSocial' is
+                            // replaced before 'SediuSocial' is reached. The call goes through
                             // the bravazo database by name, and a person without addresses
                             // yields NULL.
                             command.CommandText = @"CREATE FUNCTION fn_adrese_persoana (@persoana_id INT, @afiseaza_cod_postal BIT) RETURNS NVARCHAR(MAX)
@@ -2210,7 +2214,7 @@ namespace BravaZo
                                                 DECLARE @adresa NVARCHAR(MAX)
 
                                                 SELECT @adresa = COALESCE(@adresa + ', ', '') + 'cu '
-                                                                 + REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(tip_adresa COLLATE Latin1_General_CS_AS, 'SediuSocial', 'sediul social') COLLATE Latin1_General_CS_AS, 'AdresaDeCorespondenta', N'adresa de corespondență') COLLATE Latin1_General_CS_AS, 'SediuAles', 'sediul ales') COLLATE Latin1_General_CS_AS, 'SediuNecunoscut', 'sediul necunoscut') COLLATE Latin1_General_CS_AS, 'Domiciliu', 'domiciliul') COLLATE Latin1_General_CS_AS, 'PunctDeLucru', 'punct de lucru') COLLATE Latin1_General_CS_AS, 'Resedinta', 'reședința') COLLATE Latin1_General_CS_AS, 'FostSediuSocial', 'fostul sediu social') COLLATE Latin1_General_CS_AS, 'FostDomiciliu', 'fostul domiciliu') + 
+                                                                 + REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(tip_adresa COLLATE Latin1_General_CS_AS, 'FostSediuSocial', 'fostul sediu social') COLLATE Latin1_General_CS_AS, 'FostDomiciliu', 'fostul domiciliu') COLLATE Latin1_General_CS_AS, 'SediuSocial', 'sediul social') COLLATE Latin1_General_CS_AS, 'AdresaDeCorespondenta', N'adresa de corespondență') COLLATE Latin1_General_CS_AS, 'SediuAles', 'sediul ales') COLLATE Latin1_General_CS_AS, 'SediuNecunoscut', 'sediul necunoscut') COLLATE Latin1_General_CS_AS, 'Domiciliu', 'domiciliul') COLLATE Latin1_General_CS_AS, 'PunctDeLucru', 'punct de lucru') COLLATE Latin1_General_CS_AS, 'Resedinta', 'reședința') + 
                                                                  + N' în '
                                                                  + bravazo.dbo.fn_adresa_completa(adresa_id, @afiseaza_cod_postal)
                                                 FROM   persoana_adresa_maps

@@ -559,7 +559,7 @@ BEGIN
 DECLARE @adresa NVARCHAR(MAX)
 
 SELECT @adresa = COALESCE(@adresa + ', ', '') + 'cu '
-                 + REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(tip_adresa COLLATE Latin1_General_CS_AS, 'SediuSocial', 'sediul social') COLLATE Latin1_General_CS_AS, 'AdresaDeCorespondenta', N'adresa de corespondență') COLLATE Latin1_General_CS_AS, 'SediuAles', 'sediul ales') COLLATE Latin1_General_CS_AS, 'SediuNecunoscut', 'sediul necunoscut') COLLATE Latin1_General_CS_AS, 'Domiciliu', 'domiciliul') COLLATE Latin1_General_CS_AS, 'PunctDeLucru', 'punct de lucru') COLLATE Latin1_General_CS_AS, 'Resedinta', 'reședința') COLLATE Latin1_General_CS_AS, 'FostSediuSocial', 'fostul sediu social') COLLATE Latin1_General_CS_AS, 'FostDomiciliu', 'fostul domiciliu') +
+                 + REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(tip_adresa COLLATE Latin1_General_CS_AS, 'FostSediuSocial', 'fostul sediu social') COLLATE Latin1_General_CS_AS, 'FostDomiciliu', 'fostul domiciliu') COLLATE Latin1_General_CS_AS, 'SediuSocial', 'sediul social') COLLATE Latin1_General_CS_AS, 'AdresaDeCorespondenta', N'adresa de corespondență') COLLATE Latin1_General_CS_AS, 'SediuAles', 'sediul ales') COLLATE Latin1_General_CS_AS, 'SediuNecunoscut', 'sediul necunoscut') COLLATE Latin1_General_CS_AS, 'Domiciliu', 'domiciliul') COLLATE Latin1_General_CS_AS, 'PunctDeLucru', 'punct de lucru') COLLATE Latin1_General_CS_AS, 'Resedinta', 'reședința') +
                  + N' în '
                  + bravazo.dbo.fn_adresa_completa(adresa_id, @afiseaza_cod_postal)
 FROM   persoana_adresa_maps
