@@ -421,21 +421,27 @@ namespace BravaZo
                                                                                  ON DI.complet_de_judecata_id = CJ.id
                                                                                JOIN instante AS I
                                                                                  ON CJ.instanta_id = I.id
-                                                                        WHERE  DI.nr_dosar = @nr_dosar
-                                                                               AND I.handle_portal = @handle_portal";
+                                                                        WHERE  DI.id = @dosar_instanta_id
+                                                                               AND C.data_declarare = @data_declarare
+                                                                               AND C.parte_declaranta = @parte_declaranta
+                                                                               AND C.tip = @tip";
                                                                          command.Parameters.Clear();
-                                                                         command.Parameters.AddWithValue("@nr_dosar",
-                                                                                                         dosarGasit.
-                                                                                                             numar);
+                                                                         command.Parameters.AddWithValue("@dosar_instanta_id",
+                                                                                                         dosar_instanta_id);
                                                                          command.Parameters.AddWithValue(
-                                                                             "@handle_portal",
-                                                                             dosarGasit.
-                                                                                 institutie.ToString());
-                                                                         // The existence check is made per case number and
-                                                                         // court handle, not per appeal. Once any cai_de_atac
-                                                                         // row exists for that number at that court, under
-                                                                         // any practitioner case, no further appeals are
-                                                                         // inserted for it.
+                                                                             "@data_declarare",
+                                                                             file2.dataDeclarare.Value.Date);
+                                                                         command.Parameters.AddWithValue(
+                                                                             "@parte_declaranta",
+                                                                             (file2.parteDeclaratoare.EndsWith(",")
+                                                                                  ? file2.parteDeclaratoare.Substring(0, file2.parteDeclaratoare.Length - 1)
+                                                                                  : file2.parteDeclaratoare));
+                                                                         command.Parameters.AddWithValue(
+                                                                             "@tip",
+                                                                             file2.tipCaleAtac);
+                                                                         // The existence check is made per stored court case
+                                                                         // and per appeal, by its declaration date, declaring
+                                                                         // party and type, so each appeal is inserted once.
                                                                          if (command.ExecuteScalar() == null)
                                                                          {
                                                                              command.CommandText =
