@@ -46,7 +46,7 @@ namespace BravaZo
                 string ora = dtpDataCC.Value.ToString("HH:mm");
                 string ofPresenti = string.Empty;
                 string constatare = string.Empty;
-                string nrPuncteOdzq = string.Empty;
+                string nrExemplare = string.Empty;
                 for (int i = 0; i < clbCC.CheckedItems.Count; i++)
                 {
                     ofPresenti += clbCC.CheckedItems[i] + ", ";
@@ -69,9 +69,9 @@ namespace BravaZo
                     else 
                         constatare += "nefiind întrunită majoritatea creditorilor.";
                 }
-                // The agenda point count is 2 plus the number of members present, e.g. 3 checked
-                // gives "5". It does not depend on how many agenda boxes are checked.
-                nrPuncteOdzq = (2 + clbCC.CheckedItems.Count).ToString();
+                // The number of copies is 2 plus the number of members present (one for the
+                // practitioner, one for the court file, one per member), e.g. 3 checked gives "5".
+                nrExemplare = (2 + clbCC.CheckedItems.Count).ToString();
                 List<string> lstPuncteOdg = new List<string>();
                 if (checkBox1.Checked)
                     lstPuncteOdg.Add(checkBox1.Text);
@@ -88,7 +88,7 @@ namespace BravaZo
                 string tipLocatie = Globals.DosarPracticianCurent.StatutPractician.ToLower() + "ului judiciar";
                 if (radioButtonL2.Checked)
                     tipLocatie = "debitorului";
-                ProcesVerbalCCDoc pv = new ProcesVerbalCCDoc(data, ora, tipLocatie, ofPresenti, lstCreditori, constatare, nrPuncteOdzq, lstPuncteOdg);
+                ProcesVerbalCCDoc pv = new ProcesVerbalCCDoc(data, ora, tipLocatie, ofPresenti, lstCreditori, constatare, nrExemplare, lstPuncteOdg);
                 // The form stays open when the document was not generated.
                 if (pv.DocumentGenerat) Close();
             }

@@ -77,7 +77,7 @@ namespace BravaZo
                 string ora = this.dtpDataCC.Value.ToString("HH:mm");
                 string prezenti = string.Empty;
                 string decizie = string.Empty;
-                string numarPuncte = string.Empty;
+                string numarExemplare = string.Empty;
                 for (int i = 0; i < this.clbCC.CheckedItems.Count; i++)
                 {
                     // Each present creditor is appended with ", ", and the last separator becomes
@@ -103,8 +103,8 @@ namespace BravaZo
                     else
                         decizie += "nefiind întrunită majoritatea creditorilor.";
                 }
-                // The number of present creditors plus 2. For example, 3 present gives "5".
-                numarPuncte = ((2 + this.clbCC.CheckedItems.Count)).ToString();
+                // The number of copies is the present creditors plus 2; 3 present gives "5".
+                numarExemplare = (2 + this.clbCC.CheckedItems.Count).ToString();
                 List<string> puncteCC = new List<string>();
                 if (checkBox1.Checked) puncteCC.Add(checkBox1.Text);
                 if (checkBox2.Checked) puncteCC.Add(checkBox2.Text);
@@ -117,7 +117,7 @@ namespace BravaZo
                 string locatie = Globals.DosarPracticianCurent.StatutPractician.ToLower() + "ului judiciar";
                 if (radioButtonL2.Checked)
                     locatie = "debitorului";
-                ProcesVerbalCCDocL85 pv = new ProcesVerbalCCDocL85(data, ora, locatie, prezenti, listaPrezenti, decizie, numarPuncte, puncteCC);
+                ProcesVerbalCCDocL85 pv = new ProcesVerbalCCDocL85(data, ora, locatie, prezenti, listaPrezenti, decizie, numarExemplare, puncteCC);
                 // The form stays open when generation fails, so the data can be corrected and
                 // submitted again.
                 if (pv.DocumentGenerat) this.Close();

@@ -7,7 +7,7 @@ namespace BravaZo
     /// </summary>
     public class ProcesVerbalCCDocL85 : ProcesVerbalCCDoc
     {
-        public ProcesVerbalCCDocL85(string data, string ora, string locatie, string prezenti, List<string> listaPrezenti, string decizie, string numarPuncte, List<string> puncte)
-            : base(data, ora, locatie, prezenti, listaPrezenti, decizie, numarPuncte, puncte, true) { }
+        public ProcesVerbalCCDocL85(string data, string ora, string locatie, string prezenti, List<string> listaPrezenti, string decizie, string numarExemplare, List<string> puncte)
+            : base(data, ora, locatie, prezenti, listaPrezenti, decizie, numarExemplare, puncte, true) { }
     }
 }
