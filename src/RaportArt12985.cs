@@ -242,8 +242,8 @@ namespace BravaZo
 
         private void buttonAccepta_Click(object sender, EventArgs e)
         {
-            bool isTDinF = radioButtonTPinPG.Checked;
-            bool isTPinF = radioButtonTDinPG.Checked;
+            bool isTPinPG = radioButtonTPinPG.Checked;
+            bool isTDinPG = radioButtonTDinPG.Checked;
             bool isAdmVinovat = radioButtonAdmVinovat.Checked;
             string dts = dtpDataDepunere.Text;
 
@@ -254,7 +254,7 @@ namespace BravaZo
                 CalculeazaSume();
 
                 // generam documentul
-                RaportArt129DocL85 raport = new RaportArt129DocL85(dts, isTDinF, isTPinF, isAdmVinovat,
+                RaportArt129DocL85 raport = new RaportArt129DocL85(dts, isTPinPG, isTDinPG, isAdmVinovat,
                   tipS35a, sume, sumaRamasa, perioadaA, onorariuA, luniA, perioadaL, onorariuL, luniL, procent, 
                   false);
 
@@ -270,8 +270,8 @@ namespace BravaZo
 
         private void btnPreview_Click(object sender, EventArgs e)
         {
-            bool isTDinF = radioButtonTPinPG.Checked;
-            bool isTPinF = radioButtonTDinPG.Checked;
+            bool isTPinPG = radioButtonTPinPG.Checked;
+            bool isTDinPG = radioButtonTDinPG.Checked;
             bool isAdmVinovat = radioButtonAdmVinovat.Checked;
             string dts = dtpDataDepunere.Text;
 
@@ -282,7 +282,7 @@ namespace BravaZo
                 CalculeazaSume();
 
                 // generam documentul
-                RaportArt129DocL85 raport = new RaportArt129DocL85(dts, isTDinF, isTPinF, isAdmVinovat,
+                RaportArt129DocL85 raport = new RaportArt129DocL85(dts, isTPinPG, isTDinPG, isAdmVinovat,
                   tipS35a, sume, sumaRamasa, perioadaA, onorariuA, luniA, perioadaL, onorariuL, luniL, procent, 
                   true);
             }
