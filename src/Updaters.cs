@@ -410,18 +410,17 @@ namespace BravaZo
                                                                      foreach (DosarCaleAtac file2 in
                                                                          dosarGasit.caiAtac)
                                                                      {
+                                                                         // A single trailing comma that the portal leaves on
+                                                                         // the declaring party's name is dropped. For
+                                                                         // example, "SC X SRL," is stored as "SC X SRL".
+                                                                         string parteDeclaranta =
+                                                                             file2.parteDeclaratoare.EndsWith(",")
+                                                                                 ? file2.parteDeclaratoare.Substring(0, file2.parteDeclaratoare.Length - 1)
+                                                                                 : file2.parteDeclaratoare;
                                                                          command.CommandText =
                                                                              @"SELECT C.id
-                                                                        FROM   dosare_instanta AS DI
-                                                                               JOIN dosare_practician AS DP
-                                                                                 ON DI.dosar_practician_id = DP.id
-                                                                               JOIN cai_de_atac AS C
-                                                                                 ON DI.id = C.dosar_instanta_id
-                                                                               JOIN complete_de_judecata AS CJ
-                                                                                 ON DI.complet_de_judecata_id = CJ.id
-                                                                               JOIN instante AS I
-                                                                                 ON CJ.instanta_id = I.id
-                                                                        WHERE  DI.id = @dosar_instanta_id
+                                                                        FROM   cai_de_atac AS C
+                                                                        WHERE  C.dosar_instanta_id = @dosar_instanta_id
                                                                                AND C.data_declarare = @data_declarare
                                                                                AND C.parte_declaranta = @parte_declaranta
                                                                                AND C.tip = @tip";
@@ -433,9 +432,7 @@ namespace BravaZo
                                                                              file2.dataDeclarare.Value.Date);
                                                                          command.Parameters.AddWithValue(
                                                                              "@parte_declaranta",
-                                                                             (file2.parteDeclaratoare.EndsWith(",")
-                                                                                  ? file2.parteDeclaratoare.Substring(0, file2.parteDeclaratoare.Length - 1)
-                                                                                  : file2.parteDeclaratoare));
+                                                                             parteDeclaranta);
                                                                          command.Parameters.AddWithValue(
                                                                              "@tip",
                                                                              file2.tipCaleAtac);
@@ -468,21 +465,9 @@ namespace BravaZo
                                                                                  "@data_declarare",
                                                                                  file2.
                                                                                      dataDeclarare.Value.Date);
-                                                                             // A single trailing comma that the portal leaves on
-                                                                             // the declaring party's name is dropped. For
-                                                                             // example, "SC X SRL," is stored as "SC X SRL".
                                                                              command.Parameters.AddWithValue(
                                                                                  "@parte_declaranta",
-                                                                                 (file2.
-                                                                                      parteDeclaratoare.EndsWith(
-                                                                                          ",")
-                                                                                      ? file2.parteDeclaratoare.Substring
-                                                                                            (0,
-                                                                                             file2.
-                                                                                                 parteDeclaratoare.
-                                                                                                 Length - 1)
-                                                                                      : file2.
-                                                                                            parteDeclaratoare));
+                                                                                 parteDeclaranta);
                                                                              command.Parameters.AddWithValue(
                                                                                  "@tip",
                                                                                  file2.tipCaleAtac);
