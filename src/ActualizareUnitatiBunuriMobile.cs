@@ -96,14 +96,19 @@ namespace BravaZo
                                 stringNumar = stringNumar.Replace(',', '.');
                                 // Only digits and one '.' are accepted: AllowDecimalPoint with the
                                 // invariant culture rejects signs, thousands separators and ','. A
-                                // number that does not parse leaves both interpretation cells
-                                // empty, and that row is not flagged.
+                                // non-empty entry whose number does not parse keeps its text in the
+                                // interpretation cells, so Accept flags the row until it is mended.
                                 if (decimal.TryParse(stringNumar, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out numar))
                                 {
                                     dgvBunuri.Rows[dgvBunuri.Rows.Count - 1].Cells["dgvcInterpretareNumarUnitati"].Value =
                                         numar.ToRomanianNumber();
                                     dgvBunuri.Rows[dgvBunuri.Rows.Count - 1].Cells["dgvcInterpretareTipUnitati"].Value =
                                         tipUnitati;
+                                }
+                                else if (TipUnitatiInregistrareVeche.Length > 0)
+                                {
+                                    dgvBunuri.Rows[dgvBunuri.Rows.Count - 1].Cells["dgvcInterpretareNumarUnitati"].Value = stringNumar;
+                                    dgvBunuri.Rows[dgvBunuri.Rows.Count - 1].Cells["dgvcInterpretareTipUnitati"].Value = tipUnitati;
                                 }
                             }
                         }

@@ -1240,9 +1240,11 @@ namespace BravaZo
 			// NUMIRE - preluat dosar
 			if (cbDosarPreluat.Checked)
 			{
-				// Only the existing appointment stage is edited here. Unticking "dosar preluat"
-				// leaves any stored appointment stage as it is.
-				StadiuDosar stadiuProcesualNumire = dp.HotarareNumire;
+				// The existing appointment stage is edited here; a case without one gets a new
+				// one. Unticking "dosar preluat" leaves any stored appointment stage as it is.
+				StadiuDosar stadiuProcesualNumire = dp.StadiiDosar.FirstOrDefault(s => s.Procedura == StadiuDosar.EnumTipProcedura.NumirePractician);
+				if (stadiuProcesualNumire == null)
+					dp.StadiiDosar.Add(stadiuProcesualNumire = new StadiuDosar());
 
 				stadiuProcesualNumire.Procedura = StadiuDosar.EnumTipProcedura.NumirePractician;
 				stadiuProcesualNumire.TipHotarareString = cbTipHotarareNumire.Text;
@@ -1610,15 +1612,16 @@ namespace BravaZo
 		#endregion
 
 		/// <summary>
-		/// The dialog opens with the current case's creditors. The label lists the names separated
-		/// by ", ", and Tag holds the list that the save reads.
+		/// The dialog opens with the creditors this form holds in Tag (the edited case's, or those
+		/// chosen when the box was ticked). The label lists the names separated by ", ", and Tag
+		/// holds the list that the save reads.
 		/// </summary>
 		private void btnListaCreditoriDeschidereProcedura_Click(object sender, EventArgs e)
 		{
 			CreditoriInitiali ci = new CreditoriInitiali();
 
-			if (Globals.DosarPracticianCurent != null)
-				ci.Creditori = Globals.DosarPracticianCurent.CreditoriInitiali;
+			if (lblCreditoriCareAuDeschisProcedura.Tag != null)
+				ci.Creditori = (List<Persoana>)lblCreditoriCareAuDeschisProcedura.Tag;
 
 			ci.ShowDialog();
 

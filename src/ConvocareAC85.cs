@@ -183,9 +183,9 @@ namespace BravaZo
                 if (checkBoxBPI.Checked)
                 {
                     ConvocareAC_BPIDocL85 doc = new ConvocareAC_BPIDocL85(dataAc, oraAc, puncte, locatie, textBoxInformatii.Text);
-                    // This overwrites the case-file result. When both formats are ticked, only the
-                    // BPI result decides whether the dialog closes.
-                    documentGenerat = doc.DocumentGenerat;
+                    // When both formats are ticked, the dialog closes once either document was
+                    // generated, so a second click does not save the meeting term again.
+                    documentGenerat = documentGenerat || doc.DocumentGenerat;
                 }
 
                 // The agenda is reset even when no document was generated. The dialog then stays

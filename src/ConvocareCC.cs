@@ -95,7 +95,7 @@ namespace BravaZo
                 if (checkBoxBPI.Checked)
                 {
                     ConvocareCC_BPIDoc cc_bpi = new ConvocareCC_BPIDoc(dataCC, oraCC, locatie, lista, textBoxInformatii.Text);
-                    document_generat = cc_bpi.DocumentGenerat;
+                    document_generat = document_generat || cc_bpi.DocumentGenerat;
                 }
 
                 p.agendaReset();

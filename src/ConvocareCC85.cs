@@ -52,7 +52,8 @@ namespace BravaZo
                 Globals.DosarPracticianCurent.Procedura == BravaZo.Entitati.StadiuDosar.EnumTipProcedura.GeneralaDeFaliment) radioButtonL1.Text = "sediu lichidator";
             // An item disabled here cannot be ticked, so it never reaches the list.
             if (Globals.DosarPracticianCurent.Procedura != BravaZo.Entitati.StadiuDosar.EnumTipProcedura.Reorganizare) checkBox3.Enabled = false;
-            if (Globals.DosarPracticianCurent.Procedura != BravaZo.Entitati.StadiuDosar.EnumTipProcedura.SimplificataDeFaliment) checkBox6.Enabled = false;
+            if (Globals.DosarPracticianCurent.Procedura != BravaZo.Entitati.StadiuDosar.EnumTipProcedura.SimplificataDeFaliment &&
+                Globals.DosarPracticianCurent.Procedura != BravaZo.Entitati.StadiuDosar.EnumTipProcedura.GeneralaDeFaliment) checkBox6.Enabled = false;
         }
 
         private void buttonAccepta_Click(object sender, EventArgs e)
@@ -104,7 +105,7 @@ namespace BravaZo
                 if (checkBoxBPI.Checked)
                 {
                     ConvocareCC_BPIDocL85 cc_bpi = new ConvocareCC_BPIDocL85(dataCC, oraCC, locatie, lista, textBoxInformatii.Text);
-                    document_generat = cc_bpi.DocumentGenerat;
+                    document_generat = document_generat || cc_bpi.DocumentGenerat;
                 }
                 
                 // Runs even when nothing was generated; in that case the form stays open.

@@ -440,17 +440,6 @@ namespace BravaZo
 
                                 tr.Append(tc);
 
-                                tc = new TableCell();
-                                tc.Append(new TableCellProperties(new TableCellWidth() { Width = "1530", Type = TableWidthUnitValues.Dxa, }
-                                    , new VerticalMerge() { Val = MergedCellValues.Continue }));
-                                tc.Append(new Paragraph(
-                                        new ParagraphProperties(new Justification() { Val = JustificationValues.Right })
-                                        , new Run(new Text())));
-
-
-
-                                tr.Append(tc);
-
                                 suma_acceptata = (decimal)l_dt.Rows[j]["suma_acceptata"];
                                 caracteristici_creanta = l_dt.Rows[j]["caracteristici"].ToString();
                                 // Same rule as for the first row: a zero amount clears the
@@ -472,8 +461,7 @@ namespace BravaZo
                                 // accepted amount, flags, category, priority, remarks and
                                 // percentage, all read from row j.
                                 tc = new TableCell();
-                                tc.Append(new TableCellProperties(new TableCellWidth() { Width = "1530", Type = TableWidthUnitValues.Dxa, }
-                                    , new VerticalMerge() { Val = MergedCellValues.Continue }));
+                                tc.Append(new TableCellProperties(new TableCellWidth() { Width = "1530", Type = TableWidthUnitValues.Dxa, }));
                                 tc.Append(new Paragraph(
                                         new ParagraphProperties(new Justification() { Val = JustificationValues.Right })
                                         , new Run(new Text(suma_acceptata.ToRomanianNumber()))));
@@ -498,8 +486,7 @@ namespace BravaZo
                                 tr.Append(tc);
 
                                 tc = new TableCell();
-                                tc.Append(new TableCellProperties(new TableCellWidth() { Width = "1668", Type = TableWidthUnitValues.Dxa, }
-                                    , new VerticalMerge() { Val = MergedCellValues.Continue }));
+                                tc.Append(new TableCellProperties(new TableCellWidth() { Width = "1668", Type = TableWidthUnitValues.Dxa, }));
                                 tc.Append(new Paragraph(
                                         new ParagraphProperties(new Justification() { Val = JustificationValues.Left })
                                         , new Run(new Text(caracteristici_creanta))));
@@ -511,8 +498,7 @@ namespace BravaZo
 
  
                                 tc = new TableCell();
-                                tc.Append(new TableCellProperties(new TableCellWidth() { Width = "1482", Type = TableWidthUnitValues.Dxa, }
-                                    , new VerticalMerge() { Val = MergedCellValues.Continue }));
+                                tc.Append(new TableCellProperties(new TableCellWidth() { Width = "1482", Type = TableWidthUnitValues.Dxa, }));
                                 tc.Append(new Paragraph(
                                         new ParagraphProperties(new Justification() { Val = JustificationValues.Left })
                                         , new Run(new Text(l_dt.Rows[j]["rang_de_prioritate"].ToString()))));
@@ -523,8 +509,7 @@ namespace BravaZo
 
 
                                 tc = new TableCell();
-                                tc.Append(new TableCellProperties(new TableCellWidth() { Width = "1265", Type = TableWidthUnitValues.Dxa, }
-                                    , new VerticalMerge() { Val = MergedCellValues.Continue }));
+                                tc.Append(new TableCellProperties(new TableCellWidth() { Width = "1265", Type = TableWidthUnitValues.Dxa, }));
                                 tc.Append(new Paragraph(
                                         new ParagraphProperties(new Justification() { Val = JustificationValues.Left })
                                         , new Run(new Text(l_dt.Rows[j]["observatii"].ToString()))));
@@ -534,8 +519,7 @@ namespace BravaZo
                                 tr.Append(tc);
 
                                 tc = new TableCell();
-                                tc.Append(new TableCellProperties(new TableCellWidth() { Width = "927", Type = TableWidthUnitValues.Dxa, }
-                                    , new VerticalMerge() { Val = MergedCellValues.Continue }));
+                                tc.Append(new TableCellProperties(new TableCellWidth() { Width = "927", Type = TableWidthUnitValues.Dxa, }));
                                 tc.Append(new Paragraph(
                                         new ParagraphProperties(new Justification() { Val = JustificationValues.Right })
                                         , new Run(new Text(perc_round.ToRomanianNumber()))));

@@ -177,9 +177,6 @@ namespace BravaZo
 
                         sqlCommand.CommandText += sortString;
 
-                        // -1 never matches a real id, so the first row always starts a new grid
-                        // row.
-                        int taskId = -1;
                         using (var result = sqlCommand.ExecuteReader())
                             while (result.Read())
                             {
@@ -195,14 +192,13 @@ namespace BravaZo
 
                                 // Rows arrive once per assignee because of the join on
                                 // task_alocat_pentru, so a repeated id means the same task with
-                                // another assignee. That name is appended to the last row instead
-                                // of adding a new one. For example, ids 5, 5, 7 with assignees A,
-                                // B, C give two rows: "A, B" and "C". This only works while rows
-                                // of one task come back next to each other, which the chosen ORDER
-                                // BY does not guarantee.
-                                if (taskId == id)
+                                // another assignee. That name is appended to the task's row instead
+                                // of adding a new one, wherever the chosen ORDER BY puts it. For
+                                // example, ids 5, 7, 5 with assignees A, B, C give two rows: "A, C"
+                                // and "B".
+                                var dr1 = dt_taskuri.Rows.Cast<DataRow>().FirstOrDefault(r => (int)r["id"] == id);
+                                if (dr1 != null)
                                 {
-                                    var dr1 = dt_taskuri.Rows[dt_taskuri.Rows.Count - 1];
                                     dr1["alocat_pentru"] = dr1["alocat_pentru"] + ", " + alocat_pentru;
                                 }
                                 else
@@ -210,9 +206,8 @@ namespace BravaZo
                                     // Tasks created by the application itself (alocat_de
                                     // "BravaZo") are shown only when a current case is set and
                                     // its debtor name matches the debtor filter text in upper
-                                    // case. Skipping here happens before taskId is updated, so
-                                    // later rows with the same id are also handled by this branch
-                                    // and skipped.
+                                    // case. A skipped task has no row, so later rows with the same
+                                    // id are also handled by this branch and skipped.
                                     if (alocat_de == "BravaZo" && Globals.DosarPracticianCurent == null ||
                                         alocat_de == "BravaZo" && Globals.DosarPracticianCurent != null && Globals.DosarPracticianCurent.Debitor.Denumire != textBoxDebitor.Text.ToUpper())
                                         continue;
@@ -230,7 +225,6 @@ namespace BravaZo
 
                                     dt_taskuri.Rows.Add();
                                     int row = dt_taskuri.Rows.Count - 1;
-                                    taskId = id;
                                     dt_taskuri.Rows[row]["id"] = id;
                                     dt_taskuri.Rows[row]["descriere"] = descriere;
                                     dt_taskuri.Rows[row]["tip_data"] = tip_data;
@@ -709,8 +703,8 @@ namespace BravaZo
                         queryOrder = "T.alocat_de" + order;
                         break;
                     case "dgvcAlocatPentru":
-                        // Sorting by assignee name can split rows of one task apart, and the
-                        // merging in IncarcaTaskuri depends on them staying together.
+                        // Sorting by assignee name can split rows of one task apart; IncarcaTaskuri
+                        // joins them by id, and the task stands where its first assignee sorts.
                         queryOrder = "TAP.nume" + order;
                         break;
                     case "dgvcDebitor":

@@ -546,8 +546,8 @@ namespace BravaZo
                             listaPersoane.Add(
                                 Convert.ToInt32(dgvPersoanaAdrese.SelectedRows[i].Cells[dgvcId.Name].Value));
 
-                        // The five tables are pointed at the kept person before the duplicates are
-                        // deleted, so none of those rows is left referring to a removed id. The
+                        // The eight references are pointed at the kept person before the duplicates
+                        // are deleted, so none of those rows is left referring to a removed id. The
                         // duplicates' address links are deleted, not moved, and the kept person's
                         // own addresses stay as they are.
                         cmd.CommandText = @"UPDATE cereri_creante
@@ -557,6 +557,18 @@ namespace BravaZo
                                             UPDATE reprezentanti_persoane_juridice
                                             SET    reprezentant_id = @persoana_id
                                             WHERE  reprezentant_id IN ({Persoane})
+
+                                            UPDATE reprezentanti_persoane_juridice
+                                            SET    persoana_id = @persoana_id
+                                            WHERE  persoana_id IN ({Persoane})
+
+                                            UPDATE dosare_practician
+                                            SET    debitor_id = @persoana_id
+                                            WHERE  debitor_id IN ({Persoane})
+
+                                            UPDATE bilanturi
+                                            SET    persoana_id = @persoana_id
+                                            WHERE  persoana_id IN ({Persoane})
 
                                             UPDATE cereri_de_plata
                                             SET    creditor_id = @persoana_id
@@ -579,7 +591,7 @@ namespace BravaZo
                         cmd.Parameters.Clear();
                         cmd.Parameters.AddWithValue("@persoana_id", persoanaPastrata);
                         // The name passed here must match the {Persoane} token used in each of the
-                        // seven statements above.
+                        // ten statements above.
                         cmd.AddArrayParameters<int>(listaPersoane, "Persoane");
                         // The whole batch runs in one transaction, which is committed only when
                         // ExecuteNonQuery returns. If it throws, Commit is skipped and the pending

@@ -1030,9 +1030,9 @@ namespace BravaZo
             DocxUtilities.Semnatura(body, false, false);
             // The page break starts the minutes on a new page after the cover letter.
             body.Append(new Paragraph(new Run(new Break() { Type = BreakValues.Page })));
-            // The section properties go between the cover letter and the minutes, right after the
-            // page break. They carry the A4 page size, the margins and the two header references.
-            // Moving them changes which content these settings are attached to.
+            // The section properties carry the A4 page size, the margins and the two header
+            // references of the whole document; the package step (ConvocareProcesVerbalDoc.
+            // OrdineSchema) moves them to the end of the body, where the schema wants them.
             body.Append(sectionProperties2);
 
             // The minutes start here. The empty paragraphs between the blocks are spacers.

@@ -17,9 +17,9 @@ namespace BravaZo
         private static void GenereazaTabeleDosarVirtual()
         {
             // This method fills tipuri_act with outgoing and incoming document types and fills
-            // stadii with the document stages, all in one transaction. Any exception ends the
-            // method silently with nothing committed, since the transaction is disposed with the
-            // connection.
+            // stadii with the document stages, all in one transaction. Any exception is reported
+            // and ends the method with nothing committed, since the transaction is disposed with
+            // the connection.
             using (SqlConnection connection = new SqlConnection(Globals.connectionString))
             {
                 using (SqlCommand command = connection.CreateCommand())
@@ -99,13 +99,13 @@ namespace BravaZo
                         // Closing here is also done by the using block on dispose.
                         connection.Close();
                     }
-                    catch (SqlException)
+                    catch (SqlException sqlEx)
                     {
-
+                        sqlEx.SolveSQL();
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-
+                        ex.Solve();
                     }
                 }
             }

@@ -251,6 +251,48 @@ namespace BravaZo.Tests
         }
 
         [Fact]
+        public void ActualizareaUnitatilorSemnaleazaIntrareaNeinterpretata()
+        {
+            // The one-time update after the unit column changed: an old entry that starts with its
+            // unit is flagged, not saved as 1 with no unit.
+            BunMobil bun = new BunMobil(null, null) { DosarPracticianId = Dosar.Deschide().Id, Denumire = "Stivuitor Linde H30", NumarUnitati = 1, TipUnitati = "buc. 3", PretPornireTotalLei = "0" };
+            System.Drawing.Color culoare = System.Drawing.Color.Empty;
+            bool deschis = false;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    bun.Update();
+                    Sql("ALTER TABLE bunuri_mobile ADD actualizat BIT");
+                    Utilizator.Arata(new ActualizareUnitatiBunuriMobile(), f =>
+                    {
+                        Ui.Camp<Button>(f, "buttonAccepta").PerformClick();
+                        culoare = Ui.Camp<DataGridView>(f, "dgvBunuri").Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["dgvcId"].Value == Convert.ToInt32(bun.Id)).DefaultCellStyle.BackColor;
+                        deschis = !f.IsDisposed;
+                    });
+                });
+            }
+            finally
+            {
+                Ui.Run(() => Sql("IF COL_LENGTH('dbo.bunuri_mobile', 'actualizat') IS NOT NULL ALTER TABLE bunuri_mobile DROP COLUMN actualizat"));
+            }
+            Assert.Equal(System.Drawing.Color.OrangeRed, culoare);
+            Assert.True(deschis);
+            Assert.Equal("buc. 3", new BunMobil(bun.Id).TipUnitati);
+        }
+
+        static void Sql(string comanda)
+        {
+            using (System.Data.SqlClient.SqlConnection c = new System.Data.SqlClient.SqlConnection(Globals.connectionString))
+            using (System.Data.SqlClient.SqlCommand cmd = c.CreateCommand())
+            {
+                c.Open();
+                cmd.CommandText = comanda;
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
         public void BunImobilAdaugatApareInListaExportata()
         {
             Dosar.Deschide();

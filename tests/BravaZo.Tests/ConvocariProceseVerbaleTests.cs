@@ -82,14 +82,18 @@ namespace BravaZo.Tests
             Assert.Contains(Dosar.Deschide().DosarInstanta.Termene, t => t.Tip == Termen.EnumTipTermen.ComitetCreditori && t.DataOraMinut == data);
 
             Dosar.Deschide(EnumTipProcedura.GeneralaDeFaliment, EnumLege.L852006);
+            bool distribuire = false;
             string text85 = DateDosar.DinFormular(() => new ConvocareCC85(DateDosar.Fereastra()), f =>
             {
+                // In general bankruptcy the distribution plan can be put on the agenda.
+                distribuire = Ui.Camp<CheckBox>(f, "checkBox6").Enabled;
                 Ui.Camp<DateTimePicker>(f, "dtpDataCC").Value = new DateTime(2027, 3, 8, 9, 30, 0);
                 Ui.Camp<CheckBox>(f, "checkBox1").Checked = true;
                 Ui.Camp<CheckBox>(f, "checkBoxDosar").Checked = false;
                 Ui.Camp<Button>(f, "buttonAccepta").PerformClick();
             });
             Assert.Contains("în temeiul art. 16 și urm. din Legea nr. 85/2006, Convoacă comitetul creditorilor debitorului în data de 08.03.2027, ora 09:30", text85);
+            Assert.True(distribuire);
         }
 
         [Fact]

@@ -165,13 +165,14 @@ namespace BravaZo.Tests
         [Fact]
         public void TaskulAlocatUneiPersoaneApareLaFiltrulEi()
         {
-            string[] toate = null, individuale = null, saptamana = null, pentruIoana = null, pentruMihai = null, crescator = null, descrescator = null;
+            string[] toate = null, individuale = null, saptamana = null, pentruIoana = null, pentruMihai = null, crescator = null, descrescator = null, colectiv = null;
             BazaDeDate.Conecteaza();
             Ui.Run(() =>
             {
                 // The task users, as Preferinte adds them.
                 Societate.AddUtilizatorTaskuri("Ioana Marinescu");
                 Societate.AddUtilizatorTaskuri("Mihai Georgescu");
+                Societate.AddUtilizatorTaskuri("Andrei Pop");
             });
             Assert.Empty(Ui.Mesaje);
 
@@ -199,6 +200,23 @@ namespace BravaZo.Tests
                 pentruIoana = Taskuri(w);
                 alocatPentru.SelectedItem = "Mihai Georgescu";
                 pentruMihai = Taskuri(w);
+
+                // A collective task for both stays one row when sorted by the assignee.
+                alocatPentru.SelectedIndex = 0;
+                LaDeschidere<TaskAdaugaModifica>(f =>
+                {
+                    Ui.Camp<TextBox>(f, "tbDescriere").Text = "Verificarea contabilității";
+                    Ui.Camp<DateTimePicker>(f, "dtpData").Value = Azi.AddDays(30);
+                    Ui.Camp<RadioButton>(f, "rbColectiv").Checked = true;
+                    Ui.Camp<ComboBox>(f, "cbAlocatDe").SelectedItem = "Ioana Marinescu";
+                    CheckedListBox pentru = Ui.Camp<CheckedListBox>(f, "clbAlocatPentru");
+                    pentru.SetItemChecked(pentru.Items.IndexOf("Ioana Marinescu"), true);
+                    pentru.SetItemChecked(pentru.Items.IndexOf("Mihai Georgescu"), true);
+                    Ui.Camp<Button>(f, "btnAccepta").PerformClick();
+                });
+                Ui.Camp<Button>(w, "buttonAdaugaTask").PerformClick();
+                ClicAntet(grid, "dgvcAlocatPentru");
+                colectiv = Taskuri(w).Where(t => t.StartsWith("Verificarea")).Select(t => t.Split('|')[3].Trim()).ToArray();
             });
 
             string task = "Inventarierea bunurilor debitorului | Până la " + Azi.AddDays(20).ToString("dd.MM.yyyy") + " | Mihai Georgescu | Ioana Marinescu | ALFA CONSTRUCT SRL";
@@ -210,6 +228,7 @@ namespace BravaZo.Tests
             Assert.Equal(new[] { "Convocarea adunării creditorilor", "Convocarea adunării creditorilor", "Inventarierea bunurilor debitorului" }, crescator);
             Assert.Equal(new[] { "Inventarierea bunurilor debitorului", "Convocarea adunării creditorilor", "Convocarea adunării creditorilor" }, descrescator);
             Assert.Equal(new[] { "Convocarea adunării creditorilor", "Convocarea adunării creditorilor" }, saptamana);
+            Assert.Equal(new[] { "Ioana Marinescu, Mihai Georgescu" }, colectiv);
         }
 
         [Fact]
@@ -219,6 +238,8 @@ namespace BravaZo.Tests
             bool salvat = false, inchis = false, panouInchis = true, iesire = false, tribunalLaModificare = false;
             List<string> mesajeModificare = null;
             List<string> debitoriDeDeschis = null;
+            string[] stadiiDupaModificare = null;
+            int creditoriInitiale = -1;
             BazaDeDate.Conecteaza();
             Ui.Run(() =>
             {
@@ -264,8 +285,15 @@ namespace BravaZo.Tests
                     Ui.Camp<DateTimePicker>(f, "dtpAC").Value = new DateTime(2026, 11, 10, 10, 0, 0);
                     Ui.Camp<DateTimePicker>(f, "dtpAC").Checked = true;
                     Ui.Camp<RadioButton>(f, "rbTribunal").Checked = true;
+                    // The creditors who opened the procedure: the new case's list, not the open case's.
+                    LaDeschidere<CreditoriInitiali>(c => { });
+                    Ui.Camp<CheckBox>(f, "cbCreditoriIntroductivi").Checked = true;
+                    LaDeschidere<CreditoriInitiali>(c => creditoriInitiale = c.Creditori.Count);
+                    Ui.Camp<Button>(f, "btnListaCreditoriDeschidereProcedura").PerformClick();
                     Ui.Camp<Button>(f, "btnAcceptaAMDosar").PerformClick();
                 });
+                // The open case has a creditor who opened its procedure.
+                Globals.DosarPracticianCurent.CreditoriInitiali.Add(new Persoana { Denumire = "OMEGA LOGISTIC SRL" });
                 Ui.Camp<ToolStripMenuItem>(w, "adaugareDosarToolStripMenuItem").PerformClick();
                 debitorAdaugat = Ui.Camp<Label>(w, "labelNumeSocietate").Text;
                 hotarareAdaugata = Ui.Camp<Label>(w, "labelSentinta").Text;
@@ -301,18 +329,23 @@ namespace BravaZo.Tests
                 proceduraDeschisa = Ui.Camp<Label>(w, "labelProcedura").Text;
                 hotarareDeschisa = Ui.Camp<Label>(w, "labelSentinta").Text;
 
-                // "Modifică dosar" opens on what was saved, and accepted as it is keeps it.
+                // "Modifică dosar" opens on what was saved, and accepted as it is keeps it; a
+                // ticked "dosar preluat" adds the appointment beside the procedure.
                 LaDeschidere<AdaugaModificaDosarPractician>(f =>
                 {
                     hotarareLaModificare = Ui.Camp<ComboBox>(f, "cbTipHotarareProcedura").SelectedItem as string;
                     tribunalLaModificare = Ui.Camp<RadioButton>(f, "rbTribunal").Checked;
                     sediuLaModificare = Ui.Camp<ComboBox>(f, "cbSediuProcesual").Text;
+                    Ui.Camp<CheckBox>(f, "cbDosarPreluat").Checked = true;
+                    Ui.Camp<TextBox>(f, "tbNrHotarareNumire").Text = "15";
                     int inainte = Ui.Mesaje.Count;
                     Ui.Camp<Button>(f, "btnAcceptaAMDosar").PerformClick();
                     mesajeModificare = Ui.Mesaje.Skip(inainte).ToList();
                 });
                 Ui.Camp<ToolStripMenuItem>(w, "editareSocietateToolStripMenuItem").PerformClick();
-                locatieDupaModificare = new DosarPractician(Globals.DosarPracticianCurent.Id).DosarInstanta.Termene.Single(t => t.Tip == Termen.EnumTipTermen.AdunareInitialaCreditori).Locatie;
+                DosarPractician modificat = new DosarPractician(Globals.DosarPracticianCurent.Id);
+                locatieDupaModificare = modificat.DosarInstanta.Termene.Single(t => t.Tip == Termen.EnumTipTermen.AdunareInitialaCreditori).Locatie;
+                stadiiDupaModificare = modificat.StadiiDosar.Select(s => s.Procedura + " " + s.NrHotarare).OrderBy(s => s).ToArray();
 
                 Ui.Camp<ToolStripMenuItem>(w, "exitToolStripMenuItem").PerformClick();
                 iesire = !w.Visible;
@@ -334,6 +367,8 @@ namespace BravaZo.Tests
             Assert.Equal(Societate.SediiProcesuale[0].ToString(), sediuLaModificare);
             Assert.Empty(mesajeModificare);
             Assert.Equal("sediul tribunalului", locatieDupaModificare);
+            Assert.Equal(0, creditoriInitiale);
+            Assert.Equal(new[] { "GeneralaDeInsolventa 78", "NumirePractician 15" }, stadiiDupaModificare);
             Assert.True(iesire);
         }
 

@@ -184,7 +184,39 @@ namespace BravaZo.Tests
         [Fact]
         public void TabelulPreliminarAreCreditoriiPeCategoriiCuSumaSiPonderea()
         {
-            string fisier = CreanteDosar.Tabel(() => new TabelPreliminar());
+            // A claim accepted in two parts: the second part is a row of its own under the first.
+            object cerere = null;
+            string fisier;
+            BazaDeDate.Conecteaza();
+            try
+            {
+                Ui.Run(() =>
+                {
+                    CreanteDosar.Adauga();
+                    Persoana p = new Persoana(null, null) { TipPersoana = Persoana.EnumTipPersoana.PersoanaJuridica, Denumire = "SIGMA PROIECT SRL", TipIdentificator = Persoana.EnumTipIdentificator.CUI, Identificator = "RO27182818" };
+                    p.Update();
+                    CerereDeCreanta c = new CerereDeCreanta(null, null) { DosarPracticianId = Dosar.Deschide().Id, Creditor = p, SumaSolicitata = "5.000", Tabel = CerereDeCreanta.EnumTabel.Preliminar, Caracteristica = CerereDeCreanta.EnumCaracteristica.Chirografara, Temei = "contract" };
+                    foreach (decimal suma in new[] { 3000m, 2000m })
+                    {
+                        CreantaAcceptata ca = new CreantaAcceptata(null, null) { SumaAcceptata = suma, Tabel = CreantaAcceptata.EnumTabel.Preliminar, Caracteristica = CreantaAcceptata.EnumCaracteristica.Chirografara, Temei = "contract", RangDePrioritate = "art. 161 pct. 8", Observatii = "" };
+                        ca.Update();
+                        c.CreanteAcceptate.Add(ca);
+                    }
+                    c.Update();
+                    cerere = c.Id;
+                });
+                fisier = CreanteDosar.Tabel(() => new TabelPreliminar());
+            }
+            finally
+            {
+                Ui.Run(() =>
+                {
+                    if (cerere == null) return;
+                    CerereDeCreanta c = new CerereDeCreanta(cerere);
+                    foreach (CreantaAcceptata a in c.CreanteAcceptate) a.Delete();
+                    c.Delete();
+                });
+            }
             string text = Dosar.Text(fisier);
             List<string[]> randuri = CreanteDosar.Randuri(fisier).Where(r => r.Length == 11 && r[0] != "Nr. crt.").ToList();
             decimal total = CreanteDosar.Acceptate(CreantaAcceptata.EnumTabel.Preliminar).Sum(a => a.Item2.SumaAcceptata);
@@ -205,6 +237,13 @@ namespace BravaZo.Tests
             Assert.InRange(randuri.Sum(r => CreanteDosar.Numar(r[10])), 99.9m, 100.1m);
             Assert.Contains("TOTAL: " + total.ToRomanianNumber() + " lei", text);
             Assert.Contains("Data: 15.01.2027", text);
+            // The second part's row merges only the six cells of the claim; its amount, category,
+            // priority, remarks and share are its own.
+            using (WordprocessingDocument doc = WordprocessingDocument.Open(fisier, false))
+            {
+                TableRow parte = doc.MainDocumentPart.Document.Body.Descendants<TableRow>().Single(r => r.Elements<TableCell>().Count() > 6 && r.Elements<TableCell>().ElementAt(6).InnerText == "2.000");
+                Assert.Equal(6, parte.Elements<TableCell>().Count(c => c.TableCellProperties.VerticalMerge != null));
+            }
         }
 
         [Fact]

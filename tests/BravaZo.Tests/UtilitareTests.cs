@@ -205,6 +205,7 @@ namespace BravaZo.Tests
             object cerere = null;
             string[] sus = null, jos = null, dosareCererePlata = null;
             string creditorDupa = null;
+            string[] asociatiDupa = null;
             Persoana[] gasiteDupa = null;
             BazaDeDate.Conecteaza();
             try
@@ -214,6 +215,12 @@ namespace BravaZo.Tests
                     pastrata = PersoanaNoua("ROVINIETA TRANS SRL", "15926485");
                     dublura = PersoanaNoua("Rovinieta Trans S.R.L.", "RO15926485");
                     cerere = Cerere(Dosar.Deschide(), dublura);
+                    // The duplicate is also a company with an associate of its own.
+                    Reprezentant asociat = new Reprezentant(dublura.Id, PersoanaNoua("ROVI HOLDING SRL", "31415926"), null);
+                    asociat.DataNastere = "";
+                    asociat.LocNastere = "";
+                    asociat.Asociat = true;
+                    asociat.Update();
 
                     // A person whose only part in a case (a second one) is a payment request.
                     DosarPractician beta = Dosar.Nou("BETA DISTRIBUTIE SA", "18547290", "2345/3/2024");
@@ -247,6 +254,7 @@ namespace BravaZo.Tests
                     Ui.Camp<Button>(f, "btnAcceptaMergePersoana").PerformClick();
 
                     creditorDupa = new CerereDeCreanta(cerere).Creditor.Denumire;
+                    asociatiDupa = new Persoana(pastrata.Id).Reprezentanti.Select(r => r.Denumire).ToArray();
                     gasiteDupa = Persoana.CautaPersoana("rovinieta");
                 });
             }
@@ -259,6 +267,7 @@ namespace BravaZo.Tests
             Assert.Equal(new[] { "ROVINIETA TRANS SRL ()", "Rovinieta Trans S.R.L. (Creditor)" }, sus);
             Assert.Equal(new[] { "Rovinieta Trans S.R.L." }, jos.Select(x => x.Trim()).ToArray());
             Assert.Equal("ROVINIETA TRANS SRL", creditorDupa);
+            Assert.Equal(new[] { "ROVI HOLDING SRL" }, asociatiDupa);
             Assert.Equal(new[] { pastrata.Id }, gasiteDupa.Select(p => p.Id));
         }
 
