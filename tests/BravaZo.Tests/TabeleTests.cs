@@ -209,13 +209,7 @@ namespace BravaZo.Tests
             }
             finally
             {
-                Ui.Run(() =>
-                {
-                    if (cerere == null) return;
-                    CerereDeCreanta c = new CerereDeCreanta(cerere);
-                    foreach (CreantaAcceptata a in c.CreanteAcceptate) a.Delete();
-                    c.Delete();
-                });
+                Ui.Run(() => UtilitareTests.StergeCererea(cerere));
             }
             string text = Dosar.Text(fisier);
             List<string[]> randuri = CreanteDosar.Randuri(fisier).Where(r => r.Length == 11 && r[0] != "Nr. crt.").ToList();

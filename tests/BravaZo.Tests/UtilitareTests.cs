@@ -190,7 +190,7 @@ namespace BravaZo.Tests
             return iduri;
         }
 
-        static void StergeCererea(object id)
+        internal static void StergeCererea(object id)
         {
             if (id == null) return;
             CerereDeCreanta c = new CerereDeCreanta(id);
